@@ -1,0 +1,139 @@
+using atualizadorNFeBasico.Classes;
+using atualizadorNFeBasico.Classes.Firebird;
+using atualizadorNFeBasico.Classes.FirebirdServer;
+using atualizadorNFeBasico.Controllers;
+using atualizadorNFeBasico.Controllers.Exceptions;
+using atualizadorNFeBasico.Controllers.Logs;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraEditors.Repository;
+using log4net;
+using MailKit.Net.Smtp;
+using Microsoft.SqlServer.Management.Smo;
+using MimeKit;
+using SharpCompress;
+using SharpCompress.Readers;
+using System;
+using System.ComponentModel;
+using System.ServiceProcess;
+using System.Windows.Forms;
+using WinSCP;
+using static atualizadorNFeBasico.OperacoesArquivos;
+using DevExpress.XtraGrid.Scrolling;
+using atualizadorNFeBasico.Classes.nFeSincronizacao;
+using atualizadorNFeBasico.Classes.Database;
+using atualizadorNFeBasico.Classes.firebirdSWeb;
+using DevExpress.XtraTab;
+using atualizadorNFeBasico.Classes.firebirdCorp;
+using Microsoft.Win32;
+using atualizadorNFeBasico.Classes.Atualizacao;
+using static atualizadorNFeBasico.Classes.eMailsEnvio;
+
+namespace atualizadorNFeBasico
+{
+    public partial class FPrincipal : DevExpress.XtraEditors.XtraForm
+    {
+        private void sbExecutarConfigVM_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Tem Certeza que deseja iniciar o processo com essas configurações?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
+
+            if (!cbAddApenasUsuarios.Checked)
+            {
+                // RunWorkerAsync throws InvalidOperationException if this worker is still busy.
+                // The shared configuration object is passed as the worker argument.
+                bwConfiguracoesVM.RunWorkerAsync(configuracoesEmpresas);
+            }
+            else
+            {
+                if (xtraTabControl1.SelectedTabPageIndex == 1)
+                {
+                    // Vai para a configuração somente de usuarios
+                    bwConfiguracaoVMApenasUsuarios.RunWorkerAsync(configuracoesEmpresas);
+                }
+
+            }
+
+            tabControl1.SelectedTabPageIndex = 1;
+            // The page stays disabled until a RunWorkerCompleted handler turns it back on, so a
+            // second run cannot start while a worker is busy.
+            xtpConfiguracaoVM.PageEnabled = false;
+        }
+        private void bwConfiguracoesVM_DoWork(object sender, DoWorkEventArgs e)
+        {
+            // Every exception is caught and logged here, so RunWorkerCompleted never sees an Error
+            // and the page is re-enabled after success and after failure alike.
+            try
+            {
+                // The 'as' cast yields null rather than throwing when the argument is not a
+                // ClientesDisponiveisAtualizacao.
+                atualizadorNFeBasico.Classes.OperacoesConfiguracoesVM operacoesConfiguracoesVM = new Classes.OperacoesConfiguracoesVM(e.Argument as ClientesDisponiveisAtualizacao);
+                FuncoesGerais.adicionarEvento("Iniciado a configurações de novo usuário de VM");
+                operacoesConfiguracoesVM.TarefaCompleta();
+                FuncoesGerais.adicionarEvento("Finalizado!");
+            }
+            catch (Exception ex)
+            {
+                FuncoesGerais.adicionarEvento("Aconteceu um erro inexperado durante as configurações. Detalhes Abaixo:");
+                string mensagem = "Exception:";
+                mensagem += ex.Message;
+                // Only the first level of inner exception is logged. Deeper causes and stack
+                // traces are not recorded.
+                if (ex.InnerException != null)
+                    mensagem += "\r\nInner Exception: " + ex.InnerException.Message;
+
+                FuncoesGerais.adicionarEvento(mensagem);
+            }
+
+        }
+        private void bwConfiguracoesVM_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // This runs after DoWork ends, whatever the outcome, and Invoke runs the change on the
+            // thread that owns the tab control.
+            tabControl1.Invoke(new Action(() => xtpConfiguracaoVM.PageEnabled = true));
+        }
+        private void teConfigVMSenhaSQL_Leave(object sender, EventArgs e)
+        {
+            // Empty or whitespace input is left as typed. Otherwise the editor holds the encrypted
+            // text once focus leaves, and later reads get that form.
+            if (!string.IsNullOrWhiteSpace(teConfigVMSenhaSQL.EditValue?.ToString()))
+                teConfigVMSenhaSQL.EditValue = OperacoesArquivos.EncryptString(teConfigVMSenhaSQL.EditValue?.ToString(), OperacoesArquivos.codChave);
+        }
+
+        private void bwConfiguracaoVMApenasUsuarios_DoWork(object sender, DoWorkEventArgs e)
+        {
+            // This mirrors the full setup but only creates the user accounts. Failures are logged
+            // the same way and do not reach RunWorkerCompleted.
+            try
+            {
+                atualizadorNFeBasico.Classes.OperacoesConfiguracoesVM operacoesConfiguracoesVM = new Classes.OperacoesConfiguracoesVM(e.Argument as ClientesDisponiveisAtualizacao);
+                FuncoesGerais.adicionarEvento("Iniciado a configurações de usuários de VM");
+                operacoesConfiguracoesVM.criarApenasUsuarios();
+                FuncoesGerais.adicionarEvento("Finalizado!");
+            }
+            catch (Exception ex)
+            {
+                FuncoesGerais.adicionarEvento("Aconteceu um erro inexperado durante as configurações. Detalhes Abaixo:");
+                string mensagem = "Exception:";
+                mensagem += ex.Message;
+                if (ex.InnerException != null)
+                    mensagem += "\r\nInner Exception: " + ex.InnerException.Message;
+
+                FuncoesGerais.adicionarEvento(mensagem);
+            }
+        }
+
+        private void bwConfiguracaoVMApenasUsuarios_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // This re-enables the page that was disabled when the users-only run started.
+            tabControl1.Invoke(new Action(() => xtpConfiguracaoVM.PageEnabled = true));
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

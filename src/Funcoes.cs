@@ -1,0 +1,341 @@
+using IWshRuntimeLibrary;
+using log4net;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Management;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
+
+namespace atualizadorNFeBasico
+{
+    public static class Funcoes
+    {
+        public static void AddShortcutToStartupGroup()
+        {
+            string shortcutLocation = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Startup), "Sistema de " +
+                "Atualização ObsaRix") + ".lnk";
+
+            var shell = new WshShellClass();
+
+            var shortcut = (IWshShortcut)shell.CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Startup) + @"\Sistema de Atualização ObsaRix.lnk");
+            shortcut.TargetPath = Path.Combine(Application.StartupPath, "atualizadorNFeBasico.exe");
+            shortcut.Description = "Sistema de Atualização ObsaRix";
+            shortcut.WorkingDirectory = Application.StartupPath;
+            shortcut.WindowStyle = 1;
+            shortcut.Save();
+        }
+        public static void RemoveShortcutOnStartupGroup()
+        {
+            string startup = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+
+            startup = Path.Combine(startup, "Sistema de Atualização ObsaRix") + ".lnk";
+            if (File.Exists(startup))
+            {
+                File.Delete(startup);
+            }
+        }
+        public static int IsProcessOpen(string name)
+        {
+            return Process.GetProcesses().Where(c => c.ProcessName == name).Count();
+        }
+        public static string stringConexaoBanco()
+        {
+            if (Properties.Settings.Default.windowsAuthentication)
+            {
+                return "metadata=res://*/;provider=System.Data.SqlClient;provider connection string=\"Data Source=" + Properties.Settings.Default.instanciaServidorBanco
+                + ";Initial Catalog=" + Properties.Settings.Default.nomeBancoDados + ";Integrated Security=True;MultipleActiveResultSets=True\"";
+            }
+            else
+            {
+                return "metadata=res://*/;provider=System.Data.SqlClient;provider connection string=\"Data Source=" + Properties.Settings.Default.instanciaServidorBanco
+                    + ";Initial Catalog=" + Properties.Settings.Default.nomeBancoDados + ";User Id=" + Properties.Settings.Default.usuarioBanco
+                    + ";Password=" + Properties.Settings.Default.senhaBanco + ";MultipleActiveResultSets=True\"";
+            }
+        }
+
+        //simples metodo que copia e substitui arquivos em pastas distintas
+        public static StringBuilder efetuaAtualizacaoArquivo(string caminhoOrigem, string caminhoDestino, string caminhoBackup, bool naoExecutarBackup = false)
+        {
+            if (!Directory.Exists(caminhoOrigem))
+            {
+                throw new Exception("Caminho de Origem informado não existe");
+            }
+            if (!Directory.Exists(caminhoBackup))
+            {
+                Directory.CreateDirectory(caminhoBackup);
+            }
+            if (!Directory.Exists(caminhoDestino))
+            {
+                Directory.CreateDirectory(caminhoDestino);
+            }
+            string caminhoSegueBackup = caminhoBackup + DateTime.Now.ToString("dd-MM-yyyy");
+            if (naoExecutarBackup == false && !Directory.Exists(caminhoSegueBackup))
+            {
+                Directory.CreateDirectory(caminhoSegueBackup);
+            }
+
+            StringBuilder descricao = new StringBuilder();
+            List<FileInfo> arquivosCopiados = new List<FileInfo>();
+            foreach (FileInfo file in atualizaArquivos(caminhoOrigem, caminhoDestino, caminhoSegueBackup, naoExecutarBackup))
+            {
+                descricao.AppendLine("Atualizado " + file.Name);
+            }
+            return descricao;
+        }
+
+        //adiciona todos os arquivos da pasta e subpastas na lista de arquivos atualizados
+        public static List<FileInfo> atualizaArquivos(string caminhoOrigem, string caminhoDestino, string caminhoBackup, bool naoExecutarBackup = false)
+        {
+            //lista com os arquivos que não devem ser sobrescritos
+            List<string> arquivosDiferentes = new List<string>();
+            arquivosDiferentes.Add(".config");
+            arquivosDiferentes.Add("ConfiguracaoImpressoraTexto.ini");
+            arquivosDiferentes.Add("TextReport.Drivers");
+            arquivosDiferentes.Add("TextReport.LayOuts");
+            arquivosDiferentes.Add("TextReport.Printers");
+            List<FileInfo> arquivosCopiados = new List<FileInfo>();
+            DirectoryInfo parentFolder = new DirectoryInfo(caminhoOrigem);
+            DirectoryInfo[] subFolders = parentFolder.GetDirectories();
+            if (!Directory.Exists(caminhoDestino))
+            {
+                Directory.CreateDirectory(caminhoDestino);
+            }
+            foreach (FileInfo file in parentFolder.GetFiles())
+            {
+                string filePath_outFile = Path.Combine(caminhoDestino, file.Name);
+                FileInfo fileNameBackup = new FileInfo(filePath_outFile);
+                if (arquivosDiferentes.Contains(file.Extension) || arquivosDiferentes.Contains(file.Name))
+                {
+                    if (!fileNameBackup.Exists)
+                    {
+                        file.CopyTo(filePath_outFile, true);
+                        arquivosCopiados.Add(file);
+                    }
+                }
+                else if (fileNameBackup.Exists)
+                {
+                    DateTime dataMaisRecente = file.LastWriteTime;
+                    DateTime dataMaisAntiga = fileNameBackup.LastWriteTime;
+                    if (dataMaisRecente > dataMaisAntiga)
+                    {
+                        if (naoExecutarBackup == false)
+                        {
+                            fileNameBackup.CopyTo(caminhoBackup + "\\" + file.Name, true);
+                        }
+                        file.CopyTo(filePath_outFile, true);
+                        arquivosCopiados.Add(file);
+                    }
+                }
+                //caso o arquivo não exista no destino realiza a cópia sem dar backup
+                else
+                {
+                    file.CopyTo(filePath_outFile, true);
+                    arquivosCopiados.Add(file);
+                }
+            }
+
+            foreach (DirectoryInfo folder in subFolders)
+            {
+                string caminhoPasta = Path.Combine(caminhoDestino, folder.Name);
+                arquivosCopiados.AddRange(atualizaArquivos(folder.FullName, caminhoPasta, caminhoBackup, naoExecutarBackup));
+            }
+            return arquivosCopiados;
+        }
+        public static void ExtractZipFile(string caminhoArquivoZip, string caminhoDestino)
+        {
+            ZipFile zipFile = null;
+            try
+            {
+                zipFile = new ZipFile(File.OpenRead(caminhoArquivoZip));
+                string pastaDestino = Path.GetFullPath(string.IsNullOrEmpty(caminhoDestino) ? "." : caminhoDestino);
+                if (!pastaDestino.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                {
+                    pastaDestino += Path.DirectorySeparatorChar;
+                }
+                foreach (ZipEntry zipEntry in zipFile)
+                {
+                    if (zipEntry.IsFile)
+                    {
+                        string arquivoExtraido = zipEntry.Name;
+
+                        string caminhoArquivoSalvar = Path.GetFullPath(Path.Combine(pastaDestino, arquivoExtraido));
+                        if (!caminhoArquivoSalvar.StartsWith(pastaDestino, StringComparison.OrdinalIgnoreCase))
+                        {
+                            throw new Exception("O arquivo compactado contém um caminho fora da pasta de destino: " + arquivoExtraido);
+                        }
+                        byte[] buffer = new byte[4096];
+                        Stream zipStream = zipFile.GetInputStream(zipEntry);
+                        string diretorioArquivo = Path.GetDirectoryName(caminhoArquivoSalvar);
+                        if (diretorioArquivo.Length > 0)
+                        {
+                            Directory.CreateDirectory(diretorioArquivo);
+                        }
+                        using (FileStream streamWriter = File.Create(caminhoArquivoSalvar))
+                        {
+                            ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(zipStream, streamWriter, buffer);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                if (zipFile != null)
+                {
+                    zipFile.IsStreamOwner = true;
+                    zipFile.Close();
+                }
+            }
+        }
+        public static string obtemNomeComputador()
+        {
+            return Environment.MachineName;
+        }
+        public static void Zip(string sourceFile, string destinationFile, int BufferSize)
+        {
+            FileStream inFile = new FileStream(sourceFile, FileMode.Open, FileAccess.Read);
+            FileStream outFile = new FileStream(destinationFile, FileMode.Create, FileAccess.Write);
+
+            ZipOutputStream zipoutputstream = new ZipOutputStream(outFile);
+
+            byte[] Buffer = new byte[BufferSize];
+
+            ZipEntry zipentry = new ZipEntry(Path.GetFileName(sourceFile));
+
+            zipoutputstream.PutNextEntry(zipentry);
+
+            int bytes;
+
+            do
+            {
+                bytes = inFile.Read(Buffer, 0, Buffer.Length);
+
+                zipoutputstream.Write(Buffer, 0, bytes);
+            } while (bytes > 0);
+            zipoutputstream.Close();
+            outFile.Close();
+            inFile.Close();
+        }
+        //método que verifica caminhos necessarios
+
+        public static bool prontoParaAtualizar(bool atualizarCliente, bool atualizarServidor)
+        {
+            //obrigatorio sempre teemr a pasta backup
+            if (string.IsNullOrEmpty(Properties.Settings.Default.caminhoBackup))
+            {
+                throw new Exception("O Caminho da Pasta Backup não foi definido");
+            }
+            if (string.IsNullOrEmpty(Properties.Settings.Default.caminhoBackup))
+            {
+                throw new Exception("O Caminho da Pasta Cliente não foi definido");
+            }
+            if (string.IsNullOrEmpty(Properties.Settings.Default.caminhoBackup))
+            {
+                throw new Exception("O Caminho da Pasta Servidor não foi definido");
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Retorna se o processo está aberto independente do caminho
+        /// </summary>
+        /// <param name="name"></param>
+        /// <returns></returns>
+        public static bool processoExistente(string name)
+        {
+            foreach (Process clsProcess in Process.GetProcesses())
+            {
+                if (clsProcess.ProcessName.StartsWith(name))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Busca e finaliza o processo 
+        /// </summary>
+        /// <param name="name"></param>
+        /// <returns></returns>
+        public static bool FindAndKillProcess(string name, string caminho = "")
+        {
+            foreach (Process clsProcess in Process.GetProcesses())
+            {
+                if (clsProcess.ProcessName.StartsWith(name))
+                {
+                    if (!string.IsNullOrWhiteSpace(caminho))
+                    {
+                        if (Path.GetDirectoryName(clsProcess.MainModule.FileName) + "\\" == caminho)
+                        {
+                            clsProcess.Kill();
+                            //process has been found and killed, return true 
+                            return true;
+                        }
+                    }
+                    else
+                    {
+                        clsProcess.Kill();
+                        //process has been found and killed, return true
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+        public static string InputBoxEnderecoEmail(string text, string caption)
+        {
+            Form prompt = new Form()
+            {
+                Width = 500,
+                Height = 150,
+                Text = caption
+            };
+            Label textLabel = new Label() { Left = 20, Top = 20, Width = 400, Text = text };
+            TextBox textBox = new TextBox() { Left = 20, Top = 45, Width = 400 };
+            Button confirmation = new Button() { Text = "Ok", Left = 350, Width = 100, Top = 75 };
+            confirmation.Click += (sender, e) => { prompt.Close(); };
+            textBox.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode == Keys.Return)
+                {
+                    confirmation.PerformClick();
+                }
+            };
+            prompt.Controls.Add(textBox);
+            prompt.Controls.Add(confirmation);
+            prompt.Controls.Add(textLabel);
+            prompt.ShowDialog();
+            return textBox.Text;
+        }
+        public static string DecryptString(string Message, string Passphrase)
+        {
+            byte[] buffer;
+            UTF8Encoding encoding = new UTF8Encoding();
+            MD5CryptoServiceProvider provider = new MD5CryptoServiceProvider();
+            byte[] key = provider.ComputeHash(encoding.GetBytes(Passphrase));
+            TripleDESCryptoServiceProvider provider2 = new TripleDESCryptoServiceProvider();
+            provider2.Key = key;
+            provider2.Mode = CipherMode.ECB;
+            provider2.Padding = PaddingMode.PKCS7;
+            byte[] inputBuffer = Convert.FromBase64String(Message);
+            try
+            {
+                buffer = provider2.CreateDecryptor().TransformFinalBlock(inputBuffer, 0, inputBuffer.Length);
+            }
+            finally
+            {
+                provider2.Clear();
+                provider.Clear();
+            }
+            return encoding.GetString(buffer);
+        }
+
+    }
+}

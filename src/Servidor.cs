@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Text;
+using System.Net.Sockets;
+using System.Net;
+using System.IO;
+using System.Threading.Tasks;
+
+namespace atualizadorNFeBasico
+{
+    class Servidor
+    {
+        private IPAddress MeuIP
+        {
+            get; set;
+        }
+
+        public Servidor()
+        {
+            MeuIP = IPAddress.Parse(ConfiguracoesRede.ObterIPLocal());
+        }
+
+        public void ServidorUDP(ClienteAtualizador empresa)
+        {
+            EnviaResposta(MontaPacote(empresa), 25000);
+            EnviaResposta(MontaPacote(empresa), 28000);
+        }
+
+        private static void EnviaResposta(byte[] v, int porta)
+        {
+            UDPSocket c = new UDPSocket();
+            c.Client(IPAddress.Broadcast, porta);
+            c.Send(v);
+        }
+
+        internal static byte[] MontaPacote(ClienteAtualizador empresa)
+        {
+            string[] instanciaSQL;
+            if (empresa.instaciaSQL.Contains("\\"))
+                instanciaSQL = empresa.instaciaSQL.Split('\\');
+            else
+                instanciaSQL = new string[] { "MSSQLSERVER", "MSSQLSERVER" };
+
+            string txt = ConfiguracoesRede.ObterIPLocal() + "\n" + System.Environment.MachineName + "\n" +
+                empresa.nomeBancoDados + "\n" + instanciaSQL[1] + "\n" + empresa.nomePastaClienteRede
+                + "\n" + empresa.senhaBD + "\n" + empresa.usuarioBD;
+            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(txt);
+            return bytes;
+        }
+
+        public static async Task<string[]> CriaTabelaArquivosAsync(ClienteAtualizador empresa)
+        {
+            if (File.Exists(empresa.caminhoCliente + "\\tabela_servidor.txt"))
+            {
+                File.Delete(empresa.caminhoCliente + "\\tabela_servidor.txt");
+            }
+
+            //Busca arquivos do cliente
+            string[] arquivos = Directory.GetFiles(empresa.caminhoCliente, "*.*", SearchOption.AllDirectories);
+
+            string hash;
+            byte[] result;
+            System.IO.FileInfo file;
+            string nome;
+            using (FileStream fstream =
+            File.Open(empresa.caminhoCliente + "\\tabela_servidor.txt", FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite))
+            {
+
+                foreach (string arq in arquivos)
+                {
+                    file = new FileInfo(arq);
+                    nome = file.FullName.Replace(empresa.caminhoCliente, "");
+
+                    //Adiciona HASH
+                    using (FileStream SourceStream = File.Open(arq, FileMode.Open, FileAccess.Read))
+                    {
+                        result = new byte[SourceStream.Length];
+                        await SourceStream.ReadAsync(result, 0, (int)SourceStream.Length);
+                    }
+                    hash = OperacoesArquivos.CalculateMD5Hash(System.Text.Encoding.ASCII.GetString(result));
+
+                    fstream.Seek(0, SeekOrigin.End);
+                    string arquivo = "\\" + nome + "\n" + hash + "\n";
+
+                    byte[] write = System.Text.Encoding.ASCII.GetBytes(arquivo);
+                    await fstream.WriteAsync(write, 0, write.Length);
+                }
+            }
+
+            //cria arquivos ignorados se não existir
+            if (!File.Exists(empresa.caminhoCliente + "\\arquivosignorados.txt"))
+            {
+                using (FileStream fstream =
+                File.Open(empresa.caminhoCliente + "\\arquivosignorados.txt", FileMode.OpenOrCreate, System.IO.FileAccess.Write))
+                {
+                    System.Text.StringBuilder sb = new StringBuilder();
+
+                    string arquivo = sb
+                        .AppendLine(".config")
+                        .AppendLine("BD.xml")
+                        .AppendLine("Atalhos.xml")
+                        .AppendLine("TryERP.exe.config")
+                        .AppendLine("ConferenciaEstoque.tryestqauto")
+                        .ToString();
+
+                    byte[] write = System.Text.Encoding.ASCII.GetBytes(arquivo);
+                    await fstream.WriteAsync(write, 0, write.Length);
+                }
+            }
+            return arquivos;
+        }
+
+    }
+}
