@@ -6,9 +6,9 @@ namespace atualizadorNFeBasico
     /// No Metadoc available for this type
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanriLinModel", Name="EventosBackup")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanriLinModel", Name="EventosBackup")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class EventosBackup : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class EventosBackup : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new EventosBackup object.
@@ -37,7 +37,7 @@ namespace atualizadorNFeBasico
         /// <summary>
         /// No Metadoc available for this property
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int id
         {
@@ -59,7 +59,7 @@ namespace atualizadorNFeBasico
                     // tracker can capture the original value. ReportPropertyChanged follows the
                     // write.
                     ReportPropertyChanging("id");
-                    _id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "id");
+                    _id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "id");
                     ReportPropertyChanged("id");
                     OnidChanged();
                 }
@@ -72,7 +72,7 @@ namespace atualizadorNFeBasico
         /// <summary>
         /// No Metadoc available for this property
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string caminho
         {
@@ -87,7 +87,7 @@ namespace atualizadorNFeBasico
                 // Unlike id, this setter has no equality guard, so every assignment raises both
                 // notifications, even when the value is unchanged. Passing false for nullable
                 // makes a null throw a ConstraintException, which matches IsNullable=false.
-                _caminho = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "caminho");
+                _caminho = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "caminho");
                 ReportPropertyChanged("caminho");
                 OncaminhoChanged();
             }
@@ -99,7 +99,7 @@ namespace atualizadorNFeBasico
         /// <summary>
         /// No Metadoc available for this property
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool idnFalha
         {
@@ -113,7 +113,7 @@ namespace atualizadorNFeBasico
                 ReportPropertyChanging("idnFalha");
                 // bool is a value type, so SetValidValue has no null to reject, and the value is
                 // stored as given.
-                _idnFalha = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "idnFalha");
+                _idnFalha = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "idnFalha");
                 ReportPropertyChanged("idnFalha");
                 OnidnFalhaChanged();
             }
@@ -125,7 +125,7 @@ namespace atualizadorNFeBasico
         /// <summary>
         /// No Metadoc available for this property
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string mensagem
         {
@@ -139,7 +139,7 @@ namespace atualizadorNFeBasico
                 ReportPropertyChanging("mensagem");
                 // The null rule is the same as for caminho: a null mensagem throws a
                 // ConstraintException.
-                _mensagem = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "mensagem");
+                _mensagem = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "mensagem");
                 ReportPropertyChanged("mensagem");
                 OnmensagemChanged();
             }
@@ -151,7 +151,7 @@ namespace atualizadorNFeBasico
         /// <summary>
         /// No Metadoc available for this property
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime dataHora
         {
@@ -163,7 +163,7 @@ namespace atualizadorNFeBasico
             {
                 OndataHoraChanging(value);
                 ReportPropertyChanging("dataHora");
-                _dataHora = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "dataHora");
+                _dataHora = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "dataHora");
                 ReportPropertyChanged("dataHora");
                 OndataHoraChanged();
             }

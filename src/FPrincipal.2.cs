@@ -1,4 +1,3 @@
-using ConnWinSCP;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Google.Apis.Drive.v3;

@@ -3,8 +3,6 @@ using System.Data.SqlClient;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using DevExpress.Utils.Extensions;
-using DevExpress.XtraBars;
 using System.Collections.Generic;
 using Microsoft.SqlServer.Management.Common;
 using System.Net.NetworkInformation;
@@ -12,49 +10,15 @@ using atualizadorNFeBasico.Properties;
 using System.IO;
 using System.Linq;
 using log4net;
-using DevExpress.Data;
-using DevExpress.XtraBars.Alerter;
-using atualizadorNFeBasico.Classes.Enum;
 using atualizadorNFeBasico.Classes;
-using atualizadorNFeBasico.Classes.AlertFtpErro;
 using System.Diagnostics;
-using atualizadorNFeBasico.Classes.AlertSaldoBaixo;
-using atualizadorNFeBasico.Classes.AlertBackup;
 using System.Management.Automation;
 using Google.Apis.Drive.v3.Data;
-using Microsoft.Data.SqlClient;
 
 namespace atualizadorNFeBasico
 {
     public partial class FPrincipal : DevExpress.XtraEditors.XtraForm
     {
-        private System.Windows.Forms.CheckBox cbServidor;
-        private System.Windows.Forms.CheckBox cbCliente;
-        private System.Windows.Forms.LinkLabel linkLabel1;
-        private System.Windows.Forms.TextBox tbCaminhoBackup;
-        private System.Windows.Forms.TextBox tbCaminhoServidor;
-        private System.Windows.Forms.TextBox tbCaminhoCliente;
-        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
-        private DevExpress.XtraTab.XtraTabControl tabControl1;
-        private System.Windows.Forms.TextBox tbPalavraChave;
-        private System.Windows.Forms.TextBox tbCaminhoBancoDados;
-        private System.Windows.Forms.Timer tmBackupAutomatico;
-        private DevExpress.XtraEditors.SimpleButton sbBackup;
-        private System.ComponentModel.BackgroundWorker bkworker_ServidorUDP;
-        private System.ComponentModel.BackgroundWorker bwPreparacaoAtualizacao;
-        private System.Windows.Forms.CheckBox ceEfetuarBackup;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit ccbeListaEmpresasAtualizar;
-        private DevExpress.XtraEditors.LookUpEdit lueEmpresaSelecionadaConfig;
-        private System.ComponentModel.BackgroundWorker bwBackup;
-        private Boolean _backupManual = false;
-        public bool atualizar;
-        private ClientesDisponiveisAtualizacao configuracoesEmpresas;
-        public ClienteAtualizador empresaSelecionadaConfiguracao;
-        private ClientesDisponiveisAtualizacao empresasSelecionadasAtualizar;
-        private GDrive gdrive;
-        private ConfiguracoesEmail configEmail;
-        private System.Windows.Forms.BindingSource bsListaEventos;
-        private static readonly ILog log = LogManager.GetLogger(typeof(FPrincipal));
         #region Eventos Form
         private void FPrincipal_Resize(object sender, EventArgs e)
         {

@@ -1,10 +1,6 @@
-using atualizador.Comuns;
-using atualizador.Tipos;
-using atualizadorNFeBasico.Enumeradores;
 using atualizadorNFeBasico.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DK;
 using Microsoft.SqlServer.Management.Smo;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DK.Standard;
 using log4net;
 using nUpdate.Updating;
 using System;

@@ -22,12 +22,10 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.ServiceProcess;
 using System.Text.RegularExpressions;
-using DevExpress.Data;
 using log4net;
 using System.Management.Automation.Runspaces;
 using System.Management.Automation;
 using System.Management;
-using DK.Standard;
 
 namespace atualizadorNFeBasico
 {

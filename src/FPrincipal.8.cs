@@ -1,11 +1,5 @@
 using atualizadorNFeBasico.Classes;
-using atualizadorNFeBasico.Classes.Firebird;
-using atualizadorNFeBasico.Classes.FirebirdServer;
-using atualizadorNFeBasico.Controllers;
-using atualizadorNFeBasico.Controllers.Exceptions;
-using atualizadorNFeBasico.Controllers.Logs;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using log4net;
 using MailKit.Net.Smtp;
@@ -19,15 +13,8 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using WinSCP;
 using static atualizadorNFeBasico.OperacoesArquivos;
-using DevExpress.XtraGrid.Scrolling;
-using atualizadorNFeBasico.Classes.nFeSincronizacao;
-using atualizadorNFeBasico.Classes.Database;
-using atualizadorNFeBasico.Classes.firebirdSWeb;
 using DevExpress.XtraTab;
-using atualizadorNFeBasico.Classes.firebirdCorp;
 using Microsoft.Win32;
-using atualizadorNFeBasico.Classes.Atualizacao;
-using static atualizadorNFeBasico.Classes.eMailsEnvio;
 
 namespace atualizadorNFeBasico
 {

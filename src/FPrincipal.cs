@@ -1,9 +1,6 @@
 using atualizadorNFeBasico;
-using ClassesAuxiliares;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Google.Apis.Auth.OAuth2;
-using Google.Apis.Download;
 using Google.Apis.Drive.v3;
 using Google.Apis.Drive.v3.Data;
 using Google.Apis.Services;
@@ -32,7 +29,6 @@ using Path = System.IO.Path;
 using Label = System.Windows.Forms.Label;
 using SmtpClient = System.Net.Mail.SmtpClient;
 using System.Diagnostics.Eventing.Reader;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace atualizadorNFeBasico
 {

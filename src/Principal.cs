@@ -306,8 +306,8 @@ namespace atualizadorNFeBasico
                     case "MailKit":
                         {
                             var emailMensagem = new MimeKit.MimeMessage();
-                            emailMensagem.From.Add(new MimeKit.MailboxAddress(enderecoEmail));
-                            emailMensagem.To.Add(new MimeKit.MailboxAddress(enderecoEmailTeste));
+                            emailMensagem.From.Add(new MimeKit.MailboxAddress("", enderecoEmail));
+                            emailMensagem.To.Add(new MimeKit.MailboxAddress("", enderecoEmailTeste));
                             emailMensagem.Subject = "E-mail Teste (MailKit)";
                             emailMensagem.Body = new MimeKit.TextPart("plain") { Text = "E-mail enviado para fins de teste de configuração do sistema drarazo!" };
 
@@ -396,8 +396,8 @@ namespace atualizadorNFeBasico
                     case "MailKit":
                         {
                             var emailMensagem = new MimeKit.MimeMessage();
-                            emailMensagem.From.Add(new MimeKit.MailboxAddress(emailConfig.enderecoEmail));
-                            emailMensagem.To.Add(new MimeKit.MailboxAddress(emailConfig.enderecoEmail));
+                            emailMensagem.From.Add(new MimeKit.MailboxAddress("", emailConfig.enderecoEmail));
+                            emailMensagem.To.Add(new MimeKit.MailboxAddress("", emailConfig.enderecoEmail));
                             emailMensagem.Subject = titulo;
                             emailMensagem.Body = new MimeKit.TextPart("plain") { Text = menssagem };
 

@@ -6,9 +6,9 @@ namespace atualizadorNFeBasico
     /// No Metadoc available for this type
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanriLinModel", Name="liberacao")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LanriLinModel", Name="liberacao")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class liberacao : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class liberacao : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new liberacao object.
@@ -30,7 +30,7 @@ namespace atualizadorNFeBasico
         /// <summary>
         /// No Metadoc available for this property
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int id
         {
@@ -47,7 +47,7 @@ namespace atualizadorNFeBasico
                 {
                     OnidChanging(value);
                     ReportPropertyChanging("id");
-                    _id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "id");
+                    _id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "id");
                     ReportPropertyChanged("id");
                     OnidChanged();
                 }
@@ -60,7 +60,7 @@ namespace atualizadorNFeBasico
         /// <summary>
         /// No Metadoc available for this property
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string liberacao1
         {
@@ -74,7 +74,7 @@ namespace atualizadorNFeBasico
                 ReportPropertyChanging("liberacao1");
                 // No equality guard, so each assignment is reported as a change. Passing false for
                 // nullable rejects null with a ConstraintException.
-                _liberacao1 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "liberacao1");
+                _liberacao1 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "liberacao1");
                 ReportPropertyChanged("liberacao1");
                 Onliberacao1Changed();
             }

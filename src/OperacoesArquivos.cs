@@ -12,10 +12,16 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
+using System.Security.AccessControl;
+using System.Security.Principal;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using SharpCompress.Archives;
+using SharpCompress.Common;
 
 namespace atualizadorNFeBasico
 {
-    public static class Funcoes
+    public static class OperacoesArquivos
     {
         public static void AddShortcutToStartupGroup()
         {
@@ -61,7 +67,7 @@ namespace atualizadorNFeBasico
         }
 
         //simples metodo que copia e substitui arquivos em pastas distintas
-        public static StringBuilder efetuaAtualizacaoArquivo(string caminhoOrigem, string caminhoDestino, string caminhoBackup, bool naoExecutarBackup = false)
+        public static StringBuilder efetuaAtualizacaoArquivo(string caminhoOrigem, string caminhoDestino, string caminhoBackup, bool naoExecutarBackup = false, bool transferirArquivosDevExpress = true)
         {
             if (!Directory.Exists(caminhoOrigem))
             {
@@ -83,7 +89,7 @@ namespace atualizadorNFeBasico
 
             StringBuilder descricao = new StringBuilder();
             List<FileInfo> arquivosCopiados = new List<FileInfo>();
-            foreach (FileInfo file in atualizaArquivos(caminhoOrigem, caminhoDestino, caminhoSegueBackup, naoExecutarBackup))
+            foreach (FileInfo file in atualizaArquivos(caminhoOrigem, caminhoDestino, caminhoSegueBackup, naoExecutarBackup, transferirArquivosDevExpress))
             {
                 descricao.AppendLine("Atualizado " + file.Name);
             }
@@ -91,7 +97,7 @@ namespace atualizadorNFeBasico
         }
 
         //adiciona todos os arquivos da pasta e subpastas na lista de arquivos atualizados
-        public static List<FileInfo> atualizaArquivos(string caminhoOrigem, string caminhoDestino, string caminhoBackup, bool naoExecutarBackup = false)
+        public static List<FileInfo> atualizaArquivos(string caminhoOrigem, string caminhoDestino, string caminhoBackup, bool naoExecutarBackup = false, bool transferirArquivosDevExpress = true)
         {
             //lista com os arquivos que não devem ser sobrescritos
             List<string> arquivosDiferentes = new List<string>();
@@ -111,7 +117,7 @@ namespace atualizadorNFeBasico
             {
                 string filePath_outFile = Path.Combine(caminhoDestino, file.Name);
                 FileInfo fileNameBackup = new FileInfo(filePath_outFile);
-                if (arquivosDiferentes.Contains(file.Extension) || arquivosDiferentes.Contains(file.Name))
+                if (arquivosDiferentes.Contains(file.Extension) || arquivosDiferentes.Contains(file.Name) || (!transferirArquivosDevExpress && file.Name.StartsWith("DevExpress")))
                 {
                     if (!fileNameBackup.Exists)
                     {
@@ -144,7 +150,7 @@ namespace atualizadorNFeBasico
             foreach (DirectoryInfo folder in subFolders)
             {
                 string caminhoPasta = Path.Combine(caminhoDestino, folder.Name);
-                arquivosCopiados.AddRange(atualizaArquivos(folder.FullName, caminhoPasta, caminhoBackup, naoExecutarBackup));
+                arquivosCopiados.AddRange(atualizaArquivos(folder.FullName, caminhoPasta, caminhoBackup, naoExecutarBackup, transferirArquivosDevExpress));
             }
             return arquivosCopiados;
         }
@@ -337,5 +343,158 @@ namespace atualizadorNFeBasico
             return encoding.GetString(buffer);
         }
 
+    
+
+        public const string codChave = "drarazo@suporte";
+
+        public static int versaoSciptNova;
+        public static int versaoScriptAntiga;
+
+        public static string EncryptString(string Message, string Passphrase)
+        {
+            byte[] buffer;
+            UTF8Encoding encoding = new UTF8Encoding();
+            MD5CryptoServiceProvider provider = new MD5CryptoServiceProvider();
+            byte[] key = provider.ComputeHash(encoding.GetBytes(Passphrase));
+            TripleDESCryptoServiceProvider provider2 = new TripleDESCryptoServiceProvider();
+            provider2.Key = key;
+            provider2.Mode = CipherMode.ECB;
+            provider2.Padding = PaddingMode.PKCS7;
+            byte[] inputBuffer = encoding.GetBytes(Message);
+            try
+            {
+                buffer = provider2.CreateEncryptor().TransformFinalBlock(inputBuffer, 0, inputBuffer.Length);
+            }
+            finally
+            {
+                provider2.Clear();
+                provider.Clear();
+            }
+            return Convert.ToBase64String(buffer);
+        }
+
+        public static void GerarZip(string caminhoArquivo, string caminhoZip, string senha)
+        {
+            using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
+            {
+                if (!string.IsNullOrEmpty(senha))
+                    zip.Password = senha;
+                zip.AddFile(caminhoArquivo, "");
+                zip.Save(caminhoZip);
+            }
+        }
+
+        public static void adicionarPermissaoTodosPasta(string caminhoPasta)
+        {
+            try
+            {
+                DirectorySecurity sec = Directory.GetAccessControl(caminhoPasta);
+                SecurityIdentifier todos = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+                sec.AddAccessRule(new FileSystemAccessRule(todos, FileSystemRights.Modify | FileSystemRights.Synchronize,
+                    InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
+                Directory.SetAccessControl(caminhoPasta, sec);
+            }
+            catch (Exception ex)
+            {
+                FuncoesGerais.adicionarEvento("Não foi possível definir a permissão da pasta " + caminhoPasta + ". Motivo: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Extrai o pacote de atualização (rar ou zip) e guarda em versaoSciptNova o maior número de scriptVersaoN.sql dele.
+        /// </summary>
+        public static void ExtrairArquivoZip(string caminhoArquivo, string caminhoDestino)
+        {
+            versaoSciptNova = 0;
+            using (IArchive arquivo = ArchiveFactory.Open(caminhoArquivo))
+            {
+                foreach (IArchiveEntry entrada in arquivo.Entries.Where(c => !c.IsDirectory))
+                {
+                    entrada.WriteToDirectory(caminhoDestino, new ExtractionOptions() { ExtractFullPath = true, Overwrite = true });
+                    Match script = Regex.Match(entrada.Key, @"scriptVersao(\d+)\.sql$", RegexOptions.IgnoreCase);
+                    if (script.Success)
+                        versaoSciptNova = Math.Max(versaoSciptNova, int.Parse(script.Groups[1].Value));
+                }
+            }
+        }
+
+        public static bool ConfereConfiguracaoCaminhos(bool atualizarCliente, bool atualizarServidor, bool efetuarBackup, ClienteAtualizador empresa)
+        {
+            bool completo = true;
+            if (atualizarCliente && string.IsNullOrWhiteSpace(empresa.caminhoCliente))
+            {
+                FuncoesGerais.adicionarEvento("O Caminho da Pasta Cliente não foi definido");
+                completo = false;
+            }
+            if (atualizarServidor && string.IsNullOrWhiteSpace(empresa.caminhoServidor))
+            {
+                FuncoesGerais.adicionarEvento("O Caminho da Pasta Servidor não foi definido");
+                completo = false;
+            }
+            if (efetuarBackup && string.IsNullOrWhiteSpace(empresa.caminhoBackup))
+            {
+                FuncoesGerais.adicionarEvento("O Caminho da Pasta Backup não foi definido");
+                completo = false;
+            }
+            return completo;
+        }
+
+        public static StringBuilder EfetuaAtualizacaoArquivo(string caminhoOrigem, string caminhoDestino, string caminhoBackup, ClientesDisponiveisAtualizacao configuracoes, bool efetuarBackup)
+        {
+            if (configuracoes.removerArquivosDevExpressAntigos && Directory.Exists(caminhoDestino))
+            {
+                List<string> versoesNovas = Directory.GetFiles(caminhoOrigem, "DevExpress*", SearchOption.AllDirectories).Select(VersaoDevExpress).Distinct().ToList();
+                if (versoesNovas.Any(c => c != ""))
+                {
+                    foreach (string arquivo in Directory.GetFiles(caminhoDestino, "DevExpress*", SearchOption.AllDirectories))
+                    {
+                        if (VersaoDevExpress(arquivo) != "" && !versoesNovas.Contains(VersaoDevExpress(arquivo)))
+                            File.Delete(arquivo);
+                    }
+                }
+            }
+            return efetuaAtualizacaoArquivo(caminhoOrigem, caminhoDestino, caminhoBackup, !efetuarBackup, configuracoes.transferirArquivosDevExpress);
+        }
+
+        private static string VersaoDevExpress(string arquivo)
+        {
+            return Regex.Match(Path.GetFileName(arquivo), @"\.v\d+\.\d+").Value;
+        }
+
+        /// <summary>
+        /// Grava no BD.xml da pasta do servidor a conexão da empresa com o banco de dados.
+        /// </summary>
+        public static void ConfiguraBD(ClienteAtualizador empresa)
+        {
+            new XElement("BD",
+                new XElement("instancia", empresa.instaciaSQL),
+                new XElement("bancoDados", empresa.nomeBancoDados),
+                new XElement("usuario", empresa.usuarioBD),
+                new XElement("senha", empresa.senhaBD),
+                new XElement("autenticacaoWindows", empresa.utilizarAutenticacaoWindows))
+                .Save(Path.Combine(empresa.caminhoServidor, "BD.xml"));
+        }
+
+        public static string CalculateMD5Hash(string input)
+        {
+            using (MD5 md5 = MD5.Create())
+            {
+                byte[] hash = md5.ComputeHash(Encoding.ASCII.GetBytes(input));
+                return string.Concat(hash.Select(b => b.ToString("X2")));
+            }
+        }
+
+        private const string instaladorPowerShell = "PowerShell.msu";
+
+        public static void InstalaPowerShell(ClienteAtualizador empresa)
+        {
+            Process.Start("wusa.exe", "\"" + Path.Combine(empresa.caminhoServidor, instaladorPowerShell) + "\" /quiet /norestart").WaitForExit();
+        }
+
+        public static void DeletaArquivoPowerShell(ClienteAtualizador empresa)
+        {
+            if (File.Exists(Path.Combine(empresa.caminhoServidor, instaladorPowerShell)))
+                File.Delete(Path.Combine(empresa.caminhoServidor, instaladorPowerShell));
+        }
     }
 }

@@ -1,0 +1,9 @@
+namespace atualizadorNFeBasico
+{
+    public enum tiposEmails
+    {
+        Backup,
+        EnvioNuvem,
+        Exception
+    }
+}

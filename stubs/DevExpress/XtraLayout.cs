@@ -1,0 +1,97 @@
+// Stand-in for DevExpress XtraLayout: a container placing each item's control where the item lies, with the item's caption at its left.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraLayout
+{
+    public enum SizeConstraintsType { Default, Custom }
+    public enum TextAlignModeItem { UseParentOptions, CustomSize }
+
+    public class BaseLayoutItem : ISupportInitialize
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public string CustomizationFormText { get; set; }
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public Size TextSize { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public bool AllowHotTrack { get; set; }
+
+        // Bounds inside the layout control: the root group's indent and the item's padding.
+        internal Rectangle Bounds => new Rectangle(Location.X + 12, Location.Y + 12, Size.Width - 4, Size.Height - 4);
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class LayoutControlItem : BaseLayoutItem
+    {
+        public Control Control { get; set; }
+        public ContentAlignment ControlAlignment { get; set; }
+        public Size MaxSize { get; set; }
+        public Size MinSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
+
+        internal int TextWidth => TextVisible ? TextSize.Width + TextToControlDistance : 0;
+    }
+
+    public class EmptySpaceItem : BaseLayoutItem { }
+
+    public class SimpleSeparator : BaseLayoutItem { }
+
+    public class LayoutControlGroup : BaseLayoutItem
+    {
+        public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>();
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public bool GroupBordersVisible { get; set; }
+    }
+
+    public class OptionsFocus
+    {
+        public bool EnableAutoTabOrder { get; set; }
+    }
+
+    public class LayoutControl : Panel, ISupportInitialize
+    {
+        public LayoutControl()
+        {
+            ResizeRedraw = true;
+        }
+
+        public LayoutControlGroup Root { get; set; }
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            foreach (var item in Root?.Items ?? new List<BaseLayoutItem>())
+                if (item is LayoutControlItem c && c.Control != null)
+                {
+                    var r = c.Bounds;
+                    c.Control.SetBounds(r.X + c.TextWidth, r.Y, r.Width - c.TextWidth, r.Height);
+                }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            foreach (var item in Root?.Items ?? new List<BaseLayoutItem>())
+            {
+                var r = item.Bounds;
+                if (item is LayoutControlItem c && c.TextVisible && !string.IsNullOrEmpty(c.Text))
+                    TextRenderer.DrawText(e.Graphics, c.Text, Font, r, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
+                else if (item is SimpleSeparator)
+                    e.Graphics.DrawLine(SystemPens.ControlDark, item.Location.X + 10, item.Location.Y + 10, item.Location.X + 10 + item.Size.Width, item.Location.Y + 10);
+            }
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+}

@@ -1,0 +1,4 @@
+USE [LanriLin]
+GO
+INSERT INTO versao (versao, versaoAtualizacao) VALUES (3, 5)
+GO
