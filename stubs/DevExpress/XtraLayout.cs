@@ -21,6 +21,13 @@ namespace DevExpress.XtraLayout
         public bool TextVisible { get; set; } = true;
         public bool AllowHotTrack { get; set; }
 
+        internal void Scale(SizeF f)
+        {
+            Location = new Point((int)(Location.X * f.Width), (int)(Location.Y * f.Height));
+            Size = new Size((int)(Size.Width * f.Width), (int)(Size.Height * f.Height));
+            TextSize = new Size((int)(TextSize.Width * f.Width), (int)(TextSize.Height * f.Height));
+        }
+
         // Bounds inside the layout control: the root group's indent and the item's padding.
         internal Rectangle Bounds => new Rectangle(Location.X + 12, Location.Y + 12, Size.Width - 4, Size.Height - 4);
 
@@ -67,14 +74,23 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup Root { get; set; }
         public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
 
+        // The form's automatic scaling reaches the items too.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            foreach (var item in Root?.Items ?? new List<BaseLayoutItem>()) item.Scale(factor);
+        }
+
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
             foreach (var item in Root?.Items ?? new List<BaseLayoutItem>())
                 if (item is LayoutControlItem c && c.Control != null)
                 {
+                    // Editors and buttons keep their height, at the item's top; the rest fill the item.
                     var r = c.Bounds;
-                    c.Control.SetBounds(r.X + c.TextWidth, r.Y, r.Width - c.TextWidth, r.Height);
+                    bool editor = c.Control is TextBoxBase || c.Control is ComboBox || c.Control is ButtonBase || c.Control is UpDownBase;
+                    c.Control.SetBounds(r.X + c.TextWidth, r.Y, r.Width - c.TextWidth, editor ? c.Control.Height : r.Height);
                 }
         }
 
