@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace atualizadorNFeBasico.Tests
+{
+    /// <summary>
+    /// Opens FPrincipal on its own UI thread with the given settings written to versaoAtual.xml, calls its private
+    /// members there, and answers the message boxes they show (Mono's MessageBoxForm), keeping their texts.
+    /// </summary>
+    public sealed class Janela : IDisposable
+    {
+        private const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+        public FPrincipal Form;
+        public readonly List<string> Mensagens = new List<string>();
+        /// <summary>Answers for the next message boxes, in order; without one a box gets its default button.</summary>
+        public readonly Queue<DialogResult> Respostas = new Queue<DialogResult>();
+        private readonly Thread ui;
+
+        public Janela(ClientesDisponiveisAtualizacao configuracoes)
+        {
+            configuracoes.updateXmlVersao();
+            FuncoesGerais.eventos.Clear();
+            var aberta = new ManualResetEvent(false);
+            ui = new Thread(() =>
+            {
+                Form = new FPrincipal { naoMiminizarAoIniciar = true };
+                Form.Shown += (s, e) => aberta.Set();
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            aberta.WaitOne();
+        }
+
+        /// <summary>Calls a member of the form on its UI thread and waits for it, answering message boxes meanwhile.</summary>
+        public object Chamar(string metodo, params object[] argumentos)
+        {
+            MethodInfo m = typeof(FPrincipal).GetMethods(Membros).First(c => c.Name == metodo && c.GetParameters().Length == argumentos.Length);
+            IAsyncResult chamada = Form.BeginInvoke(new Func<object>(() => m.Invoke(Form, argumentos)));
+            while (!chamada.AsyncWaitHandle.WaitOne(200))
+                Form.Invoke(new Action(ResponderMensagens));
+            return Form.EndInvoke(chamada);
+        }
+
+        public T Campo<T>(string nome)
+        {
+            return (T)Form.Invoke(new Func<object>(() => typeof(FPrincipal).GetField(nome, Membros).GetValue(Form)));
+        }
+
+        public void Executar(Action<FPrincipal> acao)
+        {
+            Form.Invoke(new Action(() => acao(Form)));
+        }
+
+        private void ResponderMensagens()
+        {
+            foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(c => c.GetType().Name == "MessageBoxForm").ToList())
+            {
+                Mensagens.Add((string)caixa.GetType().GetField("msgbox_text", Membros).GetValue(caixa));
+                var botoes = (Button[])caixa.GetType().GetField("buttons", Membros).GetValue(caixa);
+                DialogResult resposta = Respostas.Count > 0 ? Respostas.Dequeue() : botoes.First(b => b != null).DialogResult;
+                botoes.First(b => b != null && b.DialogResult == resposta).PerformClick();
+            }
+        }
+
+        public void Dispose()
+        {
+            Form.Invoke(new Action(Application.ExitThread));
+            ui.Join();
+        }
+    }
+}
