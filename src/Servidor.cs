@@ -30,7 +30,7 @@ namespace atualizadorNFeBasico
         private static void EnviaResposta(byte[] v, int porta)
         {
             UDPSocket c = new UDPSocket();
-            c.Client(IPAddress.Broadcast, porta);
+            c.Client(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["enderecoEnvioUDP"] ?? IPAddress.Broadcast.ToString()), porta);
             c.Send(v);
         }
 
