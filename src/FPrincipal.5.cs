@@ -147,7 +147,7 @@ namespace atualizadorNFeBasico
                                 Process process = new Process();
                                 ProcessStartInfo startInfo = new ProcessStartInfo();
                                 startInfo.WorkingDirectory = empresa.caminhoServidor;
-                                startInfo.FileName = "ObsaRix.exe";
+                                startInfo.FileName = empresa.caminhoServidor + "\\ObsaRix.exe";
                                 process.StartInfo = startInfo;
                                 process.Start();
                                 log.Info("O executável do servidor não estava rodando e foi iniciado");
