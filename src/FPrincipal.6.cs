@@ -176,7 +176,7 @@ stbMonitoramentoHabilitado.AppendLine("O monitoramento do Serviço do SQL Server
 
 if (empresasSelecionadasAtualizar.Empresas[0].idnMonitorarServicoServidor)
 {
-var processos = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(atualizadorNFeBasico.Properties.Settings.Default.caminhoServidor));
+var processos = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(empresasSelecionadasAtualizar.Empresas[0].caminhoServidor));
 
 if (processos.Count() == 0)
 {
@@ -383,6 +383,7 @@ if (!bkworker_ServidorUDP.IsBusy)
 {
 bkworker_ServidorUDP.RunWorkerAsync();
 }
+Properties.Settings.Default.ServidorAtivo = true;
 label_ConfigRede_StatusServ.Text = "Ativo";
 }
 
