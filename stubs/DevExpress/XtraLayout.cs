@@ -101,7 +101,8 @@ namespace DevExpress.XtraLayout
             {
                 var r = item.Bounds;
                 if (item is LayoutControlItem c && c.TextVisible && !string.IsNullOrEmpty(c.Text))
-                    TextRenderer.DrawText(e.Graphics, c.Text, Font, r, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
+                    TextRenderer.DrawText(e.Graphics, c.Text, Font, new Rectangle(r.X, r.Y, r.Width, c.Control?.Height ?? r.Height), ForeColor,
+                        TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
                 else if (item is SimpleSeparator)
                     e.Graphics.DrawLine(SystemPens.ControlDark, item.Location.X + 10, item.Location.Y + 10, item.Location.X + 10 + item.Size.Width, item.Location.Y + 10);
             }
