@@ -39,7 +39,12 @@ namespace DevExpress.XtraTab
             int index = 0;
             foreach (var page in pages.Where(p => p.PageVisible))
             {
-                if (!TabPages.Contains(page)) TabPages.Insert(index, page);
+                if (!TabPages.Contains(page))
+                {
+                    TabPages.Insert(index, page);
+                    // A page shown again hands the form's BindingContext down, so the bindings made while it was hidden start working.
+                    page.BindingContext = BindingContext;
+                }
                 index++;
             }
         }
