@@ -460,9 +460,15 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        // DevExpress's list reads its data source whenever it draws, so lines added to a plain list behind a
+        // BindingSource show up; here a timer looks for them.
+        readonly Timer leitura = new Timer { Interval = 500 };
+
         public ListBoxControl()
         {
             DrawMode = DrawMode.OwnerDrawVariable;
+            leitura.Tick += (s, e) => { if (DataSource is BindingSource fonte && fonte.Count != Items.Count) fonte.ResetBindings(false); };
+            leitura.Start();
         }
 
         public object GetItemValue(int index)
