@@ -471,6 +471,13 @@ namespace DevExpress.XtraEditors
             leitura.Start();
         }
 
+        // Lines the timer has not shown yet count as the last one shown.
+        public override int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set => base.SelectedIndex = Math.Min(value, Items.Count - 1);
+        }
+
         public object GetItemValue(int index)
             => index >= 0 && index < Items.Count ? FilterItemOnProperty(Items[index], ValueMember) : null;
 
