@@ -581,6 +581,7 @@ namespace atualizadorNFeBasico
         private void cbAtualizadorVM_CheckedChanged(object sender, EventArgs e)
         {
             configuracoesEmpresas.atualizadorVM = cbAtualizadorVM.Checked;
+            xtpConfiguracaoVM.PageVisible = cbAtualizadorVM.Checked;
             configuracoesEmpresas.updateXmlVersao();
         }
 

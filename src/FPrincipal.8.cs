@@ -32,12 +32,8 @@ namespace atualizadorNFeBasico
             }
             else
             {
-                if (xtraTabControl1.SelectedTabPageIndex == 1)
-                {
-                    // Vai para a configuração somente de usuarios
-                    bwConfiguracaoVMApenasUsuarios.RunWorkerAsync(configuracoesEmpresas);
-                }
-
+                // Vai para a configuração somente de usuarios
+                bwConfiguracaoVMApenasUsuarios.RunWorkerAsync(configuracoesEmpresas);
             }
 
             tabControl1.SelectedTabPageIndex = 1;
