@@ -460,9 +460,25 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        // A bound ListBoxControl shows its list as it is; a ListBox only follows change notices, which a List<T> never raises.
+        private readonly Timer seguirLista = new Timer { Interval = 500 };
+
         public ListBoxControl()
         {
             DrawMode = DrawMode.OwnerDrawVariable;
+            seguirLista.Tick += (s, e) =>
+            {
+                if (DataSource != null && BindingContext?[DataSource] is CurrencyManager lista && lista.Count != Items.Count)
+                    lista.Refresh();
+            };
+            seguirLista.Start();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                seguirLista.Dispose();
+            base.Dispose(disposing);
         }
 
         public object GetItemValue(int index)
