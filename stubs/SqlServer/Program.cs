@@ -318,21 +318,77 @@ CREATE TABLE sys_configurations(name nvarchar(35) PRIMARY KEY COLLATE NOCASE, va
             }
         }
 
-        /// <summary>
-        /// Windows sign-in: the SSPI token LOGIN7 carries. No Kerberos acceptor is set up for the stand-in yet, so
-        /// the login is refused (the caller reports the untrusted-domain error).
-        /// </summary>
-        public static string WindowsLogin(byte[] sspi, out string defaultDatabase)
+        [StructLayout(LayoutKind.Sequential)]
+        struct GssBuffer { public IntPtr Length, Value; }
+        const string Gss = "libgssapi_krb5.so.2";
+        [DllImport(Gss)]
+        static extern uint gss_accept_sec_context(out uint minor, ref IntPtr context, IntPtr cred, ref GssBuffer input, IntPtr bindings,
+                                                  ref IntPtr name, IntPtr mech, out GssBuffer output, IntPtr flags, IntPtr time, IntPtr delegated);
+        [DllImport(Gss)]
+        static extern uint gss_display_name(out uint minor, IntPtr name, out GssBuffer text, IntPtr type);
+        [DllImport(Gss)]
+        static extern uint gss_release_buffer(out uint minor, ref GssBuffer buffer);
+        [DllImport(Gss)]
+        static extern uint gss_release_name(out uint minor, ref IntPtr name);
+        [DllImport(Gss)]
+        static extern uint gss_delete_sec_context(out uint minor, ref IntPtr context, IntPtr output);
+
+        static byte[] Take(ref GssBuffer b)
         {
-            defaultDatabase = null;
-            return null;
+            var r = new byte[(int)b.Length];
+            if (r.Length > 0) Marshal.Copy(b.Value, r, 0, r.Length);
+            gss_release_buffer(out _, ref b);
+            return r;
         }
 
-        /// <summary>sa may use every database, anyone may use master, other logins the databases that have a user for them.</summary>
+        /// <summary>
+        /// Windows sign-in: one round of the SSPI exchange (the token in LOGIN7, then SSPI messages), checked by Kerberos
+        /// (GSS-API) with the service keys of the default keytab. Returns the Windows login (DOMAIN\user, the domain being
+        /// the realm's first label) once the client is known; null while Kerberos needs another round (reply holds the
+        /// server's token) or when the token is refused (reply null).
+        /// </summary>
+        public static string WindowsLogin(ref IntPtr context, byte[] sspi, out byte[] reply, out string defaultDatabase)
+        {
+            defaultDatabase = null;
+            reply = null;
+            IntPtr name = IntPtr.Zero, input = Marshal.AllocHGlobal(sspi.Length);
+            try
+            {
+                Marshal.Copy(sspi, 0, input, sspi.Length);
+                var token = new GssBuffer { Length = (IntPtr)sspi.Length, Value = input };
+                uint major = gss_accept_sec_context(out _, ref context, IntPtr.Zero, ref token, IntPtr.Zero, ref name, IntPtr.Zero,
+                                                    out GssBuffer output, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+                byte[] answer = Take(ref output);
+                if (major == 1) { reply = answer; return null; } // GSS_S_CONTINUE_NEEDED
+                gss_delete_sec_context(out _, ref context, IntPtr.Zero);
+                if (major != 0 || gss_display_name(out _, name, out GssBuffer text, IntPtr.Zero) != 0) return null;
+                string[] principal = Encoding.UTF8.GetString(Take(ref text)).Split('@');
+                string login = principal[1].Split('.')[0] + "\\" + principal[0];
+                lock (Lock)
+                {
+                    // Setup makes the account that installs the server (the one it runs as) an administrator.
+                    if (principal[0] == Environment.UserName && !LoginExists(login)) CreateLogin(login, null, "master", true);
+                    defaultDatabase = (string)Scalar(master, "SELECT default_database_name FROM sys_server_principals WHERE name = @0 AND type = 'U' AND NOT is_disabled", login);
+                }
+                return defaultDatabase == null ? throw new SqlError(18456, "Login failed for user '" + login + "'.", 14) : login;
+            }
+            finally
+            {
+                if (name != IntPtr.Zero) gss_release_name(out _, ref name);
+                Marshal.FreeHGlobal(input);
+            }
+        }
+
+        /// <summary>
+        /// sa and the Windows login of the account the server runs as (setup's administrators) may use every database,
+        /// anyone may use master, other logins the databases that have a user for them.
+        /// </summary>
         public static bool CanUse(string login, Db db)
         {
             if (db.Id == 1 || login.Equals("sa", StringComparison.OrdinalIgnoreCase)) return true;
-            lock (Lock) return Convert.ToInt64(Scalar(open[db.Name], "SELECT count(*) FROM sys_database_principals WHERE login_name = @0", login)) > 0;
+            lock (Lock)
+                return login.EndsWith("\\" + Environment.UserName) && Scalar(master, "SELECT type FROM sys_server_principals WHERE name = @0", login) as string == "U"
+                    || Convert.ToInt64(Scalar(open[db.Name], "SELECT count(*) FROM sys_database_principals WHERE login_name = @0", login)) > 0;
         }
 
         public static bool LoginExists(string name)

@@ -19,7 +19,8 @@ namespace SqlServer
         SqliteConnection conn;
         string initialDb;
         bool noCount;
-        byte[] tran;
+        byte[] tran, login7;
+        IntPtr gss;
         Dictionary<string, object> prm = new Dictionary<string, object>();
 
         public string Db = "master", Login = "";
@@ -43,6 +44,7 @@ namespace SqlServer
                     w = new Writer();
                     if (type == 0x12) PreLogin();
                     else if (type == 0x10) ok = LoginRequest(m);
+                    else if (type == 0x11) ok = Sspi(m);
                     else if (type == 0x06) w.Done(0xFD, 0x20, 0);
                     else
                     {
@@ -76,9 +78,10 @@ namespace SqlServer
 
         bool LoginRequest(byte[] m)
         {
+            login7 = m;
             int U(int o) => m[o] | m[o + 1] << 8;
             string S(int o) => Encoding.Unicode.GetString(m, U(o), U(o + 2) * 2);
-            string user = S(40), database = S(68), defaultDb;
+            string user = S(40);
             var pw = new byte[U(46) * 2];
             for (int i = 0; i < pw.Length; i++)
             {
@@ -90,15 +93,35 @@ namespace SqlServer
                 int cb = U(80) == 0xFFFF ? BitConverter.ToInt32(m, 90) : U(80);
                 var sspi = new byte[cb];
                 Array.Copy(m, U(78), sspi, 0, cb);
-                Login = Server.WindowsLogin(sspi, out defaultDb);
-                if (Login == null) return LoginFailed(18452, "Login failed. The login is from an untrusted domain and cannot be used with Integrated authentication.");
+                return Sspi(sspi);
             }
-            else
+            string defaultDb = Server.CheckLogin(user, Encoding.Unicode.GetString(pw));
+            if (defaultDb == null) return LoginFailed(18456, "Login failed for user '" + user + "'.");
+            Login = user;
+            return LoggedIn(defaultDb);
+        }
+
+        /// <summary>A round of the Windows sign-in; while Kerberos needs another one the server's token goes back (SSPI token).</summary>
+        bool Sspi(byte[] token)
+        {
+            string login, defaultDb;
+            byte[] reply;
+            try { login = Server.WindowsLogin(ref gss, token, out reply, out defaultDb); }
+            catch (SqlError e) { return LoginFailed(e.Number, e.Message); }
+            if (login != null)
             {
-                defaultDb = Server.CheckLogin(user, Encoding.Unicode.GetString(pw));
-                if (defaultDb == null) return LoginFailed(18456, "Login failed for user '" + user + "'.");
-                Login = user;
+                Login = login;
+                return LoggedIn(defaultDb);
             }
+            if (reply == null) return LoginFailed(18452, "Login failed. The login is from an untrusted domain and cannot be used with Integrated authentication.");
+            w.Sized(0xED, x => x.Raw(reply));
+            return true;
+        }
+
+        bool LoggedIn(string defaultDb)
+        {
+            var m = login7;
+            string database = Encoding.Unicode.GetString(m, m[68] | m[69] << 8, (m[70] | m[71] << 8) * 2);
             try { Use(database != "" ? database : defaultDb); }
             catch (SqlError e)
             {

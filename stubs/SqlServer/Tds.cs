@@ -136,7 +136,7 @@ namespace SqlServer
         public void UsVar(string s) { U16(s.Length); Raw(Encoding.Unicode.GetBytes(s)); }
 
         /// <summary>Writes a token whose body is preceded by its 2-byte length.</summary>
-        void Sized(byte token, Action<Writer> body)
+        public void Sized(byte token, Action<Writer> body)
         {
             var w = new Writer();
             body(w);
