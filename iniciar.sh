@@ -6,6 +6,16 @@ cd "$(dirname "$0")"
 dotnet build src -v q -nologo
 # ConfiguracoesRede.ObterIPLocal needs an IPv4 address for the host name.
 getent ahostsv4 "$(hostname)" > /dev/null || echo "127.0.0.1 $(hostname)" >> /etc/hosts
+# Windows sign-in: the local Kerberos realm. The SQL Server stand-in as the default local instance (localhost:1433, sa
+# without a password), holding the LanriLin database from its first start.
+stubs/Kerberos/realm.sh
+dotnet build stubs/SqlServer/SqlServer.csproj -c Release -v q -nologo
+SQLDIR=${SQLSERVER_STANDIN_DIR:-$HOME/.sqlserver-standin}
+if ! (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; then
+    mono stubs/SqlServer/bin/Release/net48/SqlServer.exe 1433 "$SQLDIR" > /dev/null &
+    until (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; do sleep 0.2; done
+    [ -f "$SQLDIR/LanriLin.mdf" ] || mono stubs/SqlServer/bin/Release/net48/SqlServer.exe script 1433 "" stubs/SqlServer/LanriLin.sql
+fi
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
 if [ -z "$DISPLAY" ]; then
