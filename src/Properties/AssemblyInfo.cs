@@ -8,3 +8,4 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyFileVersion("6.2.5.0")]
 [assembly: log4net.Config.XmlConfigurator(Watch = true)]
 [assembly: System.Data.Entity.Core.Objects.DataClasses.EdmSchema]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("atualizadorNFeBasico.Tests")]
