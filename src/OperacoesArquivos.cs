@@ -331,6 +331,9 @@ namespace atualizadorNFeBasico
             provider2.Mode = CipherMode.ECB;
             provider2.Padding = PaddingMode.PKCS7;
             byte[] inputBuffer = Convert.FromBase64String(Message);
+            // An empty password is stored as "": .NET decrypts it to "", Mono throws on the empty block.
+            if (inputBuffer.Length == 0)
+                return string.Empty;
             try
             {
                 buffer = provider2.CreateDecryptor().TransformFinalBlock(inputBuffer, 0, inputBuffer.Length);

@@ -460,9 +460,22 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        // DevExpress's list reads its data source whenever it draws, so lines added to a plain list behind a
+        // BindingSource show up; here a timer looks for them.
+        readonly Timer leitura = new Timer { Interval = 500 };
+
         public ListBoxControl()
         {
             DrawMode = DrawMode.OwnerDrawVariable;
+            leitura.Tick += (s, e) => { if (DataSource is BindingSource fonte && fonte.Count != Items.Count) fonte.ResetBindings(false); };
+            leitura.Start();
+        }
+
+        // Lines the timer has not shown yet count as the last one shown.
+        public override int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set => base.SelectedIndex = Math.Min(value, Items.Count - 1);
         }
 
         public object GetItemValue(int index)
