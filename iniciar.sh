@@ -13,12 +13,19 @@ dotnet build stubs/SqlServer/SqlServer.csproj -c Release -v q -nologo
 SQLDIR=${SQLSERVER_STANDIN_DIR:-$HOME/.sqlserver-standin}
 if ! (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; then
     mono stubs/SqlServer/bin/Release/net48/SqlServer.exe 1433 "$SQLDIR" > /dev/null &
+    echo $! > src/bin/Debug/net48/MSSQLSERVER.pid
     trap "kill $!" EXIT
     until (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; do sleep 0.2; done
     [ -f "$SQLDIR/LanriLin.mdf" ] || mono stubs/SqlServer/bin/Release/net48/SqlServer.exe script 1433 "" stubs/SqlServer/LanriLin.sql
 fi
+# Windows services (stubs/System.ServiceProcess): the table beside the exe, whose MSSQLSERVER is the stand-in as
+# started above (its pid in MSSQLSERVER.pid), so that the program can stop and start it.
+printf 'MSSQLSERVER\tSQL Server (MSSQLSERVER)\tmono "%s" 1433 "%s"\nSQLBrowser\tSQL Server Browser\tsleep infinity\n' \
+    "$PWD/stubs/SqlServer/bin/Release/net48/SqlServer.exe" "$SQLDIR" > src/bin/Debug/net48/servicos.txt
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
+# Servidor's UDP packets (setting enderecoEnvioUDP) go to this machine.
+sed -i 's/"255.255.255.255"/"127.0.0.1"/' atualizadorNFeBasico.exe.config
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a -s "-screen 0 1280x1024x24" mono atualizadorNFeBasico.exe /naominimizar "$@"
 else
