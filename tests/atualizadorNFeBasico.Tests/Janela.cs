@@ -46,6 +46,17 @@ namespace atualizadorNFeBasico.Tests
             return Form.EndInvoke(chamada);
         }
 
+        /// <summary>Waits until the condition holds, answering message boxes meanwhile.</summary>
+        public void Esperar(Func<bool> pronto, int segundos = 120)
+        {
+            for (DateTime limite = DateTime.Now.AddSeconds(segundos); !pronto(); Thread.Sleep(200))
+            {
+                if (DateTime.Now > limite) throw new TimeoutException();
+                Form.Invoke(new Action(ResponderMensagens));
+            }
+            Form.Invoke(new Action(ResponderMensagens));
+        }
+
         public T Campo<T>(string nome)
         {
             return (T)Form.Invoke(new Func<object>(() => typeof(FPrincipal).GetField(nome, Membros).GetValue(Form)));
