@@ -464,13 +464,13 @@ namespace atualizadorNFeBasico
         /// <summary>
         /// At startup the window is minimized unless the saved setting or the naoMiminizarAoIniciar
         /// flag says otherwise. This is done in Shown because setting WindowState before the form
-        /// is displayed can be overridden during show.
+        /// is displayed can be overridden during show; under Mono even a state set in Shown is, so it is queued.
         /// </summary>
         private void FPrincipal_Shown(object sender, EventArgs e)
         {
             if (!atualizadorNFeBasico.Properties.Settings.Default.naoMinimizarParaTaskBar && !naoMiminizarAoIniciar)
             {
-                this.WindowState = FormWindowState.Minimized;
+                this.BeginInvoke(new Action(() => this.WindowState = FormWindowState.Minimized));
             }
         }
     }
