@@ -257,6 +257,13 @@ namespace DevExpress.XtraEditors
             base.OnValueChanged(e);
             EditValueChanged?.Invoke(this, e);
         }
+
+        // Mono's NumericUpDown keeps typed text uncommitted when focus leaves; the value is taken from it here.
+        protected override void OnLostFocus(EventArgs e)
+        {
+            ValidateEditText();
+            base.OnLostFocus(e);
+        }
     }
 
     public class ComboBoxEdit : ComboBox
