@@ -140,6 +140,7 @@ namespace atualizadorNFeBasico
             // Bindings must run after configuracoesEmpresas and configEmail are final. Reassigning
             // either later would leave the controls bound to the old objects.
             Bindings();
+            cbBackupRapido.Checked = configuracoesEmpresas.backupRapido;
 
             // The VM configuration page is hidden by default and only shown when the loaded
             // settings enable it.
