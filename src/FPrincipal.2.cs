@@ -373,7 +373,7 @@ namespace atualizadorNFeBasico
             sePorta.DataBindings.Clear();
             sePorta.DataBindings.Add("EditValue", bsConfiguracaoEmail, "porta", false, DataSourceUpdateMode.OnPropertyChanged);
             cbeTLS.DataBindings.Clear();
-            cbeTLS.DataBindings.Add("EditValue", bsConfiguracaoEmail, "versaoTLS", false, DataSourceUpdateMode.OnPropertyChanged);
+            cbeTLS.DataBindings.Add("SelectedIndex", bsConfiguracaoEmail, "versaoTLS", false, DataSourceUpdateMode.OnPropertyChanged);
             cbeFormaEnvio.DataBindings.Clear();
             cbeFormaEnvio.DataBindings.Add("EditValue", bsConfiguracaoEmail, "formaEnvio", false, DataSourceUpdateMode.OnPropertyChanged);
             ceUtilizaSSL.DataBindings.Clear();
