@@ -18,6 +18,8 @@ namespace atualizadorNFeBasico.Tests
         public readonly List<string> Mensagens = new List<string>();
         /// <summary>Answers for the next message boxes, in order; without one a box gets its default button.</summary>
         public readonly Queue<DialogResult> Respostas = new Queue<DialogResult>();
+        /// <summary>Texts for the next file dialogs (the file name) and text prompts (FuncoesGerais.InputBoxJustificativa), in order.</summary>
+        public readonly Queue<string> Textos = new Queue<string>();
         private readonly Thread ui;
 
         public Janela(ClientesDisponiveisAtualizacao configuracoes)
@@ -62,8 +64,20 @@ namespace atualizadorNFeBasico.Tests
             {
                 Mensagens.Add((string)caixa.GetType().GetField("msgbox_text", Membros).GetValue(caixa));
                 var botoes = (Button[])caixa.GetType().GetField("buttons", Membros).GetValue(caixa);
-                DialogResult resposta = Respostas.Count > 0 ? Respostas.Dequeue() : botoes.First(b => b != null).DialogResult;
-                botoes.First(b => b != null && b.DialogResult == resposta).PerformClick();
+                // Mono's buttons set the box's result when clicked and keep DialogResult.None themselves: found by their text.
+                string resposta = Respostas.Count > 0 ? Respostas.Dequeue().ToString() : null;
+                botoes.First(b => b != null && (resposta == null || b.Text == resposta)).PerformClick();
+            }
+            foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(c => c.GetType().Name == "DialogForm" && Textos.Count > 0).ToList())
+            {
+                var dialogo = (FileDialog)caixa.GetType().GetField("owner", Membros).GetValue(caixa);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Membros).GetValue(dialogo)).Text = Textos.Dequeue();
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Membros).GetValue(dialogo)).PerformClick();
+            }
+            foreach (Form caixa in Application.OpenForms.Cast<Form>().Where(c => c.GetType() == typeof(DevExpress.XtraEditors.XtraForm) && Textos.Count > 0).ToList())
+            {
+                caixa.Controls.OfType<TextBox>().Single().Text = Textos.Dequeue();
+                caixa.Controls.OfType<Button>().Single().PerformClick();
             }
         }
 
