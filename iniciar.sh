@@ -17,6 +17,9 @@ if ! (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; then
     until (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; do sleep 0.2; done
     [ -f "$SQLDIR/LanriLin.mdf" ] || mono stubs/SqlServer/bin/Release/net48/SqlServer.exe script 1433 "" stubs/SqlServer/LanriLin.sql
 fi
+# The mail server stand-in on 127.0.0.1:2525 (suporte@exemplo.local, Senha@123), saving what arrives in $SMTP_STANDIN_DIR.
+(exec 3<> /dev/tcp/127.0.0.1/2525) 2> /dev/null || /usr/bin/python3 stubs/ServidorSMTP/servidor_smtp.py \
+    "${SMTP_STANDIN_DIR:-$HOME/.smtp-standin}" 2525 suporte@exemplo.local 'Senha@123' > /dev/null 2>&1 &
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
 if [ -z "$DISPLAY" ]; then

@@ -140,6 +140,7 @@ namespace atualizadorNFeBasico
             // Bindings must run after configuracoesEmpresas and configEmail are final. Reassigning
             // either later would leave the controls bound to the old objects.
             Bindings();
+            cbBackupRapido.Checked = configuracoesEmpresas.backupRapido;
 
             // The VM configuration page is hidden by default and only shown when the loaded
             // settings enable it.
@@ -372,7 +373,7 @@ namespace atualizadorNFeBasico
             sePorta.DataBindings.Clear();
             sePorta.DataBindings.Add("EditValue", bsConfiguracaoEmail, "porta", false, DataSourceUpdateMode.OnPropertyChanged);
             cbeTLS.DataBindings.Clear();
-            cbeTLS.DataBindings.Add("EditValue", bsConfiguracaoEmail, "versaoTLS", false, DataSourceUpdateMode.OnPropertyChanged);
+            cbeTLS.DataBindings.Add("SelectedIndex", bsConfiguracaoEmail, "versaoTLS", false, DataSourceUpdateMode.OnPropertyChanged);
             cbeFormaEnvio.DataBindings.Clear();
             cbeFormaEnvio.DataBindings.Add("EditValue", bsConfiguracaoEmail, "formaEnvio", false, DataSourceUpdateMode.OnPropertyChanged);
             ceUtilizaSSL.DataBindings.Clear();
