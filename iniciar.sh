@@ -22,6 +22,9 @@ fi
 # started above (its pid in MSSQLSERVER.pid), so that the program can stop and start it.
 printf 'MSSQLSERVER\tSQL Server (MSSQLSERVER)\tmono "%s" 1433 "%s"\nSQLBrowser\tSQL Server Browser\tsleep infinity\n' \
     "$PWD/stubs/SqlServer/bin/Release/net48/SqlServer.exe" "$SQLDIR" > src/bin/Debug/net48/servicos.txt
+# The mail server stand-in on 127.0.0.1:2525 (suporte@exemplo.local, Senha@123), saving what arrives in $SMTP_STANDIN_DIR.
+(exec 3<> /dev/tcp/127.0.0.1/2525) 2> /dev/null || /usr/bin/python3 stubs/ServidorSMTP/servidor_smtp.py \
+    "${SMTP_STANDIN_DIR:-$HOME/.smtp-standin}" 2525 suporte@exemplo.local 'Senha@123' > /dev/null 2>&1 &
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
 # Servidor's UDP packets (setting enderecoEnvioUDP) go to this machine.
