@@ -351,10 +351,9 @@ namespace atualizadorNFeBasico
                     if (empresaEscolhida == null && !configuracoesEmpresas.atualizadorVM)
                         empresaEscolhida = this.configuracoesEmpresas;
                     this.folderBrowserDialog1.SelectedPath = empresaEscolhida.Empresas[0].caminhoBackup;
-                    this.folderBrowserDialog1.ShowDialog();
-                    localBackup = this.folderBrowserDialog1.SelectedPath;
-                    // A cancelled dialog keeps the preset path, so only an empty path counts as
-                    // cancellation here.
+                    // A cancelled dialog keeps the preset path, so the dialog's answer decides.
+                    if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+                        localBackup = this.folderBrowserDialog1.SelectedPath;
                     if (string.IsNullOrWhiteSpace(localBackup))
                     {
                         MessageBox.Show("Backup Cancelado", "Informativo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
