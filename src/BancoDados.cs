@@ -383,9 +383,8 @@ namespace atualizadorNFeBasico
 
                     // Retention example: with qtdeBkpManter = 3 and five matching files, the two
                     // oldest by write time are deleted. Files match when their name contains the
-                    // database name. The default backup name is built from nomeEmpresaCpfCnpj, so
-                    // default backups are only pruned if that value includes the database name.
-                    // Both .bkp and .zip files count toward the limit.
+                    // company name the backup is named after. Both .bkp and .zip files count
+                    // toward the limit.
                     if (empresa.qtdeBkpManter > 0)
                     {
                         if(empresa.sempreSalvarNovoBackup)
@@ -394,7 +393,7 @@ namespace atualizadorNFeBasico
 
                             var listaArquivos = d.GetFiles()
                                 .OrderByDescending(c => c.LastWriteTime)
-                                .Where(c => c.Name.Contains(empresa.nomeBancoDados)).ToList();
+                                .Where(c => c.Name.Contains(empresa.nomeEmpresaCpfCnpj)).ToList();
 
                             if (listaArquivos.Count() > empresa.qtdeBkpManter)
                             {
@@ -408,11 +407,9 @@ namespace atualizadorNFeBasico
 
                     if(!string.IsNullOrWhiteSpace(empresa.caminhoBackupSecundarioCopia) && Directory.Exists(empresa.caminhoBackupSecundarioCopia))
                     {
-                        // File.Copy does not overwrite, so a zip with the same name already in the
-                        // secondary folder throws, and the whole method then returns false even
-                        // though the backup exists.
+                        // A zip of the same name (a backup with a fixed name) is replaced.
                         File.Copy(Path.Combine(caminhoBackup, bkpZip),
-                                  Path.Combine(empresa.caminhoBackupSecundarioCopia, bkpZip));                        
+                                  Path.Combine(empresa.caminhoBackupSecundarioCopia, bkpZip), true);                        
                     }
                 }
                 catch (Exception ex)
