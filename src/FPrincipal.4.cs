@@ -30,9 +30,9 @@ namespace atualizadorNFeBasico
             if (!bwInformacaoAtualizacao.IsBusy)
             {
                 List<ClienteAtualizador> clientesAtualizadores = new List<ClienteAtualizador>();
-                // A non-empty manual selection takes priority. Only when nothing is selected are
-                // the companies flagged for automatic backup used.
-                if (empresasSelecionadasAtualizar.Empresas.Any()) clientesAtualizadores = empresasSelecionadasAtualizar.Empresas;
+                // A non-empty manual selection takes priority. With no selection (null or empty),
+                // the companies flagged for automatic backup are used.
+                if (empresasSelecionadasAtualizar?.Empresas.Any() == true) clientesAtualizadores = empresasSelecionadasAtualizar.Empresas;
                 else clientesAtualizadores = configuracoesEmpresas.Empresas.Where(c => c.realizarBackupAutomatico).ToList();
 
                 foreach (ClienteAtualizador empresaSelecionadaConfiguracao in clientesAtualizadores)
