@@ -1,0 +1,1 @@
+BACKUP DATABASE [DBNAME] TO DISK = N'directory\DBNAME.bkp'
