@@ -1,5 +1,7 @@
 // Stand-in for DevExpress XtraLayout: a container placing each item's control where the item lies, with the item's caption at its left.
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -84,11 +86,17 @@ namespace DevExpress.XtraLayout
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            foreach (var item in Root?.Items ?? new List<BaseLayoutItem>())
+            var itens = Root?.Items ?? new List<BaseLayoutItem>();
+            // As in DevExpress, the root group fills the control: height beyond the items' goes to the bottom
+            // items without custom size constraints.
+            int fundo = itens.Count == 0 ? 0 : itens.Max(i => i.Location.Y + i.Size.Height), sobra = Math.Max(0, ClientSize.Height - fundo - 20);
+            foreach (var item in itens)
                 if (item is LayoutControlItem c && c.Control != null)
                 {
                     // Editors and buttons keep their height, at the item's top; the rest fill the item.
                     var r = c.Bounds;
+                    if (c.SizeConstraintsType != SizeConstraintsType.Custom && c.Location.Y + c.Size.Height == fundo)
+                        r.Height += sobra;
                     bool editor = c.Control is TextBoxBase || c.Control is ComboBox || c.Control is ButtonBase || c.Control is UpDownBase;
                     c.Control.SetBounds(r.X + c.TextWidth, r.Y, r.Width - c.TextWidth, editor ? c.Control.Height : r.Height);
                 }
