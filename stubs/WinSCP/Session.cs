@@ -85,7 +85,11 @@ namespace WinSCP
         {
             if (options.Protocol != Protocol.Ftp)
                 throw new NotSupportedException("Protocol " + options.Protocol + " is not available here; only FTP (plain or TLS) is.");
-            var c = new FtpClient(options.HostName, options.UserName, options.Password, options.PortNumber);
+            // Here a HostName may carry the port ("host:port"), so a setting can point at a server on loopback.
+            Match porta = Regex.Match(options.HostName ?? "", @"^(.+):(\d+)$");
+            var c = porta.Success && options.PortNumber == 0
+                ? new FtpClient(porta.Groups[1].Value, options.UserName, options.Password, int.Parse(porta.Groups[2].Value))
+                : new FtpClient(options.HostName, options.UserName, options.Password, options.PortNumber);
             c.Config.EncryptionMode = options.FtpSecure == FtpSecure.Explicit ? FtpEncryptionMode.Explicit
                 : options.FtpSecure == FtpSecure.Implicit ? FtpEncryptionMode.Implicit : FtpEncryptionMode.None;
             c.Connect();
