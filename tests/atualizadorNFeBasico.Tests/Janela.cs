@@ -28,10 +28,16 @@ namespace atualizadorNFeBasico.Tests
             ui = new Thread(() =>
             {
                 Form = new FPrincipal { naoMiminizarAoIniciar = true };
+                // Mono's WindowsFormsSynchronizationContext posts (BackgroundWorker's progress and completion) to a
+                // control made on the first UI thread of the process; each window here has a thread of its own.
+                var postagens = new Control();
+                postagens.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", Membros).SetValue(null, postagens);
                 Form.Shown += (s, e) => aberta.Set();
                 Application.Run(Form);
             });
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
             aberta.WaitOne();
         }
@@ -44,6 +50,20 @@ namespace atualizadorNFeBasico.Tests
             while (!chamada.AsyncWaitHandle.WaitOne(200))
                 Form.Invoke(new Action(ResponderMensagens));
             return Form.EndInvoke(chamada);
+        }
+
+        /// <summary>Waits until the condition holds, answering message boxes meanwhile.</summary>
+        public void Esperar(Func<bool> pronto, int segundos = 120)
+        {
+            for (DateTime limite = DateTime.Now.AddSeconds(segundos); !pronto(); Thread.Sleep(200))
+            {
+                if (DateTime.Now > limite) throw new TimeoutException();
+                Form.Invoke(new Action(ResponderMensagens));
+            }
+            Form.Invoke(new Action(ResponderMensagens));
+            // An answered box ends its own message loop; the caller goes on once it has.
+            while ((bool)Form.Invoke(new Func<bool>(() => Application.OpenForms.Cast<Form>().Any(c => c.GetType().Name == "MessageBoxForm"))))
+                Thread.Sleep(50);
         }
 
         public T Campo<T>(string nome)
@@ -70,7 +90,12 @@ namespace atualizadorNFeBasico.Tests
         public void Dispose()
         {
             Form.Invoke(new Action(Application.ExitThread));
-            ui.Join();
+            // Now and then Mono loses the quit of a window that has just closed a message box: its thread, a
+            // background one, is then left to end with the process.
+            ui.Join(10000);
+            // The form's handlers of FuncoesGerais' static events go with it.
+            foreach (FieldInfo evento in typeof(FuncoesGerais).GetFields(Membros).Where(c => typeof(Delegate).IsAssignableFrom(c.FieldType)))
+                evento.SetValue(null, null);
         }
     }
 }
