@@ -26,6 +26,9 @@ printf 'MSSQLSERVER\tSQL Server (MSSQLSERVER)\tmono "%s" 1433 "%s"\nSQLBrowser\t
 (exec 3<> /dev/tcp/127.0.0.1/2525) 2> /dev/null || /usr/bin/python3 stubs/ServidorSMTP/servidor_smtp.py \
     "${SMTP_STANDIN_DIR:-$HOME/.smtp-standin}" 2525 suporte@exemplo.local 'Senha@123' > /dev/null 2>&1 &
 export MONO_IOMAP=all
+# The FTP server for backup copies on 127.0.0.1:2121 (user and password backup), its folder in $FTP_STANDIN_DIR.
+mkdir -p "${FTP_STANDIN_DIR:=$HOME/.ftp-standin}"
+(exec 3<> /dev/tcp/127.0.0.1/2121) 2> /dev/null || /usr/bin/python3 stubs/ServidorFTP/servidor_ftp.py "$FTP_STANDIN_DIR" 2121 backup backup > /dev/null 2>&1 &
 cd src/bin/Debug/net48
 # Servidor's UDP packets (setting enderecoEnvioUDP) go to this machine.
 sed -i 's/"255.255.255.255"/"127.0.0.1"/' atualizadorNFeBasico.exe.config
