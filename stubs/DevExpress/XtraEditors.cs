@@ -488,13 +488,6 @@ namespace DevExpress.XtraEditors
         public object GetItemValue(int index)
             => index >= 0 && index < Items.Count ? FilterItemOnProperty(Items[index], ValueMember) : null;
 
-        // Like DevExpress, an index past the last item selects the last item instead of throwing.
-        public new int SelectedIndex
-        {
-            get => base.SelectedIndex;
-            set => base.SelectedIndex = Math.Min(value, Items.Count - 1);
-        }
-
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
