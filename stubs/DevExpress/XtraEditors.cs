@@ -460,9 +460,20 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        // Items bound to a plain list (no change notifications) are read again while shown, so items the
+        // program adds to the list appear.
+        private readonly Timer releitura = new Timer { Interval = 500 };
+
         public ListBoxControl()
         {
             DrawMode = DrawMode.OwnerDrawVariable;
+            releitura.Tick += (s, e) =>
+            {
+                if (DataSource != null && BindingContext[DataSource] is CurrencyManager lista && lista.Count != Items.Count)
+                    lista.Refresh();
+            };
+            HandleCreated += (s, e) => releitura.Start();
+            HandleDestroyed += (s, e) => releitura.Stop();
         }
 
         public object GetItemValue(int index)
