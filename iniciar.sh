@@ -6,6 +6,15 @@ cd "$(dirname "$0")"
 dotnet build src -v q -nologo
 # ConfiguracoesRede.ObterIPLocal needs an IPv4 address for the host name.
 getent ahostsv4 "$(hostname)" > /dev/null || echo "127.0.0.1 $(hostname)" >> /etc/hosts
+# The update server (stubs/ServidorAtualizacao) on ports 80 and 5000; the hosts file maps its host names here.
+sh stubs/ServidorAtualizacao/hosts.sh
+kill -0 "$(cat src/bin/Debug/net48/ServidorAtualizacao.pid 2> /dev/null)" 2> /dev/null || { python3 stubs/ServidorAtualizacao/servidor.py \
+    stubs/ServidorAtualizacao/dados > /dev/null 2>&1 & echo $! > src/bin/Debug/net48/ServidorAtualizacao.pid; }
+# TryERP.exe and ObsaRix.exe (stubs/ObsaRix) in Atualizacao\ as an earlier full update left them: updates extracted over
+# them keep their executable bit, which the copies to the installation take on (see README).
+a=src/bin/Debug/net48/Atualizacao; mkdir -p $a/Cliente $a/Servidor $a/Scripts
+[ -e $a/Servidor/ObsaRix.exe ] || gcc -o $a/Servidor/ObsaRix.exe stubs/ObsaRix/ObsaRix.c
+[ -e $a/Cliente/TryERP.exe ] || cp $a/Servidor/ObsaRix.exe $a/Cliente/TryERP.exe
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
 if [ -z "$DISPLAY" ]; then

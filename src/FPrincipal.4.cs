@@ -644,10 +644,9 @@ namespace atualizadorNFeBasico
             else
             {
                 int numeroVersao = 0;
-                // The version number is built from every digit in the whole path. For example,
-                // "C:\Att\v2_15.zip" gives 215. Digits in folder names also count, and too many
-                // digits make TryParse fail and leave 0.
-                int.TryParse(Regex.Replace(caminhoArquivo, @"[^\d]", ""), out numeroVersao);
+                // The version number is built from every digit in the file's name. For example,
+                // "v2_15.zip" gives 215, and too many digits make TryParse fail and leave 0.
+                int.TryParse(Regex.Replace(Path.GetFileName(caminhoArquivo), @"[^\d]", ""), out numeroVersao);
                 if (numeroVersao == 0) FuncoesGerais.adicionarEvento("Erro ao registrar para qual versão foi atualizado");
                 versao versaoDisponivel = ObterVersaoDisponivelAtualizador(true, numeroVersao);
                 tabControl1.BeginInvoke(new Action(() => bloqueiaDesbloqueiaBotoesPrincipais(true)));

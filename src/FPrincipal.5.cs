@@ -518,7 +518,7 @@ namespace atualizadorNFeBasico
                 DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(
                     System.Windows.Forms.Application.ExecutablePath) + "\\Atualizacao\\Scripts\\");
                 FileInfo[] files = dir.GetFiles();     
-                string ultimaVersaoScript = files.OrderByDescending(c => c.LastWriteTime).First().Name;
+                string ultimaVersaoScript = files.OrderByDescending(c => c.LastWriteTime).FirstOrDefault()?.Name ?? "";
                 int.TryParse(System.Text.RegularExpressions.Regex.Replace(ultimaVersaoScript, "[^\\d]", ""), out OperacoesArquivos.versaoScriptAntiga);
                 OperacoesArquivos.ExtrairArquivoZip(Path.Combine(Path.GetTempPath(), "AtualizacaoParcial" + dadosAtualizacao.Versao + ".rar"),
                 Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\");
