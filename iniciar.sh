@@ -15,6 +15,8 @@ kill -0 "$(cat src/bin/Debug/net48/ServidorAtualizacao.pid 2> /dev/null)" 2> /de
 a=src/bin/Debug/net48/Atualizacao; mkdir -p $a/Cliente $a/Servidor $a/Scripts
 [ -e $a/Servidor/ObsaRix.exe ] || gcc -o $a/Servidor/ObsaRix.exe stubs/ObsaRix/ObsaRix.c
 [ -e $a/Cliente/TryERP.exe ] || cp $a/Servidor/ObsaRix.exe $a/Cliente/TryERP.exe
+# The desktop folder the update's shortcuts go to (Environment.SpecialFolder.DesktopDirectory).
+mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
 if [ -z "$DISPLAY" ]; then

@@ -186,11 +186,6 @@ namespace atualizadorNFeBasico
             // The periodic timer starts only after one immediate self-update check has run above.
             timer_AtualizacaoAutomaticaAtualizador.Enabled = true;
 
-            if (atualizar)
-            {
-                Button_IniciarAtualizacao_Click(null, null);
-            }
-
             // The monitoring timer is enabled only when at least one company asks for service
             // monitoring. It stays off when the list is empty.
             if (configuracoesEmpresas.Empresas.Any(c => c.idnMonitorarServicoServidor == true))

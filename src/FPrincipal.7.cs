@@ -93,6 +93,11 @@ namespace atualizadorNFeBasico
                 empresaSelecionadaAtualizacao = cliente;
                 empresaSelecionadaConfiguracao = cliente;
             }
+
+            if (atualizar)
+            {
+                Button_IniciarAtualizacao_Click(null, null);
+            }
         }
         private void lbcStatus_KeyDown(object sender, KeyEventArgs e)
         {

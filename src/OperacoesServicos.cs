@@ -34,6 +34,7 @@ namespace atualizadorNFeBasico
                         if(pathP == caminho)
                         {
                             p.Kill();
+                            p.WaitForExit();
                             return true;
                         }
                     }
@@ -139,8 +140,8 @@ namespace atualizadorNFeBasico
         {
             Process processoProcurarAtualizacao = new Process();
             ProcessStartInfo startInfoProcurarAtualizacao = new ProcessStartInfo();
-            startInfoProcurarAtualizacao.WorkingDirectory = empresa.caminhoServidor;
-            startInfoProcurarAtualizacao.FileName = "ObsaRix.exe";
+            startInfoProcurarAtualizacao.WorkingDirectory = empresa.caminhoServidor.TrimEnd('\\');
+            startInfoProcurarAtualizacao.FileName = Path.Combine(empresa.caminhoServidor, "ObsaRix.exe");
 
 
             processoProcurarAtualizacao.StartInfo = startInfoProcurarAtualizacao;

@@ -479,6 +479,13 @@ namespace DevExpress.XtraEditors
         public object GetItemValue(int index)
             => index >= 0 && index < Items.Count ? FilterItemOnProperty(Items[index], ValueMember) : null;
 
+        // A row of the bound list not read yet is selected when it is read.
+        public new int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set { if (value < Items.Count) base.SelectedIndex = value; }
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();

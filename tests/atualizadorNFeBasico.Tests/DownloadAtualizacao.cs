@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -11,13 +12,26 @@ namespace atualizadorNFeBasico.Tests
 {
     public class DownloadAtualizacao : IClassFixture<ServidorAtualizacao>
     {
-        /// <summary>The program's Atualizacao folder (beside the test host), removed so the form makes it again, empty.</summary>
         public static readonly string PastaAtualizacao = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Atualizacao");
 
         public DownloadAtualizacao()
         {
+            PrepararPastaAtualizacao();
+        }
+
+        /// <summary>
+        /// Makes the program's Atualizacao folder (beside the test host) again, empty, and links the tests' base folder to it:
+        /// some code finds it beside the AppDomain's base folder (in the program both are the executable's folder).
+        /// </summary>
+        internal static void PrepararPastaAtualizacao()
+        {
             if (Directory.Exists(PastaAtualizacao))
                 Directory.Delete(PastaAtualizacao, true);
+            foreach (string sub in new[] { "Cliente", "Servidor", "Scripts" })
+                Directory.CreateDirectory(Path.Combine(PastaAtualizacao, sub));
+            string link = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Atualizacao");
+            Process.Start("rm", $"-rf \"{link}\"").WaitForExit();
+            Process.Start("ln", $"-s \"{PastaAtualizacao}\" \"{link}\"").WaitForExit();
         }
 
         /// <summary>Waits until the condition, read on the form's thread, holds.</summary>
@@ -25,7 +39,7 @@ namespace atualizadorNFeBasico.Tests
         {
             for (int i = 0; !(bool)janela.Form.Invoke(new Func<bool>(() => condicao(janela.Form))); i++)
             {
-                Assert.True(i < 300, "tempo esgotado");
+                Assert.True(i < 300, string.Join("\n", FuncoesGerais.eventos));
                 Thread.Sleep(100);
             }
         }
@@ -74,12 +88,18 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void ArquivoCarregadoRegistraAVersaoDoNomeDoArquivo()
         {
+            string pasta = Path.Combine(Path.GetTempPath(), "pacotes12-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            string pacote = Path.Combine(pasta, "AtualizacaoParcial6.rar");
+            using (var zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("Scripts/scriptVersao4.sql", "");
+                zip.Save(pacote);
+            }
             using (var janela = new Janela(new ClientesDisponiveisAtualizacao()))
             {
-                // The package as BwVersaoDisponivelAtualizador_DoWork leaves it extracted (it extracts beside the AppDomain's
-                // base folder, which under the test host is not the executable's).
-                File.WriteAllText(Path.Combine(PastaAtualizacao, "Scripts", "scriptVersao4.sql"), "");
-                janela.Form.caminhoArquivo = Path.Combine(Path.GetTempPath(), "pacotes12", "AtualizacaoParcial6.rar");
+                janela.Form.caminhoArquivo = pacote;
+                janela.Chamar("BwVersaoDisponivelAtualizador_DoWork", null, new DoWorkEventArgs(null));
                 janela.Chamar("BwVersaoDisponivelAtualizador_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(null, null, false));
                 Assert.Equal(6, janela.Campo<ClientesDisponiveisAtualizacao>("configuracoesEmpresas").versaoSistema);
                 Assert.Equal(4, janela.Campo<ClientesDisponiveisAtualizacao>("configuracoesEmpresas").versaoBancoDados);
