@@ -6,6 +6,17 @@ cd "$(dirname "$0")"
 dotnet build src -v q -nologo
 # ConfiguracoesRede.ObterIPLocal needs an IPv4 address for the host name.
 getent ahostsv4 "$(hostname)" > /dev/null || echo "127.0.0.1 $(hostname)" >> /etc/hosts
+# Windows sign-in: the local Kerberos realm. The SQL Server stand-in as the default local instance (localhost:1433, sa
+# without a password), holding the LanriLin database from its first start.
+stubs/Kerberos/realm.sh
+dotnet build stubs/SqlServer/SqlServer.csproj -c Release -v q -nologo
+SQLDIR=${SQLSERVER_STANDIN_DIR:-$HOME/.sqlserver-standin}
+if ! (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; then
+    mono stubs/SqlServer/bin/Release/net48/SqlServer.exe 1433 "$SQLDIR" > /dev/null &
+    trap "kill $!" EXIT
+    until (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; do sleep 0.2; done
+    [ -f "$SQLDIR/LanriLin.mdf" ] || mono stubs/SqlServer/bin/Release/net48/SqlServer.exe script 1433 "" stubs/SqlServer/LanriLin.sql
+fi
 # The update server (stubs/ServidorAtualizacao) on ports 80 and 5000; the hosts file maps its host names here.
 sh stubs/ServidorAtualizacao/hosts.sh
 kill -0 "$(cat src/bin/Debug/net48/ServidorAtualizacao.pid 2> /dev/null)" 2> /dev/null || { python3 stubs/ServidorAtualizacao/servidor.py \
@@ -20,6 +31,7 @@ mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
 if [ -z "$DISPLAY" ]; then
-    exec xvfb-run -a -s "-screen 0 1280x1024x24" mono atualizadorNFeBasico.exe /naominimizar "$@"
+    xvfb-run -a -s "-screen 0 1280x1024x24" mono atualizadorNFeBasico.exe /naominimizar "$@"
+else
+    mono atualizadorNFeBasico.exe /naominimizar "$@"
 fi
-exec mono atualizadorNFeBasico.exe /naominimizar "$@"

@@ -460,31 +460,26 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxControl : ListBox, ISupportInitialize
     {
-        // Items bound to a plain list (no change notifications) are read again while shown, so items the
-        // program adds to the list appear.
-        private readonly Timer releitura = new Timer { Interval = 500 };
+        // DevExpress's list reads its data source whenever it draws, so lines added to a plain list behind a
+        // BindingSource show up; here a timer looks for them.
+        readonly Timer leitura = new Timer { Interval = 500 };
 
         public ListBoxControl()
         {
             DrawMode = DrawMode.OwnerDrawVariable;
-            releitura.Tick += (s, e) =>
-            {
-                if (DataSource != null && BindingContext[DataSource] is CurrencyManager lista && lista.Count != Items.Count)
-                    lista.Refresh();
-            };
-            HandleCreated += (s, e) => releitura.Start();
-            HandleDestroyed += (s, e) => releitura.Stop();
+            leitura.Tick += (s, e) => { if (DataSource is BindingSource fonte && fonte.Count != Items.Count) fonte.ResetBindings(false); };
+            leitura.Start();
+        }
+
+        // Lines the timer has not shown yet count as the last one shown.
+        public override int SelectedIndex
+        {
+            get => base.SelectedIndex;
+            set => base.SelectedIndex = Math.Min(value, Items.Count - 1);
         }
 
         public object GetItemValue(int index)
             => index >= 0 && index < Items.Count ? FilterItemOnProperty(Items[index], ValueMember) : null;
-
-        // A row of the bound list not read yet is selected when it is read.
-        public new int SelectedIndex
-        {
-            get => base.SelectedIndex;
-            set { if (value < Items.Count) base.SelectedIndex = value; }
-        }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
