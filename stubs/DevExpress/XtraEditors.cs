@@ -123,10 +123,24 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    static class Invocacao
+    {
+        // As .NET's Control.Invoke: a control with no window yet is called on the thread of its nearest parent that has
+        // one. Mono runs the call on the calling thread, whose window handles made meanwhile then wait on it for good.
+        internal static object Invocar(Control controle, Delegate metodo)
+        {
+            while (!controle.IsHandleCreated && controle.Parent != null)
+                controle = controle.Parent;
+            return controle.Invoke(metodo);
+        }
+    }
+
     public class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles borderStyle;
         Image contentImage;
+
+        public new object Invoke(Delegate method) => Invocacao.Invocar(this, method);
 
         public PanelControl()
         {
@@ -497,6 +511,8 @@ namespace DevExpress.XtraEditors
 
     public class ProgressBarControl : ProgressBar
     {
+        public new object Invoke(Delegate method) => Invocacao.Invocar(this, method);
+
         public RepositoryItemProgressBar Properties { get; } = new RepositoryItemProgressBar();
         public bool ShowProgressInTaskBar { get; set; }
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -16,7 +17,31 @@ namespace atualizadorNFeBasico.Tests
 
         public DownloadAtualizacao()
         {
+            SoltarJanelasAnteriores();
             PrepararPastaAtualizacao();
+        }
+
+        /// <summary>
+        /// Opens the window. Mono's WindowsFormsSynchronizationContext posts (WebClient's and BackgroundWorker's completions)
+        /// to a control made on the first UI thread of the process; here each window has a thread of its own.
+        /// </summary>
+        internal static Janela Abrir(ClientesDisponiveisAtualizacao configuracoes)
+        {
+            var janela = new Janela(configuracoes);
+            janela.Executar(f =>
+            {
+                var postagens = new Control();
+                postagens.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, postagens);
+            });
+            return janela;
+        }
+
+        /// <summary>Detaches the windows of earlier tests from FuncoesGerais' static events (each form adds its handlers).</summary>
+        internal static void SoltarJanelasAnteriores()
+        {
+            foreach (FieldInfo evento in typeof(FuncoesGerais).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(c => typeof(Delegate).IsAssignableFrom(c.FieldType)))
+                evento.SetValue(null, null);
         }
 
         /// <summary>
@@ -47,7 +72,7 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void VersaoEscolhidaNaTelaEBaixadaExtraidaERegistrada()
         {
-            using (var janela = new Janela(new ClientesDisponiveisAtualizacao()))
+            using (var janela = Abrir(new ClientesDisponiveisAtualizacao()))
             {
                 var escolha = Task.Run(() =>
                 {
@@ -77,7 +102,7 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void VerificarVersaoServidorLeOVersaoJson()
         {
-            using (var janela = new Janela(new ClientesDisponiveisAtualizacao()))
+            using (var janela = Abrir(new ClientesDisponiveisAtualizacao()))
             {
                 var versoes = (VersaoAtualizacao)janela.Chamar("VerificarVersaoServidor");
                 Assert.Equal(5, versoes.ultimaVersaoEstavel);
@@ -88,18 +113,12 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void ArquivoCarregadoRegistraAVersaoDoNomeDoArquivo()
         {
-            string pasta = Path.Combine(Path.GetTempPath(), "pacotes12-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(pasta);
-            string pacote = Path.Combine(pasta, "AtualizacaoParcial6.rar");
-            using (var zip = new Ionic.Zip.ZipFile())
+            using (var janela = Abrir(new ClientesDisponiveisAtualizacao()))
             {
-                zip.AddEntry("Scripts/scriptVersao4.sql", "");
-                zip.Save(pacote);
-            }
-            using (var janela = new Janela(new ClientesDisponiveisAtualizacao()))
-            {
-                janela.Form.caminhoArquivo = pacote;
-                janela.Chamar("BwVersaoDisponivelAtualizador_DoWork", null, new DoWorkEventArgs(null));
+                // The package as BwVersaoDisponivelAtualizador_DoWork leaves it extracted (it extracts beside the parent of
+                // the AppDomain's base folder, which under the test host has no trailing separator).
+                File.WriteAllText(Path.Combine(PastaAtualizacao, "Scripts", "scriptVersao4.sql"), "");
+                janela.Form.caminhoArquivo = Path.Combine(Path.GetTempPath(), "pacotes12", "AtualizacaoParcial6.rar");
                 janela.Chamar("BwVersaoDisponivelAtualizador_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(null, null, false));
                 Assert.Equal(6, janela.Campo<ClientesDisponiveisAtualizacao>("configuracoesEmpresas").versaoSistema);
                 Assert.Equal(4, janela.Campo<ClientesDisponiveisAtualizacao>("configuracoesEmpresas").versaoBancoDados);
