@@ -13,10 +13,18 @@ dotnet build stubs/SqlServer/SqlServer.csproj -c Release -v q -nologo
 SQLDIR=${SQLSERVER_STANDIN_DIR:-$HOME/.sqlserver-standin}
 if ! (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; then
     mono stubs/SqlServer/bin/Release/net48/SqlServer.exe 1433 "$SQLDIR" > /dev/null &
+    echo $! > src/bin/Debug/net48/MSSQLSERVER.pid
     trap "kill $!" EXIT
     until (exec 3<> /dev/tcp/127.0.0.1/1433) 2> /dev/null; do sleep 0.2; done
     [ -f "$SQLDIR/LanriLin.mdf" ] || mono stubs/SqlServer/bin/Release/net48/SqlServer.exe script 1433 "" stubs/SqlServer/LanriLin.sql
 fi
+# Windows services (stubs/System.ServiceProcess): the table beside the exe, whose MSSQLSERVER is the stand-in as
+# started above (its pid in MSSQLSERVER.pid), so that the program can stop and start it.
+printf 'MSSQLSERVER\tSQL Server (MSSQLSERVER)\tmono "%s" 1433 "%s"\nSQLBrowser\tSQL Server Browser\tsleep infinity\n' \
+    "$PWD/stubs/SqlServer/bin/Release/net48/SqlServer.exe" "$SQLDIR" > src/bin/Debug/net48/servicos.txt
+# The mail server stand-in on 127.0.0.1:2525 (suporte@exemplo.local, Senha@123), saving what arrives in $SMTP_STANDIN_DIR.
+(exec 3<> /dev/tcp/127.0.0.1/2525) 2> /dev/null || /usr/bin/python3 stubs/ServidorSMTP/servidor_smtp.py \
+    "${SMTP_STANDIN_DIR:-$HOME/.smtp-standin}" 2525 suporte@exemplo.local 'Senha@123' > /dev/null 2>&1 &
 # The update server (stubs/ServidorAtualizacao) on ports 80 and 5000; the hosts file maps its host names here.
 sh stubs/ServidorAtualizacao/hosts.sh
 kill -0 "$(cat src/bin/Debug/net48/ServidorAtualizacao.pid 2> /dev/null)" 2> /dev/null || { python3 stubs/ServidorAtualizacao/servidor.py \
@@ -30,6 +38,8 @@ a=src/bin/Debug/net48/Atualizacao; mkdir -p $a/Cliente $a/Servidor $a/Scripts
 mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all
 cd src/bin/Debug/net48
+# Servidor's UDP packets (setting enderecoEnvioUDP) go to this machine.
+sed -i 's/"255.255.255.255"/"127.0.0.1"/' atualizadorNFeBasico.exe.config
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a -s "-screen 0 1280x1024x24" mono atualizadorNFeBasico.exe /naominimizar "$@"
 else
