@@ -30,7 +30,7 @@ namespace atualizadorNFeBasico
                 {
                     if (!string.IsNullOrWhiteSpace(caminho))
                     {
-                        string pathP = Path.GetDirectoryName(p.MainModule.FileName) + "\\";
+                        string pathP = Path.GetDirectoryName(p.MainModule.FileName) + Path.DirectorySeparatorChar;
                         if(pathP == caminho)
                         {
                             p.Kill();
@@ -140,7 +140,7 @@ namespace atualizadorNFeBasico
         {
             Process processoProcurarAtualizacao = new Process();
             ProcessStartInfo startInfoProcurarAtualizacao = new ProcessStartInfo();
-            startInfoProcurarAtualizacao.WorkingDirectory = empresa.caminhoServidor.TrimEnd('\\');
+            startInfoProcurarAtualizacao.WorkingDirectory = empresa.caminhoServidor;
             startInfoProcurarAtualizacao.FileName = Path.Combine(empresa.caminhoServidor, "ObsaRix.exe");
 
 
