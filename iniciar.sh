@@ -25,6 +25,17 @@ printf 'MSSQLSERVER\tSQL Server (MSSQLSERVER)\tmono "%s" 1433 "%s"\nSQLBrowser\t
 # The mail server stand-in on 127.0.0.1:2525 (suporte@exemplo.local, Senha@123), saving what arrives in $SMTP_STANDIN_DIR.
 (exec 3<> /dev/tcp/127.0.0.1/2525) 2> /dev/null || /usr/bin/python3 stubs/ServidorSMTP/servidor_smtp.py \
     "${SMTP_STANDIN_DIR:-$HOME/.smtp-standin}" 2525 suporte@exemplo.local 'Senha@123' > /dev/null 2>&1 &
+# The update server (stubs/ServidorAtualizacao) on ports 80 and 5000; the hosts file maps its host names here.
+sh stubs/ServidorAtualizacao/hosts.sh
+kill -0 "$(cat src/bin/Debug/net48/ServidorAtualizacao.pid 2> /dev/null)" 2> /dev/null || { python3 stubs/ServidorAtualizacao/servidor.py \
+    stubs/ServidorAtualizacao/dados > /dev/null 2>&1 & echo $! > src/bin/Debug/net48/ServidorAtualizacao.pid; }
+# TryERP.exe and ObsaRix.exe (stubs/ObsaRix) in Atualizacao\ as an earlier full update left them: updates extracted over
+# them keep their executable bit, which the copies to the installation take on (see README).
+a=src/bin/Debug/net48/Atualizacao; mkdir -p $a/Cliente $a/Servidor $a/Scripts
+[ -e $a/Servidor/ObsaRix.exe ] || gcc -o $a/Servidor/ObsaRix.exe stubs/ObsaRix/ObsaRix.c
+[ -e $a/Cliente/TryERP.exe ] || cp $a/Servidor/ObsaRix.exe $a/Cliente/TryERP.exe
+# The desktop folder the update's shortcuts go to (Environment.SpecialFolder.DesktopDirectory).
+mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all
 # The FTP server for backup copies on 127.0.0.1:2121 (user and password backup), its folder in $FTP_STANDIN_DIR.
 mkdir -p "${FTP_STANDIN_DIR:=$HOME/.ftp-standin}"

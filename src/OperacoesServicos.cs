@@ -30,10 +30,11 @@ namespace atualizadorNFeBasico
                 {
                     if (!string.IsNullOrWhiteSpace(caminho))
                     {
-                        string pathP = Path.GetDirectoryName(p.MainModule.FileName) + "\\";
+                        string pathP = Path.GetDirectoryName(p.MainModule.FileName) + Path.DirectorySeparatorChar;
                         if(pathP == caminho)
                         {
                             p.Kill();
+                            p.WaitForExit();
                             return true;
                         }
                     }
@@ -140,7 +141,7 @@ namespace atualizadorNFeBasico
             Process processoProcurarAtualizacao = new Process();
             ProcessStartInfo startInfoProcurarAtualizacao = new ProcessStartInfo();
             startInfoProcurarAtualizacao.WorkingDirectory = empresa.caminhoServidor;
-            startInfoProcurarAtualizacao.FileName = "ObsaRix.exe";
+            startInfoProcurarAtualizacao.FileName = Path.Combine(empresa.caminhoServidor, "ObsaRix.exe");
 
 
             processoProcurarAtualizacao.StartInfo = startInfoProcurarAtualizacao;
