@@ -59,7 +59,7 @@ namespace atualizadorNFeBasico.Tests
             {
                 janela.Executar(f => janela.Campo<ToolStripMenuItem>("salvarArquivoToolStripMenuItem").PerformClick());
                 EsperarBackup(janela);
-                Assert.Contains(janela.Mensagens, m => m.StartsWith("Finalizado Backup com sucesso!"));
+                janela.Esperar(() => janela.Mensagens.Any(m => m.StartsWith("Finalizado Backup com sucesso!")));
             }
 
             Assert.Equal(new[] { "ManualA.zip", "ManualB.zip" }, Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(c => c));
