@@ -17,7 +17,7 @@ namespace atualizadorNFeBasico.Tests
         public AtualizacaoAutomatica(ServidorSql servidor)
         {
             this.servidor = servidor;
-            DownloadAtualizacao.SoltarJanelasAnteriores();
+            Janela.SoltarEventos();
             DownloadAtualizacao.PrepararPastaAtualizacao();
         }
 
@@ -29,7 +29,7 @@ namespace atualizadorNFeBasico.Tests
             Executar(empresa, "INSERT INTO versao (versao, versaoAtualizacao) VALUES (1, @v)", versaoAtualizacao);
             var configuracoes = new ClientesDisponiveisAtualizacao { versaoSistema = 4 };
             configuracoes.Empresas.Add(empresa);
-            var janela = DownloadAtualizacao.Abrir(configuracoes);
+            var janela = new Janela(configuracoes);
             janela.Executar(f =>
             {
                 janela.Campo<CheckBox>("cbCliente").Checked = false;

@@ -53,10 +53,7 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void ConfigurarMostraOResultadoDeCadaPassoEOStatusDesligaOServidorUdp()
         {
-            var livre = new TcpListener(IPAddress.Loopback, 0);
-            livre.Start();
-            int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
-            livre.Stop();
+            int porta = Ambiente.PortaLivre();
             File.WriteAllText(pasta + "servicos.txt", $"MSSQLSERVER\tSQL Server (MSSQLSERVER)\tmono \"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer.exe")}\" {porta} dados {ServidorSql.SenhaSa}\n" +
                                                       "SQLBrowser\tSQL Server Browser\tsleep 60\n");
             new ServiceController("MSSQLSERVER").Start();
@@ -77,14 +74,7 @@ namespace atualizadorNFeBasico.Tests
                 using (var janela = new Janela(configuracoes))
                 {
                     var servidorUdp = janela.Campo<BackgroundWorker>("bkworker_ServidorUDP");
-                    janela.Form.BeginInvoke(new Action(() =>
-                    {
-                        // Mono's WindowsFormsSynchronizationContext posts to the process's first UI thread, which an earlier
-                        // test's window may have ended: the handler's awaits come back to this window instead.
-                        WindowsFormsSynchronizationContext.AutoInstall = false;
-                        SynchronizationContext.SetSynchronizationContext(new ContextoDoForm(janela.Form));
-                        typeof(FPrincipal).GetMethod("Button_ConfigRede_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(janela.Form, new object[] { null, EventArgs.Empty });
-                    }));
+                    janela.Chamar("Button_ConfigRede_Click", null, EventArgs.Empty);
                     janela.Esperar(() => servidorUdp.IsBusy);
                     // Erro: Mono sets no ACL; OK: PowerShell ran; OK: sa set through Windows sign-in, SQL Server restarted; Erro: SQLBrowser still stopped.
                     Assert.Equal(new[] { "Erro", "OK", "OK", "Erro", "OK", "OK" }, Enumerable.Range(1, 6).Select(i => janela.Campo<Label>("label_ConfigRede_P" + i).Text));
@@ -100,22 +90,8 @@ namespace atualizadorNFeBasico.Tests
             }
             finally
             {
-                WindowsFormsSynchronizationContext.AutoInstall = true;
                 new ServiceController("MSSQLSERVER").Stop();
             }
-        }
-
-        private sealed class ContextoDoForm : SynchronizationContext
-        {
-            private readonly Control form;
-
-            public ContextoDoForm(Control form) { this.form = form; }
-
-            public override void Post(SendOrPostCallback d, object state) => form.BeginInvoke(new Action(() =>
-            {
-                SetSynchronizationContext(this);
-                d(state);
-            }));
         }
     }
 }

@@ -17,31 +17,8 @@ namespace atualizadorNFeBasico.Tests
 
         public DownloadAtualizacao()
         {
-            SoltarJanelasAnteriores();
+            Janela.SoltarEventos();
             PrepararPastaAtualizacao();
-        }
-
-        /// <summary>
-        /// Opens the window. Mono's WindowsFormsSynchronizationContext posts (WebClient's and BackgroundWorker's completions)
-        /// to a control made on the first UI thread of the process; here each window has a thread of its own.
-        /// </summary>
-        internal static Janela Abrir(ClientesDisponiveisAtualizacao configuracoes)
-        {
-            var janela = new Janela(configuracoes);
-            janela.Executar(f =>
-            {
-                var postagens = new Control();
-                postagens.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, postagens);
-            });
-            return janela;
-        }
-
-        /// <summary>Detaches the windows of earlier tests from FuncoesGerais' static events (each form adds its handlers).</summary>
-        internal static void SoltarJanelasAnteriores()
-        {
-            foreach (FieldInfo evento in typeof(FuncoesGerais).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(c => typeof(Delegate).IsAssignableFrom(c.FieldType)))
-                evento.SetValue(null, null);
         }
 
         /// <summary>
@@ -72,7 +49,7 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void VersaoEscolhidaNaTelaEBaixadaExtraidaERegistrada()
         {
-            using (var janela = Abrir(new ClientesDisponiveisAtualizacao()))
+            using (var janela = new Janela(new ClientesDisponiveisAtualizacao()))
             {
                 var escolha = Task.Run(() =>
                 {
@@ -102,7 +79,7 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void VerificarVersaoServidorLeOVersaoJson()
         {
-            using (var janela = Abrir(new ClientesDisponiveisAtualizacao()))
+            using (var janela = new Janela(new ClientesDisponiveisAtualizacao()))
             {
                 var versoes = (VersaoAtualizacao)janela.Chamar("VerificarVersaoServidor");
                 Assert.Equal(5, versoes.ultimaVersaoEstavel);
@@ -113,7 +90,7 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void ArquivoCarregadoRegistraAVersaoDoNomeDoArquivo()
         {
-            using (var janela = Abrir(new ClientesDisponiveisAtualizacao()))
+            using (var janela = new Janela(new ClientesDisponiveisAtualizacao()))
             {
                 // The package as BwVersaoDisponivelAtualizador_DoWork leaves it extracted (it extracts beside the parent of
                 // the AppDomain's base folder, which under the test host has no trailing separator).

@@ -16,7 +16,7 @@ namespace atualizadorNFeBasico.Tests
         public InstalacaoAtualizacao(ServidorSql servidor)
         {
             this.servidor = servidor;
-            DownloadAtualizacao.SoltarJanelasAnteriores();
+            Janela.SoltarEventos();
         }
 
         /// <summary>Lays an update in the program's Atualizacao folder.</summary>
@@ -43,7 +43,7 @@ namespace atualizadorNFeBasico.Tests
                                 ("Cliente/novo.txt", "novo"));
             var configuracoes = new ClientesDisponiveisAtualizacao { versaoSistema = 5 };
             configuracoes.Empresas.Add(empresa);
-            using (var janela = DownloadAtualizacao.Abrir(configuracoes))
+            using (var janela = new Janela(configuracoes))
             {
                 janela.Executar(f =>
                 {

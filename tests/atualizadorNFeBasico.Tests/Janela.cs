@@ -107,7 +107,12 @@ namespace atualizadorNFeBasico.Tests
             // Now and then Mono loses the quit of a window that has just closed a message box: its thread, a
             // background one, is then left to end with the process.
             ui.Join(10000);
-            // The form's handlers of FuncoesGerais' static events go with it.
+            SoltarEventos();
+        }
+
+        /// <summary>Detaches the forms opened so far from FuncoesGerais' static events (each form adds its handlers).</summary>
+        public static void SoltarEventos()
+        {
             foreach (FieldInfo evento in typeof(FuncoesGerais).GetFields(Membros).Where(c => typeof(Delegate).IsAssignableFrom(c.FieldType)))
                 evento.SetValue(null, null);
         }

@@ -31,10 +31,7 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void TickIniciaOServicoParadoSoDaEmpresaTestada()
         {
-            var livre = new TcpListener(IPAddress.Loopback, 0);
-            livre.Start();
-            int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
-            livre.Stop();
+            int porta = Ambiente.PortaLivre();
             string servidorSql = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer.exe");
             File.WriteAllText(pasta + "servicos.txt", $"MSSQLSERVER\tSQL Server (MSSQLSERVER)\tmono \"{servidorSql}\" {porta} dados {ServidorSql.SenhaSa}\n" +
                                                       "MSSQL$OUTRA\tSQL Server (OUTRA)\tsleep 60\n");

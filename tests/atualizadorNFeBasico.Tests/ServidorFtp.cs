@@ -14,7 +14,7 @@ namespace atualizadorNFeBasico.Tests
     public sealed class ServidorFtp : IDisposable
     {
         public const string Usuario = "backup", Senha = "Senha@FTP";
-        public readonly int Porta = ServidorSmtp.PortaLivre(), PortaTls = ServidorSmtp.PortaLivre();
+        public readonly int Porta = Ambiente.PortaLivre(), PortaTls = Ambiente.PortaLivre();
         public readonly string Pasta = Path.Combine(Path.GetTempPath(), "ftp-" + Guid.NewGuid().ToString("N"));
         public string PastaTls => Path.Combine(Pasta, "tls");
         private readonly List<Process> processos = new List<Process>();
@@ -44,7 +44,7 @@ namespace atualizadorNFeBasico.Tests
             string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "servidor_ftp.py");
             processos.Add(Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{script}\" \"{pasta}\" {porta} {Usuario} {Senha}{certificado}") { UseShellExecute = false, RedirectStandardError = true }));
             processos.Last().BeginErrorReadLine();
-            ServidorSmtp.EsperarPorta(porta);
+            Ambiente.EsperarPorta(porta);
         }
 
         private List<string> ArquivosConfiados()

@@ -13,16 +13,12 @@ namespace atualizadorNFeBasico.Tests
     public sealed class ServidorSql : IDisposable
     {
         public const string SenhaSa = "Senha@123";
-        public readonly int Porta;
+        public readonly int Porta = Ambiente.PortaLivre();
         public readonly string Pasta = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));
         private readonly Process processo;
 
         public ServidorSql()
         {
-            var livre = new TcpListener(IPAddress.Loopback, 0);
-            livre.Start();
-            Porta = ((IPEndPoint)livre.LocalEndpoint).Port;
-            livre.Stop();
             processo = Process.Start(new ProcessStartInfo("mono", $"SqlServer.exe {Porta} \"{Pasta}\" {SenhaSa}")
             {
                 UseShellExecute = false,
