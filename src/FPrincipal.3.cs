@@ -136,13 +136,7 @@ namespace atualizadorNFeBasico
             // case.
             if (!PalavraChave())
                 return;
-            string pastaScripts = Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\Scripts\\";
-            // Mono's shell execute never hands a folder to the system's opener (it throws "Cannot find the
-            // specified file"), so under Mono the folder goes to xdg-open itself.
-            if (Type.GetType("Mono.Runtime") != null)
-                Process.Start("xdg-open", "\"" + pastaScripts.Replace('\\', '/') + "\"");
-            else
-                Process.Start(pastaScripts);
+            FuncoesGerais.AbrirNoSistema(Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\Scripts\\");
         }
 
         private void FecharToolStripMenuItem_Click(object sender, EventArgs e)

@@ -111,13 +111,7 @@ EfetuaDownloadAtualizacao(true, 0, true);
 
 private void Button_TelaInicial_Manual_Click(object sender, EventArgs e)
 {
-string enderecoManual = "http://ajuda.sistema.example/books/atualiza%C3%A7%C3%A3o-do-sistema";
-// Mono's shell execute never hands an address to the system's opener (it throws "Cannot find the specified
-// file"), so under Mono the address goes to xdg-open itself.
-if (Type.GetType("Mono.Runtime") != null)
-Process.Start("xdg-open", "\"" + enderecoManual + "\"");
-else
-Process.Start(enderecoManual);
+FuncoesGerais.AbrirNoSistema("http://ajuda.sistema.example/books/atualiza%C3%A7%C3%A3o-do-sistema");
 }
 
 private void SbMonitorarServidor_Click(object sender, EventArgs e)

@@ -147,6 +147,18 @@ namespace atualizadorNFeBasico
             }
         }
 
+        /// <summary>
+        /// Opens a folder or an address with the system's opener. Mono's shell execute never hands either to it (it
+        /// throws "Cannot find the specified file"), so under Mono they go to xdg-open itself.
+        /// </summary>
+        internal static void AbrirNoSistema(string caminho)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + caminho.Replace('\\', '/') + "\"");
+            else
+                System.Diagnostics.Process.Start(caminho);
+        }
+
         internal static int BuscaVersaoAtualizacaoSistema(string cnpj)
         {
             System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
