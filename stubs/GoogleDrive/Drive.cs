@@ -18,14 +18,12 @@ namespace Google.Apis.Drive.v3.Data
         public string MimeType { get; set; }
         public IList<string> Parents { get; set; }
         public DateTime? CreatedTime { get; set; }
-        public long? Size { get; set; }
         public bool? Trashed { get; set; }
     }
 
     public class FileList
     {
         public IList<File> Files { get; set; }
-        public string NextPageToken { get; set; }
     }
 }
 
@@ -36,7 +34,6 @@ namespace Google.Apis.Drive.v3
         public static class Scope
         {
             public const string Drive = "https://www.googleapis.com/auth/drive";
-            public const string DriveFile = "https://www.googleapis.com/auth/drive.file";
         }
 
         public DriveService(Initializer initializer) : base(initializer)
@@ -115,9 +112,6 @@ namespace Google.Apis.Drive.v3
 
             // Clauses joined by "and": name/mimeType =, != or contains 'x'; 'id' in parents; trashed = true|false.
             public string Q { get; set; }
-            // Every field is always returned.
-            public string Fields { get; set; }
-
             public Data.FileList Execute()
             {
                 service.VerificarAcesso();
@@ -157,8 +151,6 @@ namespace Google.Apis.Drive.v3
             private readonly Data.File body;
             internal CreateRequest(DriveService service, Data.File body) { this.service = service; this.body = body; }
 
-            public string Fields { get; set; }
-
             public Data.File Execute()
             {
                 service.VerificarAcesso();
@@ -180,44 +172,22 @@ namespace Google.Apis.Drive.v3
                 this.service = service; this.body = body; this.stream = stream; this.contentType = contentType;
             }
 
-            public string Fields { get; set; }
-            public int ChunkSize { get; set; } = 256 * 1024;
-            public Data.File ResponseBody { get; private set; }
-            public event Action<IUploadProgress> ProgressChanged;
-            public event Action<Data.File> ResponseReceived;
-
             public IUploadProgress Upload()
             {
-                var progresso = new UploadProgress { Status = UploadStatus.Starting };
-                ProgressChanged?.Invoke(progresso);
+                var progresso = new UploadProgress { Status = UploadStatus.Completed };
                 try
                 {
                     service.VerificarAcesso();
                     var item = Novo(body, contentType);
                     using (var destino = System.IO.File.Create(Path.Combine(DriveService.Pasta, item.Id)))
-                    {
-                        var buffer = new byte[ChunkSize];
-                        int lidos;
-                        while ((lidos = stream.Read(buffer, 0, buffer.Length)) > 0)
-                        {
-                            destino.Write(buffer, 0, lidos);
-                            progresso.BytesSent += lidos;
-                            progresso.Status = UploadStatus.Uploading;
-                            ProgressChanged?.Invoke(progresso);
-                        }
-                    }
-                    item.Size = progresso.BytesSent;
+                        stream.CopyTo(destino);
                     DriveService.Gravar(item);
-                    ResponseBody = item;
-                    ResponseReceived?.Invoke(item);
-                    progresso.Status = UploadStatus.Completed;
                 }
                 catch (Exception ex)
                 {
                     progresso.Status = UploadStatus.Failed;
                     progresso.Exception = ex;
                 }
-                ProgressChanged?.Invoke(progresso);
                 return progresso;
             }
         }
