@@ -9,7 +9,8 @@ namespace atualizadorNFeBasico.Tests
     /// <summary>
     /// Starts two FTP servers (stubs/ServidorFTP, Debian's pyftpdlib) on free loopback ports, each serving its own
     /// folder: a plain one and one that requires explicit TLS with a certificate for localhost made here and
-    /// trusted in the user's Mono store for as long as the fixture lives.
+    /// trusted in the user's Mono store for as long as the fixture lives. Its subject is unique, so a certificate
+    /// left in the store by an earlier run is never taken for it.
     /// </summary>
     public sealed class ServidorFtp : IDisposable
     {
@@ -26,7 +27,7 @@ namespace atualizadorNFeBasico.Tests
             Directory.CreateDirectory(Path.Combine(Pasta, "raiz"));
             Directory.CreateDirectory(PastaTls);
             string chave = Path.Combine(Pasta, "chave.pem"), certificado = Path.Combine(Pasta, "certificado.pem");
-            Executar("openssl", $"req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=localhost -addext subjectAltName=DNS:localhost -keyout \"{chave}\" -out \"{certificado}\"");
+            Executar("openssl", $"req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=localhost/O={Path.GetFileName(Pasta)} -addext subjectAltName=DNS:localhost -keyout \"{chave}\" -out \"{certificado}\"");
             var antes = ArquivosConfiados();
             Executar("cert-sync", $"--quiet --user \"{certificado}\"");
             confiados = ArquivosConfiados().Except(antes).ToList();
