@@ -37,9 +37,19 @@ a=src/bin/Debug/net48/Atualizacao; mkdir -p $a/Cliente $a/Servidor $a/Scripts
 # The desktop folder the update's shortcuts go to (Environment.SpecialFolder.DesktopDirectory).
 mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all
-# The FTP server for backup copies on 127.0.0.1:2121 (user and password backup), its folder in $FTP_STANDIN_DIR.
+# The FTP server for backup copies on localhost:2121 (user and password backup), its folder in $FTP_STANDIN_DIR, offering
+# explicit TLS with a certificate for localhost made on its first start and trusted in Mono's store (a subject of its own).
 mkdir -p "${FTP_STANDIN_DIR:=$HOME/.ftp-standin}"
-(exec 3<> /dev/tcp/127.0.0.1/2121) 2> /dev/null || /usr/bin/python3 stubs/ServidorFTP/servidor_ftp.py "$FTP_STANDIN_DIR" 2121 backup backup > /dev/null 2>&1 &
+if [ ! -f "$FTP_STANDIN_DIR.pem" ]; then
+    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=localhost/O=ftp-standin-$(date +%s)" -addext subjectAltName=DNS:localhost \
+        -keyout "$FTP_STANDIN_DIR.key" -out "$FTP_STANDIN_DIR.crt" 2> /dev/null
+    cert-sync --quiet --user "$FTP_STANDIN_DIR.crt"
+    cat "$FTP_STANDIN_DIR.crt" "$FTP_STANDIN_DIR.key" > "$FTP_STANDIN_DIR.pem"
+fi
+(exec 3<> /dev/tcp/127.0.0.1/2121) 2> /dev/null || /usr/bin/python3 stubs/ServidorFTP/servidor_ftp.py "$FTP_STANDIN_DIR" 2121 backup backup \
+    "$FTP_STANDIN_DIR.pem" > /dev/null 2>&1 &
+# Windows' Control Panel (stubs/PainelControle/control.exe), which the network setup opens, records in $CONTROL_STANDIN_LOG.
+export PATH="$PWD/stubs/PainelControle:$PATH"
 cd src/bin/Debug/net48
 # Servidor's UDP packets (setting enderecoEnvioUDP) go to this machine.
 sed -i 's/"255.255.255.255"/"127.0.0.1"/' atualizadorNFeBasico.exe.config

@@ -533,6 +533,13 @@ namespace atualizadorNFeBasico
            
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Mono shows no exception dialog here (it finds no interactive session) and ends the program; .NET shows it.
+            if (Type.GetType("Mono.Runtime") != null)
+                Application.ThreadException += (s, e) =>
+                {
+                    if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                        Application.Exit();
+                };
             var form = new FPrincipal();
             form.naoMiminizarAoIniciar = args.Contains("/naominimizar");
             form.atualizar = args.Contains("/atualizar");

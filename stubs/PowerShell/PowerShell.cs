@@ -1,8 +1,10 @@
-// Stand-in for System.Management.Automation (PowerShell host): nothing runs; Invoke appends the commands to a log (POWERSHELL_STANDIN_LOG, default powershell.log beside the exe) and returns no objects.
+// Stand-in for System.Management.Automation (PowerShell host): Invoke appends the commands to a log (POWERSHELL_STANDIN_LOG, default powershell.log beside the exe) and returns no objects; of what they ask, only Start-Service is carried out, on the services stand-in (System.ServiceProcess).
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.ServiceProcess;
+using System.Text.RegularExpressions;
 
 namespace System.Management.Automation
 {
@@ -73,7 +75,21 @@ namespace System.Management.Automation
             return this;
         }
 
-        public Collection<PSObject> Invoke() => Registro.Anota(Commands.ToString());
+        public Collection<PSObject> Invoke()
+        {
+            foreach (Match servico in Commands.instrucoes.Select(i => Regex.Match(i, "^Start-Service -Name '((?:[^']|'')*)'$")).Where(m => m.Success))
+            {
+                try
+                {
+                    new ServiceController(servico.Groups[1].Value.Replace("''", "'")).Start();
+                }
+                catch (InvalidOperationException)
+                {
+                    // As in PowerShell, a service that is missing, already running or fails to start is no terminating error.
+                }
+            }
+            return Registro.Anota(Commands.ToString());
+        }
 
         public void Dispose() { }
     }

@@ -76,8 +76,8 @@ namespace atualizadorNFeBasico.Tests
                     var servidorUdp = janela.Campo<BackgroundWorker>("bkworker_ServidorUDP");
                     janela.Chamar("Button_ConfigRede_Click", null, EventArgs.Empty);
                     janela.Esperar(() => servidorUdp.IsBusy);
-                    // Erro: Mono sets no ACL; OK: PowerShell ran; OK: sa set through Windows sign-in, SQL Server restarted; Erro: SQLBrowser still stopped.
-                    Assert.Equal(new[] { "Erro", "OK", "OK", "Erro", "OK", "OK" }, Enumerable.Range(1, 6).Select(i => janela.Campo<Label>("label_ConfigRede_P" + i).Text));
+                    // Erro: Mono sets no ACL; OK: PowerShell ran; OK: sa set through Windows sign-in, SQL Server restarted; OK: SQLBrowser started.
+                    Assert.Equal(new[] { "Erro", "OK", "OK", "OK", "OK", "OK" }, Enumerable.Range(1, 6).Select(i => janela.Campo<Label>("label_ConfigRede_P" + i).Text));
                     Assert.NotEqual(pid, File.ReadAllText(pasta + "MSSQLSERVER.pid"));
                     Assert.Contains("\\TryERP.exe.config\n" + OperacoesArquivos.CalculateMD5Hash("config") + "\n", File.ReadAllText(pasta + "Cliente/tabela_servidor.txt"));
                     Assert.Contains("TryERP.exe.config", File.ReadAllLines(pasta + "Cliente/arquivosignorados.txt"));

@@ -34,7 +34,7 @@ namespace atualizadorNFeBasico.Tests
             File.WriteAllText(Path.Combine(Pasta, "tls.pem"), File.ReadAllText(certificado) + File.ReadAllText(chave));
 
             Iniciar(Path.Combine(Pasta, "raiz"), Porta, "");
-            Iniciar(PastaTls, PortaTls, $" \"{Path.Combine(Pasta, "tls.pem")}\"");
+            Iniciar(PastaTls, PortaTls, $" \"{Path.Combine(Pasta, "tls.pem")}\" exigir");
         }
 
         /// <summary>The served folder of the plain server.</summary>
