@@ -1,17 +1,15 @@
 // Stand-in for DevExpress utility types (appearance, tooltips, SVG images, skin colors) the program's screens set.
-using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { Default, True, False }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum HorzAlignment { Default, Center }
+    public enum WordWrap { Wrap }
     public enum FormatType { None, Numeric }
-    public enum ToolTipIconType { None, Information }
+    public enum ToolTipIconType { Information }
     public enum ToolTipAnchor { Default }
 
     public class KeyShortcut
@@ -50,7 +48,7 @@ namespace DevExpress.Utils
             {
                 hAlignment = value;
                 if (owner is Label l)
-                    l.TextAlign = value == HorzAlignment.Center ? ContentAlignment.TopCenter : value == HorzAlignment.Far ? ContentAlignment.TopRight : ContentAlignment.TopLeft;
+                    l.TextAlign = value == HorzAlignment.Center ? ContentAlignment.TopCenter : ContentAlignment.TopLeft;
             }
         }
     }
@@ -99,22 +97,9 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Svg
 {
-    /// <summary>An SVG picture kept as its bytes; resources hand it over as a byte array.</summary>
-    [TypeConverter(typeof(SvgImageConverter))]
     public class SvgImage
     {
-        public SvgImage(byte[] data) { Data = data; }
-        public SvgImage(System.IO.Stream stream) { var ms = new System.IO.MemoryStream(); stream.CopyTo(ms); Data = ms.ToArray(); }
-        public byte[] Data { get; }
-    }
-
-    public class SvgImageConverter : TypeConverter
-    {
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
-            => sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType);
-
-        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-            => value is byte[] b ? new SvgImage(b) : base.ConvertFrom(context, culture, value);
+        public SvgImage(System.IO.Stream stream) { }
     }
 }
 
@@ -136,7 +121,7 @@ namespace DevExpress.LookAndFeel
 
 namespace DevExpress.Data
 {
-    public enum ColumnSortOrder { None, Ascending }
+    public enum ColumnSortOrder { Ascending }
 }
 
 namespace DevExpress.Xpo

@@ -15,10 +15,10 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Vertical }
-    public enum LineLocation { Default, Center }
-    public enum LabelLineOrientation { Default, Horizontal }
-    public enum ImageLocation { Default, MiddleLeft, TopCenter }
-    public enum ImageAlignToText { None, LeftCenter }
+    public enum LineLocation { Center }
+    public enum LabelLineOrientation { Horizontal }
+    public enum ImageLocation { MiddleLeft, TopCenter }
+    public enum ImageAlignToText { LeftCenter }
 
     public class XtraForm : Form { }
 
@@ -243,7 +243,7 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
 
         protected virtual void OnButtonPressed()
-            => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(Properties.Buttons.FirstOrDefault()));
+            => ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
     }
 
     public class SpinEdit : NumericUpDown
@@ -539,9 +539,9 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, Flat, NoBorder, UltraFlat }
+    public enum BorderStyles { Flat, NoBorder, UltraFlat }
     public enum ButtonPredefines { Combo, Left, Glyph, Close }
-    public enum TextEditStyles { Standard, DisableTextEditor }
+    public enum TextEditStyles { DisableTextEditor }
 
     public class EditorButton
     {
@@ -566,8 +566,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ButtonPressedEventArgs : EventArgs
     {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; }
     }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
@@ -617,7 +615,7 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength
         {
             get => maxLength;
-            set { maxLength = value; if (Owner is TextBox t) t.MaxLength = value; else if (Owner is ComboBox c) c.MaxLength = value; }
+            set { maxLength = value; }
         }
     }
 
@@ -636,7 +634,6 @@ namespace DevExpress.XtraEditors.Repository
                 textEditStyle = value;
                 bool locked = value == TextEditStyles.DisableTextEditor;
                 if (Owner is ComboBox c) c.DropDownStyle = locked ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
-                else if (Owner is TextBox t) t.ReadOnly = locked;
             }
         }
 
@@ -718,7 +715,6 @@ namespace DevExpress.XtraWaitForm
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
             Appearance = new AppearanceObject(this);
-            Height = 50;
         }
 
         public AppearanceObject Appearance { get; }

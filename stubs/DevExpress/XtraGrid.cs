@@ -39,7 +39,7 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellContentClick(e);
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Columns[e.ColumnIndex].Tag is RepositoryItemButtonEdit edit)
-                edit.RaiseButtonClick(this, new ButtonPressedEventArgs(edit.Buttons.FirstOrDefault()));
+                edit.RaiseButtonClick(this, new ButtonPressedEventArgs());
         }
     }
 }

@@ -10,7 +10,7 @@ using DevExpress.Utils;
 namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, Custom }
-    public enum TextAlignModeItem { UseParentOptions, CustomSize }
+    public enum TextAlignModeItem { CustomSize }
 
     public class BaseLayoutItem : ISupportInitialize
     {

@@ -16,11 +16,8 @@ namespace Google.Apis.Auth.OAuth2.Responses
     public class TokenResponse
     {
         public string AccessToken { get; set; }
-        public string TokenType { get; set; }
         public long? ExpiresInSeconds { get; set; }
         public string RefreshToken { get; set; }
-        public string Scope { get; set; }
-        public DateTime IssuedUtc { get; set; }
     }
 }
 
@@ -34,7 +31,6 @@ namespace Google.Apis.Auth.OAuth2
 
     public class UserCredential : Google.Apis.Http.IConfigurableHttpClientInitializer
     {
-        public string UserId { get; internal set; }
         public TokenResponse Token { get; set; }
     }
 
@@ -49,15 +45,11 @@ namespace Google.Apis.Auth.OAuth2
                     throw new InvalidOperationException("invalid_client: the OAuth client was not found.");
                 return new UserCredential
                 {
-                    UserId = user,
                     Token = new TokenResponse
                     {
                         AccessToken = NovoSegredo(),
                         RefreshToken = NovoSegredo(),
-                        TokenType = "Bearer",
                         ExpiresInSeconds = 3599,
-                        Scope = string.Join(" ", scopes),
-                        IssuedUtc = DateTime.UtcNow
                     }
                 };
             }, taskCancellationToken);
@@ -74,7 +66,7 @@ namespace Google.Apis.Auth.OAuth2
 
 namespace Google.Apis.Services
 {
-    public abstract class BaseClientService : IDisposable
+    public abstract class BaseClientService
     {
         public class Initializer
         {
@@ -85,12 +77,8 @@ namespace Google.Apis.Services
         protected BaseClientService(Initializer initializer)
         {
             HttpClientInitializer = initializer.HttpClientInitializer;
-            ApplicationName = initializer.ApplicationName;
         }
 
         public Google.Apis.Http.IConfigurableHttpClientInitializer HttpClientInitializer { get; }
-        public string ApplicationName { get; }
-
-        public virtual void Dispose() { }
     }
 }

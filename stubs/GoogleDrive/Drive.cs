@@ -18,7 +18,6 @@ namespace Google.Apis.Drive.v3.Data
         public string MimeType { get; set; }
         public IList<string> Parents { get; set; }
         public DateTime? CreatedTime { get; set; }
-        public bool? Trashed { get; set; }
     }
 
     public class FileList
@@ -101,7 +100,6 @@ namespace Google.Apis.Drive.v3
                 MimeType = body.MimeType ?? mimeType,
                 Parents = body.Parents?.ToList() ?? new List<string>(),
                 CreatedTime = DateTime.Now,
-                Trashed = false
             };
         }
 
@@ -110,7 +108,7 @@ namespace Google.Apis.Drive.v3
             private readonly DriveService service;
             internal ListRequest(DriveService service) { this.service = service; }
 
-            // Clauses joined by "and": name/mimeType =, != or contains 'x'; 'id' in parents; trashed = true|false.
+            // Clauses joined by "and": name/mimeType = 'x'; 'id' in parents; trashed = false.
             public string Q { get; set; }
             public Data.FileList Execute()
             {
@@ -119,13 +117,13 @@ namespace Google.Apis.Drive.v3
                 foreach (string clausula in Regex.Split(Q ?? "", @"\s+and\s+", RegexOptions.IgnoreCase).Select(c => c.Trim()).Where(c => c != ""))
                 {
                     Match m;
-                    if ((m = Regex.Match(clausula, @"^(name|mimeType)\s*(=|!=|contains)\s*'(.*)'$")).Success)
+                    if ((m = Regex.Match(clausula, @"^(name|mimeType)\s*(=)\s*'(.*)'$")).Success)
                     {
-                        string campo = m.Groups[1].Value, op = m.Groups[2].Value, valor = m.Groups[3].Value.Replace("\\'", "'");
+                        string campo = m.Groups[1].Value, valor = m.Groups[3].Value.Replace("\\'", "'");
                         condicoes.Add(f =>
                         {
                             string atual = campo == "name" ? f.Name : f.MimeType;
-                            return op == "=" ? atual == valor : op == "!=" ? atual != valor : atual.Contains(valor);
+                            return atual == valor;
                         });
                     }
                     else if ((m = Regex.Match(clausula, @"^'(.*)'\s+in\s+parents$")).Success)
@@ -133,10 +131,8 @@ namespace Google.Apis.Drive.v3
                         string pai = m.Groups[1].Value;
                         condicoes.Add(f => f.Parents.Contains(pai));
                     }
-                    else if ((m = Regex.Match(clausula, @"^trashed\s*=\s*(true|false)$")).Success)
+                    else if ((m = Regex.Match(clausula, @"^trashed\s*=\s*false$")).Success)
                     {
-                        bool lixeira = m.Groups[1].Value == "true";
-                        condicoes.Add(f => f.Trashed == lixeira);
                     }
                     else
                         throw new ArgumentException("400 Invalid Value: query '" + Q + "'");

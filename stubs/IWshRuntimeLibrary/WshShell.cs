@@ -5,11 +5,11 @@ namespace IWshRuntimeLibrary
 {
     public interface IWshShortcut
     {
-        string TargetPath { get; set; }
-        string Description { get; set; }
-        string IconLocation { get; set; }
-        string WorkingDirectory { get; set; }
-        int WindowStyle { get; set; }
+        string TargetPath { set; }
+        string Description { set; }
+        string IconLocation { set; }
+        string WorkingDirectory { set; }
+        int WindowStyle { set; }
         void Save();
     }
 
@@ -26,10 +26,10 @@ namespace IWshRuntimeLibrary
 
         internal Atalho(string caminho) { this.caminho = caminho; }
 
-        public string TargetPath { get; set; } = "";
-        public string Description { get; set; } = "";
+        public string TargetPath { get; set; }
+        public string Description { get; set; }
         public string IconLocation { get; set; } = ",0";
-        public string WorkingDirectory { get; set; } = "";
+        public string WorkingDirectory { get; set; }
         public int WindowStyle { get; set; } = 1;
 
         public void Save()

@@ -10,12 +10,11 @@ namespace System.Management.Automation
 {
     public class PSArgumentException : ArgumentException
     {
-        public PSArgumentException(string message) : base(message) { }
     }
 
     public class PSPropertyInfo
     {
-        public object Value { get; set; }
+        public object Value { get; }
     }
 
     public class PSObject
@@ -40,7 +39,7 @@ namespace System.Management.Automation
             instrucoes.Add("");
         }
 
-        public override string ToString() => string.Join("; ", instrucoes.Where(s => s != ""));
+        public override string ToString() => string.Join("; ", instrucoes);
     }
 
     public sealed class PowerShell : IDisposable
@@ -109,7 +108,6 @@ namespace System.Management.Automation.Runspaces
 {
     public class PSSnapInException : Exception
     {
-        public PSSnapInException(string message) : base(message) { }
     }
 
     public sealed class RunspaceConfiguration

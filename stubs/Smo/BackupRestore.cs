@@ -12,10 +12,9 @@ namespace Microsoft.SqlServer.Management.Smo
 
     public class BackupDeviceItem
     {
-        public BackupDeviceItem(string name, DeviceType deviceType) { Name = name; DeviceType = deviceType; }
+        public BackupDeviceItem(string name, DeviceType deviceType) { Name = name; }
 
         public string Name { get; }
-        public DeviceType DeviceType { get; }
     }
 
     public class BackupDeviceList : List<BackupDeviceItem>
@@ -47,21 +46,17 @@ namespace Microsoft.SqlServer.Management.Smo
         public event EventHandler<PercentCompleteEventArgs> PercentComplete;
 
         // Runs the statement with STATS = 10, so the server reports "N percent processed." as it
-        // goes; each report is raised here, and 100 is raised at the end if the server's last
-        // report was lower.
+        // goes; each report is raised here.
         internal void Executar(Server server, string sql, SqlCommand cmd)
         {
-            int ultimo = -1;
-            SqlError mensagem = null;
             using (var con = server.ConnectionContext.Abrir())
             {
                 con.InfoMessage += (s, e) =>
                 {
                     foreach (SqlError erro in e.Errors)
                     {
-                        mensagem = erro;
                         Match m = Regex.Match(erro.Message, @"^(\d+) percent processed");
-                        if (m.Success) Relatar(ultimo = int.Parse(m.Groups[1].Value), erro);
+                        if (m.Success) Relatar(int.Parse(m.Groups[1].Value), erro);
                     }
                 };
                 cmd.CommandText = sql + " STATS = 10";
@@ -69,7 +64,6 @@ namespace Microsoft.SqlServer.Management.Smo
                 cmd.Connection = con;
                 cmd.ExecuteNonQuery();
             }
-            if (ultimo < 100 && mensagem != null) Relatar(100, mensagem);
         }
 
         void Relatar(int percent, SqlError erro) { PercentComplete?.Invoke(this, new PercentCompleteEventArgs(percent, erro)); }
@@ -89,7 +83,7 @@ namespace Microsoft.SqlServer.Management.Smo
 
     public class Backup : BackupRestoreBase
     {
-        public BackupActionType Action { get; set; }
+        public BackupActionType Action { set { } }
 
         public void SqlBackup(Server srv)
         {
@@ -101,7 +95,7 @@ namespace Microsoft.SqlServer.Management.Smo
 
     public class Restore : BackupRestoreBase
     {
-        public RestoreActionType Action { get; set; }
+        public RestoreActionType Action { set { } }
         public bool ReplaceDatabase { get; set; }
         public List<RelocateFile> RelocateFiles { get; } = new List<RelocateFile>();
 

@@ -9,8 +9,8 @@ namespace Microsoft.SqlServer.Management.Common
     {
         public ServerConnection(string serverInstance) { ServerInstance = serverInstance; }
 
-        public string ServerInstance { get; set; }
-        public bool LoginSecure { get; set; } = true;
+        public string ServerInstance { get; }
+        public bool LoginSecure { get; set; }
         public string Login { get; set; }
         public string Password { get; set; }
         public bool EncryptConnection { get; set; }

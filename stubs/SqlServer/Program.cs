@@ -17,7 +17,7 @@ namespace SqlServer
     class Db
     {
         public long Id;
-        public string Name, Data, Log, State;
+        public string Name, Data, Log;
     }
 
     /// <summary>
@@ -26,7 +26,7 @@ namespace SqlServer
     /// </summary>
     static class Server
     {
-        public static string Folder, SqliteVersion;
+        public static string Folder;
         static readonly object Lock = new object();
         static readonly Dictionary<string, SqliteConnection> open = new Dictionary<string, SqliteConnection>(StringComparer.OrdinalIgnoreCase);
         static SqliteConnection master;
@@ -55,7 +55,6 @@ CREATE TABLE sys_databases(database_id INTEGER PRIMARY KEY, name nvarchar(128) U
   recovery_model_desc nvarchar(60), create_date datetime, data_file nvarchar(260), log_file nvarchar(260));
 CREATE TABLE sys_server_principals(principal_id INTEGER PRIMARY KEY, name nvarchar(128) UNIQUE COLLATE NOCASE, type char(1), password_hash varbinary(32),
   default_database_name nvarchar(128), is_disabled bit);
-CREATE VIEW sys_sql_logins AS SELECT principal_id, name, type, default_database_name, is_disabled FROM sys_server_principals WHERE type = 'S';
 CREATE TABLE sys_configurations(name nvarchar(35) PRIMARY KEY COLLATE NOCASE, value int);";
 
         static void Main(string[] args)
@@ -102,7 +101,6 @@ CREATE TABLE sys_configurations(name nvarchar(35) PRIMARY KEY COLLATE NOCASE, va
             open["master"] = master;
             foreach (var r in Rows(master, "SELECT name, data_file, log_file FROM sys_databases WHERE name <> 'master'"))
                 open[(string)r[0]] = Holder((string)r[1], (string)r[2]);
-            SqliteVersion = (string)Scalar(master, "SELECT sqlite_version()");
         }
 
         [DllImport("libc")]
@@ -186,8 +184,8 @@ CREATE TABLE sys_configurations(name nvarchar(35) PRIMARY KEY COLLATE NOCASE, va
         {
             lock (Lock)
             {
-                var r = Rows(master, "SELECT database_id, name, data_file, log_file, state_desc FROM sys_databases WHERE name = @0", name);
-                return r.Count == 0 ? null : new Db { Id = (long)r[0][0], Name = (string)r[0][1], Data = (string)r[0][2], Log = (string)r[0][3], State = (string)r[0][4] };
+                var r = Rows(master, "SELECT database_id, name, data_file, log_file FROM sys_databases WHERE name = @0", name);
+                return r.Count == 0 ? null : new Db { Id = (long)r[0][0], Name = (string)r[0][1], Data = (string)r[0][2], Log = (string)r[0][3] };
             }
         }
 
@@ -231,7 +229,7 @@ CREATE TABLE sys_configurations(name nvarchar(35) PRIMARY KEY COLLATE NOCASE, va
             }
         }
 
-        /// <summary>ALTER DATABASE ... SET ONLINE / OFFLINE / RECOVERY ...</summary>
+        /// <summary>ALTER DATABASE ... SET ONLINE / RECOVERY ...</summary>
         public static void Set(string name, string column, string value)
         {
             lock (Lock)

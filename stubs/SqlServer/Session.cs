@@ -18,7 +18,6 @@ namespace SqlServer
         Writer w;
         SqliteConnection conn;
         string initialDb;
-        bool noCount;
         byte[] tran, login7;
         IntPtr gss;
         Dictionary<string, object> prm = new Dictionary<string, object>();
@@ -150,7 +149,6 @@ namespace SqlServer
         void Reset(bool withTransaction)
         {
             w.EnvChange(18, new byte[0], new byte[0]);
-            noCount = false;
             if (tran != null && withTransaction)
             {
                 try { Server.Run(conn, "ROLLBACK"); } catch (SqliteException) { }
@@ -223,7 +221,7 @@ namespace SqlServer
                 try { n = Exec(statements[i]); }
                 catch (Exception e) { Fail(e, done, TSql.Text(statements[i])); return false; }
                 bool more = rpc || i < statements.Count - 1;
-                w.Done(done, (more ? 1 : 0) | (n >= 0 && !noCount ? 0x10 : 0), Math.Max(n, 0));
+                w.Done(done, (more ? 1 : 0) | (n >= 0 ? 0x10 : 0), Math.Max(n, 0));
             }
             return true;
         }
@@ -262,7 +260,7 @@ namespace SqlServer
                     return -1;
                 case "ALTER" when b == "DATABASE":
                     string option = s.Count > 4 && s[3].Is("SET") ? s[4].T.ToUpperInvariant() : "";
-                    if (option == "ONLINE" || option == "OFFLINE") Server.Set(Val(s[2]), "state_desc", option);
+                    if (option == "ONLINE") Server.Set(Val(s[2]), "state_desc", option);
                     else if (option == "RECOVERY" && s.Count > 5) Server.Set(Val(s[2]), "recovery_model_desc", s[5].T.ToUpperInvariant());
                     else throw new SqlError(102, "This ALTER DATABASE option is not supported here.");
                     return -1;
@@ -287,36 +285,32 @@ namespace SqlServer
                 case "DBCC" when b == "SHRINKFILE":
                     return ShrinkFile(s[2].Is("(") ? s[3] : s[2]);
                 case "CREATE" when b == "LOGIN":
-                    bool windows = s.Any(x => x.Is("WINDOWS"));
-                    Server.CreateLogin(Val(s[2]), windows ? null : Arg(s, "PASSWORD") ?? throw new SqlError(102, "CREATE LOGIN needs WITH PASSWORD or FROM WINDOWS."),
-                                       Arg(s, "DEFAULT_DATABASE") ?? "master", windows);
+                    Server.CreateLogin(Val(s[2]), Arg(s, "PASSWORD") ?? throw new SqlError(102, "CREATE LOGIN needs WITH PASSWORD here."),
+                                       Arg(s, "DEFAULT_DATABASE") ?? "master", false);
                     return -1;
                 case "ALTER" when b == "LOGIN":
-                    Server.AlterLogin(Val(s[2]), Arg(s, "PASSWORD"), s.Any(x => x.Is("ENABLE")) ? true : s.Any(x => x.Is("DISABLE")) ? false : (bool?)null);
+                    Server.AlterLogin(Val(s[2]), Arg(s, "PASSWORD"), s.Any(x => x.Is("ENABLE")) ? true : (bool?)null);
                     return -1;
                 case "CREATE" when b == "USER":
-                    CreateUser(Val(s[2]), s.Any(x => x.Is("WITHOUT")) ? null : Arg(s, "LOGIN") ?? Val(s[2]));
+                    CreateUser(Val(s[2]), Arg(s, "LOGIN"));
                     return -1;
                 case "ALTER" when b == "AUTHORIZATION":
                     int k = s.FindIndex(x => x.Is("::")), to = s.FindIndex(x => x.Is("TO"));
                     if (k < 0 || !s[k - 1].Is("SCHEMA") || to < 0) throw new SqlError(102, "Only ALTER AUTHORIZATION ON SCHEMA::name TO principal is supported here.");
                     Authorize(Val(s[k + 1]), Val(s[to + 1]));
                     return -1;
-                case "ALTER" when b == "ROLE" && s.Count > 5:
-                    Member(Val(s[2]), Val(s[5]), s[3].Is("ADD"));
+                case "ALTER" when b == "ROLE" && s.Count > 5 && s[3].Is("ADD"):
+                    Member(Val(s[2]), Val(s[5]));
                     return -1;
                 case "ALTER" when b == "INDEX":
-                    int r = s.FindIndex(x => x.Is("REBUILD") || x.Is("REORGANIZE"));
-                    if (r < 0) throw new SqlError(102, "ALTER INDEX needs REBUILD or REORGANIZE here.");
-                    Server.Run(conn, "REINDEX " + new Tok(K.Name, s[2].Is("ALL") ? s[r - 1].T : s[2].T));
+                    int r = s.FindIndex(x => x.Is("REBUILD"));
+                    if (r < 0 || !s[2].Is("ALL")) throw new SqlError(102, "Only ALTER INDEX ALL ON table REBUILD is supported here.");
+                    Server.Run(conn, "REINDEX " + new Tok(K.Name, s[r - 1].T));
                     return -1;
                 case "EXEC":
                 case "EXECUTE":
                     return Procedure(s);
                 case "RECONFIGURE":
-                    return -1;
-                case "SET" when s.Count == 3 && (s[2].Is("ON") || s[2].Is("OFF")) || b == "IDENTITY_INSERT":
-                    if (b == "NOCOUNT") noCount = s[2].Is("ON");
                     return -1;
             }
             string sql = TSql.Rewrite(s, this, out bool indexStats);
@@ -344,7 +338,6 @@ namespace SqlServer
         void Use(string name, bool message = true)
         {
             var db = Server.Find(name) ?? throw new SqlError(911, "Database '" + name + "' does not exist. Make sure that the name is entered correctly.");
-            if (db.State != "ONLINE") throw new SqlError(942, "Database '" + db.Name + "' cannot be opened because it is offline.", 14);
             if (!Server.CanUse(Login, db))
                 throw new SqlError(916, "The server principal \"" + Login + "\" is not able to access the database \"" + db.Name + "\" under the current security context.", 14);
             var c = Server.Open(db);
@@ -357,14 +350,14 @@ namespace SqlServer
             if (message) w.Message(5701, "Changed database context to '" + Db + "'.", 0, true);
         }
 
-        /// <summary>DBCC SHRINKFILE: the log file is emptied (a truncating checkpoint), the data file is compacted (VACUUM).</summary>
+        /// <summary>DBCC SHRINKFILE of the log file: it is emptied (a truncating checkpoint).</summary>
         long ShrinkFile(Tok file)
         {
-            var f = Server.Rows(conn, "SELECT file_id, type, physical_name FROM sys_database_files WHERE file_id = @0 OR name = @0", Val(file));
+            var f = Server.Rows(conn, "SELECT file_id, physical_name FROM sys_database_files WHERE file_id = @0 AND type = 'L'", Val(file));
             if (f.Count == 0)
-                throw new SqlError(8985, "Could not locate file '" + file.T + "' for database '" + Db + "' in sys.database_files. The file either does not exist, or was dropped.");
-            Server.Run(conn, (string)f[0][1] == "L" ? "PRAGMA wal_checkpoint(TRUNCATE)" : "VACUUM");
-            long size = new FileInfo((string)f[0][2]).Length / 8192;
+                throw new SqlError(8985, "Could not locate log file '" + file.T + "' for database '" + Db + "' in sys.database_files.");
+            Server.Run(conn, "PRAGMA wal_checkpoint(TRUNCATE)");
+            long size = new FileInfo((string)f[0][1]).Length / 8192;
             return Query(conn, "SELECT @0 AS DbId, @1 AS FileId, @2 AS CurrentSize, 0 AS MinimumSize, @2 AS UsedPages, @2 AS EstimatedPages", false,
                          new Dictionary<string, object> { { "@0", DbId }, { "@1", f[0][0] }, { "@2", size } });
         }
@@ -385,14 +378,13 @@ namespace SqlServer
                 throw new SqlError(15151, "Cannot find the schema '" + schema + "', because it does not exist or you do not have permission.");
         }
 
-        void Member(string role, string member, bool add)
+        void Member(string role, string member)
         {
             var r = Server.Scalar(conn, "SELECT principal_id FROM sys_database_principals WHERE name = @0 AND type = 'R'", role)
                     ?? throw new SqlError(15151, "Cannot alter the role '" + role + "', because it does not exist or you do not have permission.");
             var m = Server.Scalar(conn, "SELECT principal_id FROM sys_database_principals WHERE name = @0", member)
                     ?? throw new SqlError(15151, "Cannot add the principal '" + member + "', because it does not exist or you do not have permission.");
-            Server.Run(conn, add ? "INSERT OR IGNORE INTO sys_database_role_members VALUES (@0, @1)"
-                                 : "DELETE FROM sys_database_role_members WHERE role_principal_id = @0 AND member_principal_id = @1", r, m);
+            Server.Run(conn, "INSERT OR IGNORE INTO sys_database_role_members VALUES (@0, @1)", r, m);
         }
 
         /// <summary>EXEC of the server procedures the program calls: sp_configure and the login mode in xp_instance_regwrite.</summary>
@@ -449,12 +441,7 @@ namespace SqlServer
             string type = (paren < 0 ? d : d.Substring(0, paren)).Trim();
             var size = paren < 0 ? new int[0] : d.Substring(paren + 1).TrimEnd(')', ' ').Split(',').Select(x => int.TryParse(x.Trim(), out int n) ? n : -1).ToArray();
             var first = values.FirstOrDefault();
-            if (type == "")
-            {
-                type = first is long || first is int ? "int" : first is double ? "float" : first is decimal ? "decimal" : first is bool ? "bit"
-                     : first is DateTime ? "datetime" : first is byte[] ? "varbinary" : first is Guid ? "uniqueidentifier" : "nvarchar";
-                if (type == "decimal") size = new[] { 38, values.Max(v => decimal.GetBits((decimal)v)[3] >> 16 & 0xFF) };
-            }
+            if (type == "") type = first is long ? "int" : "nvarchar";
             void Set(byte t, int len) { c.Type = t; c.Len = len; }
             switch (type)
             {
@@ -462,24 +449,19 @@ namespace SqlServer
                 case "int": case "integer":
                     Set(0x26, values.All(v => Convert.ToInt64(v) >= int.MinValue && Convert.ToInt64(v) <= int.MaxValue) ? 4 : 8);
                     break;
-                case "smallint": Set(0x26, 2); break;
-                case "tinyint": Set(0x26, 1); break;
                 case "bit": Set(0x68, 1); break;
-                case "float": case "double": Set(0x6D, 8); break;
-                case "real": Set(0x6D, 4); break;
-                case "money": case "smallmoney": Set(0x6E, 8); break;
-                case "decimal": case "numeric":
+                case "float": Set(0x6D, 8); break;
+                case "decimal":
                     Set(0x6A, 17);
                     c.Prec = (byte)(size.Length > 0 && size[0] > 0 ? size[0] : 18);
                     c.Scale = (byte)(size.Length > 1 && size[1] > 0 ? size[1] : 0);
                     break;
-                case "date": Set(0x28, 3); break;
-                case "datetime": case "datetime2": case "smalldatetime": Set(0x6F, 8); break;
+                case "datetime": Set(0x6F, 8); break;
                 case "uniqueidentifier": Set(0x24, 16); break;
                 default:
-                    bool binary = type.Contains("binary") || type == "image" || type == "blob";
-                    bool unicode = !binary && (type.StartsWith("n") || !(type.Contains("char") || type.Contains("text")));
-                    c.Type = binary ? (type == "binary" ? (byte)0xAD : (byte)0xA5) : unicode ? (type == "nchar" ? (byte)0xEF : (byte)0xE7) : type == "char" ? (byte)0xAF : (byte)0xA7;
+                    bool binary = type == "varbinary";
+                    bool unicode = !binary && type != "char";
+                    c.Type = binary ? (byte)0xA5 : unicode ? (byte)0xE7 : (byte)0xAF;
                     int n = size.Length > 0 ? size[0] : -1;
                     int longest = values.Select(v => v is byte[] bytes ? bytes.Length : Convert.ToString(v, CultureInfo.InvariantCulture).Length * (unicode ? 2 : 1)).DefaultIfEmpty(0).Max();
                     c.Len = n < 0 || (unicode ? n * 2 : n) > 8000 || longest > 8000 ? -1 : Math.Max(unicode ? n * 2 : n, longest);

@@ -26,21 +26,8 @@ namespace SqlServer
 
     static class TSql
     {
-        static readonly HashSet<string> Starters = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-        {
-            "SELECT", "INSERT", "UPDATE", "DELETE", "USE", "CREATE", "DROP", "ALTER", "BACKUP", "RESTORE", "DBCC", "EXEC", "EXECUTE",
-            "SET", "DECLARE", "PRINT", "TRUNCATE", "GRANT", "REVOKE", "DENY", "IF", "WHILE", "BEGIN", "COMMIT", "ROLLBACK", "RECONFIGURE"
-        };
-
-        static readonly HashSet<string> Types = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-        {
-            "int", "bigint", "smallint", "tinyint", "bit", "decimal", "numeric", "money", "smallmoney", "float", "real", "datetime",
-            "datetime2", "smalldatetime", "date", "time", "char", "varchar", "nchar", "nvarchar", "text", "ntext", "binary",
-            "varbinary", "image", "uniqueidentifier", "xml"
-        };
-
         // sys views kept in master; the others are kept in each database.
-        static readonly string[] ServerViews = { "databases", "server_principals", "sql_logins", "configurations" };
+        static readonly string[] ServerViews = { "databases" };
 
         public static List<Tok> Lex(string s)
         {
@@ -68,12 +55,6 @@ namespace SqlServer
                 else if (c == '\'') r.Add(new Tok(K.Str, Quoted('\'')));
                 else if ((c == 'N' || c == 'n') && At(i + 1) == '\'') { i++; r.Add(new Tok(K.Str, Quoted('\''))); }
                 else if (c == '[') r.Add(new Tok(K.Name, Quoted(']')));
-                else if (c == '"') r.Add(new Tok(K.Name, Quoted('"')));
-                else if (c == '0' && (At(i + 1) == 'x' || At(i + 1) == 'X'))
-                {
-                    for (i += 2; Uri.IsHexDigit(At(i)); i++) { }
-                    r.Add(new Tok(K.Raw, "x'" + s.Substring(start + 2, i - start - 2) + "'"));
-                }
                 else if (char.IsDigit(c) || (c == '.' && char.IsDigit(At(i + 1))))
                 {
                     while (char.IsDigit(At(i)) || At(i) == '.' || ((At(i) == 'e' || At(i) == 'E') && (char.IsDigit(At(i + 1)) || At(i + 1) == '-' || At(i + 1) == '+'))
@@ -95,7 +76,7 @@ namespace SqlServer
             return r;
         }
 
-        /// <summary>Splits a batch into statements: at semicolons, and where a statement keyword starts a new statement.</summary>
+        /// <summary>Splits a batch into statements: at semicolons, and before a SELECT (the program's batches go on with one after USE or INSERT).</summary>
         public static List<List<Tok>> Split(string sql)
         {
             var t = Lex(sql);
@@ -108,7 +89,7 @@ namespace SqlServer
                 if (k.Is("(")) depth++;
                 if (k.Is(")")) depth--;
                 if (depth == 0 && k.Is(";")) { if (cur.Count > 0) all.Add(cur); cur = new List<Tok>(); continue; }
-                if (depth == 0 && cur.Count > 0 && k.K == K.Word && Starters.Contains(k.T) && !Continues(cur, k, i + 1 < t.Count ? t[i + 1] : null))
+                if (depth == 0 && cur.Count > 0 && k.K == K.Word && k.Is("SELECT"))
                 {
                     all.Add(cur);
                     cur = new List<Tok>();
@@ -119,26 +100,11 @@ namespace SqlServer
             return all;
         }
 
-        /// <summary>Whether a statement keyword belongs to the statement before it (INSERT ... SELECT, UPDATE ... SET...).</summary>
-        static bool Continues(List<Tok> cur, Tok k, Tok next)
-        {
-            var first = cur[0];
-            var prev = cur[cur.Count - 1];
-            if (new[] { "ON", "FOR", "AFTER", "OF", ",", "UNION", "ALL", "EXCEPT", "INTERSECT", "AS", "TABLE" }.Any(prev.Is)) return true;
-            if (first.Is("GRANT") || first.Is("REVOKE") || first.Is("DENY")) return true;
-            if (first.Is("WITH")) return true;
-            if (k.Is("SELECT")) return first.Is("INSERT") && !cur.Any(x => x.Is("VALUES") || x.Is("SELECT"));
-            if (k.Is("SET")) return (first.Is("UPDATE") || first.Is("ALTER")) && !cur.Any(x => x.Is("SET"));
-            if (k.Is("IF")) return first.Is("DROP");
-            if (k.Is("ALTER") || k.Is("DROP")) return next != null && (next.Is("COLUMN") || next.Is("CONSTRAINT"));
-            return false;
-        }
-
         public static string Text(IEnumerable<Tok> t) => string.Join(" ", t);
 
         /// <summary>
         /// Rewrites one statement for SQLite: TOP n to LIMIT n, [dbo]. and brackets, sys.* views, scope_identity(),
-        /// @@ROWCOUNT, GETDATE(), INSERT without INTO, and the CREATE TABLE / CREATE INDEX details SQLite does not have.
+        /// DB_ID(), @@ROWCOUNT, INSERT without INTO, and the IDENTITY and (max) columns of CREATE TABLE.
         /// </summary>
         public static string Rewrite(List<Tok> s, Session ses, out bool indexStats)
         {
@@ -146,7 +112,6 @@ namespace SqlServer
             indexStats = false;
             Top(s);
             if (s.Count > 2 && s[0].Is("CREATE") && s[1].Is("TABLE")) s = CreateTable(s);
-            bool ddl = s[0].Is("CREATE") || s[0].Is("ALTER");
             var o = new List<Tok>();
             for (int i = 0; i < s.Count; i++)
             {
@@ -170,54 +135,19 @@ namespace SqlServer
                 if (t.K == K.Word && next != null && next.Is("(") && i + 2 < s.Count && s[i + 2].Is(")"))
                 {
                     string f = t.T.ToUpperInvariant();
-                    Tok r = f == "GETDATE" || f == "SYSDATETIME" ? new Tok(K.Raw, "strftime('%Y-%m-%d %H:%M:%f','now','localtime')")
-                          : f == "GETUTCDATE" || f == "SYSUTCDATETIME" ? new Tok(K.Raw, "strftime('%Y-%m-%d %H:%M:%f','now')")
-                          : f == "SCOPE_IDENTITY" ? new Tok(K.Raw, "last_insert_rowid()")
-                          : f == "DB_NAME" ? new Tok(K.Str, ses.Db)
+                    Tok r = f == "SCOPE_IDENTITY" ? new Tok(K.Raw, "last_insert_rowid()")
                           : f == "DB_ID" ? new Tok(K.Num, ses.DbId.ToString())
-                          : f == "SUSER_SNAME" ? new Tok(K.Str, ses.Login)
-                          : f == "NEWID" ? new Tok(K.Raw, "lower(hex(randomblob(16)))")
                           : null;
                     if (r != null) { o.Add(r); i += 2; continue; }
                 }
-                if (t.K == K.Var)
-                {
-                    string v = t.T.ToUpperInvariant();
-                    if (v == "@@ROWCOUNT") t = new Tok(K.Raw, "changes()");
-                    else if (v == "@@IDENTITY") t = new Tok(K.Raw, "last_insert_rowid()");
-                    else if (v == "@@VERSION") t = new Tok(K.Str, "Microsoft SQL Server 2012 - 11.0.7001 (stand-in on SQLite " + Server.SqliteVersion + ")");
-                    else if (v == "@@SERVERNAME") t = new Tok(K.Str, Environment.MachineName);
-                    else if (v == "@@SPID") t = new Tok(K.Num, ses.Spid.ToString());
-                }
-                if (t.K == K.Word && next != null && next.Is("("))
-                {
-                    if (t.Is("ISNULL")) t = new Tok(K.Word, "IFNULL");
-                    else if (t.Is("LEN")) t = new Tok(K.Word, "LENGTH");
-                    else if (t.Is("COUNT_BIG")) t = new Tok(K.Word, "COUNT");
-                }
-                if (i == 0 && (t.Is("INSERT") && next != null && !next.Is("INTO") || t.Is("DELETE") && next != null && !next.Is("FROM")))
+                if (t.K == K.Var && t.T.Equals("@@ROWCOUNT", StringComparison.OrdinalIgnoreCase)) t = new Tok(K.Raw, "changes()");
+                if (i == 0 && t.Is("INSERT") && next != null && !next.Is("INTO"))
                 {
                     o.Add(t);
-                    o.Add(new Tok(K.Word, t.Is("INSERT") ? "INTO" : "FROM"));
-                    continue;
-                }
-                if (t.Is("TRAN")) t = new Tok(K.Word, "TRANSACTION");
-                if ((t.Is("COMMIT") || t.Is("ROLLBACK")) && next != null && (next.Is("TRAN") || next.Is("TRANSACTION"))) { o.Add(t); i++; continue; }
-                if (t.Is("COLLATE") && next != null)
-                {
-                    o.Add(t);
-                    o.Add(new Tok(K.Word, next.T.IndexOf("_CI", StringComparison.OrdinalIgnoreCase) >= 0 ? "NOCASE" : "BINARY"));
-                    i++;
+                    o.Add(new Tok(K.Word, "INTO"));
                     continue;
                 }
                 if (t.Id("max") && o.Count > 0 && o[o.Count - 1].Is("(")) t = new Tok(K.Num, "-1");
-                if (ddl)
-                {
-                    if (t.Is("CLUSTERED") || t.Is("NONCLUSTERED")) continue;
-                    if ((t.Is("ON") || t.Is("TEXTIMAGE_ON")) && next != null && next.Id("PRIMARY")) { i++; continue; }
-                    if (t.Is("WITH") && next != null && next.Is("(")) { i = Close(s, i + 1); continue; }
-                    if (t.K == K.Name && Types.Contains(t.T) && o.Count > 0 && o[o.Count - 1].Ident) t = new Tok(K.Word, t.T);
-                }
                 o.Add(t);
             }
             return Text(o);
@@ -240,7 +170,7 @@ namespace SqlServer
         {
             for (int i = 1; i < s.Count - 1; i++)
             {
-                if (!s[i].Is("TOP") || !(s[i - 1].Is("SELECT") || s[i - 1].Is("DISTINCT"))) continue;
+                if (!s[i].Is("TOP") || !s[i - 1].Is("SELECT")) continue;
                 bool paren = s[i + 1].Is("(");
                 var n = s[i + (paren ? 2 : 1)];
                 s.RemoveRange(i, paren ? 4 : 2);
@@ -255,8 +185,8 @@ namespace SqlServer
         }
 
         /// <summary>
-        /// An IDENTITY column becomes SQLite's INTEGER PRIMARY KEY AUTOINCREMENT (the table's PRIMARY KEY constraint
-        /// then goes), and text columns without a COLLATE compare without case, as Latin1_General_CI_AS does.
+        /// An IDENTITY column becomes SQLite's INTEGER PRIMARY KEY AUTOINCREMENT, and text columns compare without
+        /// case, as Latin1_General_CI_AS does.
         /// </summary>
         static List<Tok> CreateTable(List<Tok> s)
         {
@@ -271,7 +201,6 @@ namespace SqlServer
                 if (depth == 0 && s[i].Is(",")) defs.Add(new List<Tok>());
                 else defs[defs.Count - 1].Add(s[i]);
             }
-            bool identity = defs.Any(d => d.Any(x => x.Is("IDENTITY")));
             var o = s.Take(open + 1).ToList();
             foreach (var d in defs)
             {
@@ -279,10 +208,8 @@ namespace SqlServer
                 var def = d;
                 if (d.Any(x => x.Is("IDENTITY")))
                     def = new List<Tok> { d[0], new Tok(K.Word, "INTEGER PRIMARY KEY AUTOINCREMENT") };
-                else if (identity && (d[0].Is("CONSTRAINT") || d[0].Is("PRIMARY")) && d.Any(x => x.Is("PRIMARY")))
-                    continue;
-                else if (d.Count > 1 && d[1].T.ToLowerInvariant().Contains("char") || d.Count > 1 && d[1].T.ToLowerInvariant().EndsWith("text"))
-                    if (!d.Any(x => x.Is("COLLATE"))) def = d.Concat(new[] { new Tok(K.Word, "COLLATE NOCASE") }).ToList();
+                else if (d.Count > 1 && d[1].T.ToLowerInvariant().Contains("char"))
+                    def = d.Concat(new[] { new Tok(K.Word, "COLLATE NOCASE") }).ToList();
                 if (o.Count > open + 1) o.Add(new Tok(K.Sym, ","));
                 o.AddRange(def);
             }

@@ -54,48 +54,31 @@ namespace SqlServer
             byte t = U8();
             switch (t)
             {
-                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
+                case 0x26: case 0x68: case 0x24:
                     {
                         U8();
                         int n = U8();
                         if (n == 0) return DBNull.Value;
                         var b = new Buf(Bytes(n));
-                        if (t == 0x26) return n == 1 ? b.U8() : n == 2 ? (short)b.U16() : n == 4 ? b.I32() : (object)b.I64();
+                        if (t == 0x26) return n == 4 ? b.I32() : (object)b.I64();
                         if (t == 0x68) return b.U8() != 0;
-                        if (t == 0x6D) return n == 4 ? BitConverter.ToSingle(b.B, 0) : BitConverter.ToDouble(b.B, 0);
-                        if (t == 0x6E) return n == 4 ? b.I32() / 10000m : ((long)b.I32() << 32 | (uint)b.I32()) / 10000m;
-                        if (t == 0x24) return new Guid(b.B);
-                        if (n == 4) return Tds.Epoch.AddDays(b.U16()).AddMinutes(b.U16());
-                        return Tds.Epoch.AddDays(b.I32()).AddMilliseconds((uint)b.I32() / 0.3);
+                        return new Guid(b.B);
                     }
-                case 0x6A: case 0x6C:
+                case 0x2A:
                     {
-                        U8(); U8();
                         byte scale = U8();
-                        int n = U8();
-                        if (n == 0) return DBNull.Value;
-                        var b = new Buf(Bytes(n));
-                        bool negative = b.U8() == 0;
-                        var m = new byte[16];
-                        Array.Copy(b.B, 1, m, 0, n - 1);
-                        return new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), negative, scale);
-                    }
-                case 0x28: case 0x2A:
-                    {
-                        byte scale = t == 0x2A ? U8() : (byte)0;
                         int n = U8();
                         if (n == 0) return DBNull.Value;
                         var b = Bytes(n);
                         long units = 0;
-                        for (int i = n - 4; i >= 0 && t == 0x2A; i--) units = units << 8 | b[i];
+                        for (int i = n - 4; i >= 0; i--) units = units << 8 | b[i];
                         var day = new DateTime(1, 1, 1).AddDays(b[n - 3] | b[n - 2] << 8 | b[n - 1] << 16);
                         return day.AddTicks(units * (long)Math.Pow(10, 7 - scale));
                     }
-                case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0xA5: case 0xAD:
+                case 0xE7:
                     {
                         int max = U16();
-                        bool text = t != 0xA5 && t != 0xAD;
-                        if (text) P += 5;
+                        P += 5;
                         byte[] data;
                         if (max == 0xFFFF)
                         {
@@ -113,8 +96,7 @@ namespace SqlServer
                             data = n == 0xFFFF ? null : Bytes(n);
                         }
                         if (data == null) return DBNull.Value;
-                        if (!text) return data;
-                        return (t == 0xE7 || t == 0xEF ? Encoding.Unicode : Tds.Ansi).GetString(data);
+                        return Encoding.Unicode.GetString(data);
                     }
                 default:
                     throw new SqlError(8009, "The incoming tabular data stream (TDS) remote procedure call (RPC) protocol stream is incorrect. Parameter type 0x" + t.ToString("X2") + " is not supported here.");
@@ -183,10 +165,9 @@ namespace SqlServer
                 I32(0); U16(1); U8(c.Type);
                 switch (c.Type)
                 {
-                    case 0x28: break;
                     case 0x6A: U8(17); U8(c.Prec); U8(c.Scale); break;
-                    case 0xA5: case 0xAD: U16(c.Len < 0 ? 0xFFFF : c.Len); break;
-                    case 0xA7: case 0xAF: case 0xE7: case 0xEF: U16(c.Len < 0 ? 0xFFFF : c.Len); Raw(Tds.Collation); break;
+                    case 0xA5: U16(c.Len < 0 ? 0xFFFF : c.Len); break;
+                    case 0xAF: case 0xE7: U16(c.Len < 0 ? 0xFFFF : c.Len); Raw(Tds.Collation); break;
                     default: U8(c.Len); break;
                 }
                 BVar(c.Name);
@@ -215,14 +196,7 @@ namespace SqlServer
                     U8(c.Len); M.Write(BitConverter.GetBytes(Convert.ToInt64(v, inv)), 0, c.Len);
                     break;
                 case 0x68: U8(1); U8(Convert.ToBoolean(v, inv) ? 1 : 0); break;
-                case 0x6D:
-                    U8(c.Len);
-                    if (c.Len == 4) Raw(BitConverter.GetBytes(Convert.ToSingle(v, inv))); else Raw(BitConverter.GetBytes(Convert.ToDouble(v, inv)));
-                    break;
-                case 0x6E:
-                    long money = (long)Math.Round(Convert.ToDecimal(v, inv) * 10000);
-                    U8(8); I32((int)(money >> 32)); I32((int)money);
-                    break;
+                case 0x6D: U8(8); Raw(BitConverter.GetBytes(Convert.ToDouble(v, inv))); break;
                 case 0x6A:
                     decimal d = Convert.ToDecimal(v, inv);
                     var bits = decimal.GetBits(decimal.Truncate(Math.Abs(Math.Round(d, c.Scale)) * (decimal)Math.Pow(10, c.Scale)));
@@ -233,10 +207,6 @@ namespace SqlServer
                     long t300 = (long)Math.Round(dt.TimeOfDay.Ticks / 100000m * 3);
                     U8(8); I32((dt.Date - Tds.Epoch).Days); I32((int)t300);
                     break;
-                case 0x28:
-                    int days = (Tds.Date(v).Date - new DateTime(1, 1, 1)).Days;
-                    U8(3); U8(days); U8(days >> 8); U8(days >> 16);
-                    break;
                 case 0x24:
                     U8(16); Raw(v is Guid g ? g.ToByteArray() : v is byte[] gb ? gb : new Guid(v.ToString()).ToByteArray());
                     break;
@@ -245,7 +215,7 @@ namespace SqlServer
                     if (data == null)
                     {
                         string s = Convert.ToString(v, inv);
-                        data = (c.Type == 0xA5 || c.Type == 0xAD ? Encoding.UTF8 : c.Type >= 0xE7 ? Encoding.Unicode : Tds.Ansi).GetBytes(s);
+                        data = (c.Type == 0xA5 ? Encoding.UTF8 : c.Type == 0xE7 ? Encoding.Unicode : Tds.Ansi).GetBytes(s);
                     }
                     if (c.Len != -1) { U16(data.Length); Raw(data); break; }
                     I64(data.Length);

@@ -3,15 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 
 namespace System.Management
 {
-    public class ManagementException : SystemException
-    {
-        public ManagementException(string message) : base(message) { }
-    }
-
     public class ManagementObject
     {
         readonly Dictionary<string, object> propriedades;
@@ -20,9 +14,7 @@ namespace System.Management
 
         public object GetPropertyValue(string propertyName)
         {
-            if (!propriedades.TryGetValue(propertyName, out object valor))
-                throw new ManagementException("Not found");
-            return valor;
+            return propriedades[propertyName];
         }
     }
 
@@ -37,24 +29,12 @@ namespace System.Management
 
     public class ManagementObjectSearcher
     {
-        readonly string consulta;
-
-        public ManagementObjectSearcher(string queryString) { consulta = queryString; }
+        public ManagementObjectSearcher(string queryString) { }
 
         public ManagementObjectCollection Get()
         {
-            Match m = Regex.Match(consulta, @"^\s*SELECT\s+(.+?)\s+FROM\s+(\w+)\s*$", RegexOptions.IgnoreCase);
-            if (!m.Success)
-                throw new ManagementException("Invalid query");
-            if (!m.Groups[2].Value.Equals("Win32_OperatingSystem", StringComparison.OrdinalIgnoreCase))
-                throw new ManagementException("Invalid class");
-
-            var sistema = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { ["Caption"] = NomeDoSistema() };
-            string[] pedidas = m.Groups[1].Value.Split(',').Select(p => p.Trim()).ToArray();
-            if (pedidas.Any(p => p != "*" && !sistema.ContainsKey(p)))
-                throw new ManagementException("Invalid query");
-            var objeto = pedidas.Contains("*") ? sistema : pedidas.ToDictionary(p => p, p => sistema[p], StringComparer.OrdinalIgnoreCase);
-            return new ManagementObjectCollection(new List<ManagementObject> { new ManagementObject(objeto) });
+            var sistema = new Dictionary<string, object> { ["Caption"] = NomeDoSistema() };
+            return new ManagementObjectCollection(new List<ManagementObject> { new ManagementObject(sistema) });
         }
 
         static string NomeDoSistema()

@@ -8,9 +8,9 @@ using System.Threading;
 
 namespace System.ServiceProcess
 {
-    public enum ServiceControllerStatus { Stopped = 1, StartPending = 2, StopPending = 3, Running = 4, ContinuePending = 5, PausePending = 6, Paused = 7 }
+    public enum ServiceControllerStatus { Stopped = 1, Running = 4, Paused = 7 }
 
-    // A table line is "service name<TAB>display name<TAB>command"; lines starting with # are skipped.
+    // A table line is "service name<TAB>display name<TAB>command".
     // The command runs through /bin/sh from the table's folder; its pid is kept in <service name>.pid there.
     // A running service stopped with SIGSTOP reads as Paused, and Continue sends SIGCONT.
     public class ServiceController : Component
@@ -92,7 +92,7 @@ namespace System.ServiceProcess
         {
             if (!File.Exists(TableFile))
                 return new string[0][];
-            return File.ReadAllLines(TableFile).Where(l => !l.StartsWith("#")).Select(l => l.Split('\t')).Where(f => f.Length == 3).ToArray();
+            return File.ReadAllLines(TableFile).Select(l => l.Split('\t')).Where(f => f.Length == 3).ToArray();
         }
 
         // The service is looked up by its name, or by its display name when only that was given.

@@ -56,7 +56,6 @@ namespace WinSCP
 
     public class RemoteFileInfo
     {
-        public string Name { get; internal set; }
         public string FullName { get; internal set; }
         public bool IsDirectory { get; internal set; }
         public DateTime LastWriteTime { get; internal set; }
@@ -89,18 +88,17 @@ namespace WinSCP
 
         private FtpClient Client => client ?? throw new InvalidOperationException("Session is not opened");
 
-        // A remotePath ending in "/" is a folder; a missing local file is a failure Check() reports.
-        public TransferOperationResult PutFiles(string localPath, string remotePath, bool remove = false, TransferOptions options = null)
+        // A remotePath is a folder; a missing local file is a failure Check() reports.
+        public TransferOperationResult PutFiles(string localPath, string remotePath, bool remove, TransferOptions options)
         {
             var result = new TransferOperationResult();
-            string destination = remotePath.EndsWith("/") ? remotePath + Path.GetFileName(localPath) : remotePath;
+            string destination = remotePath + Path.GetFileName(localPath);
             try
             {
                 if (!File.Exists(localPath))
                     throw new FileNotFoundException("File '" + localPath + "' does not exist", localPath);
                 Client.UploadFile(localPath, destination, FtpRemoteExists.Overwrite, true, FtpVerify.None,
                     p => FileTransferProgress?.Invoke(this, new FileTransferProgressEventArgs { FileProgress = Math.Max(0, p.Progress) / 100 }));
-                if (remove) File.Delete(localPath);
                 result.Transfers.Add(new TransferEventArgs { FileName = localPath });
             }
             catch (Exception ex)
@@ -116,7 +114,6 @@ namespace WinSCP
             foreach (FtpListItem item in Client.GetListing(path))
                 info.Files.Add(new RemoteFileInfo
                 {
-                    Name = item.Name,
                     FullName = item.FullName,
                     IsDirectory = item.Type == FtpObjectType.Directory,
                     LastWriteTime = item.Modified

@@ -6,7 +6,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Security.Cryptography;
@@ -55,11 +54,11 @@ namespace nUpdate.Updating
         private UpdateEntry newest;
         private string packagePath;
 
-        public UpdateManager(Uri updateConfigurationFileUri, string publicKey, CultureInfo languageCulture = null, UpdateVersion currentVersion = null)
+        public UpdateManager(Uri updateConfigurationFileUri, string publicKey, CultureInfo languageCulture, UpdateVersion currentVersion)
         {
             this.updateConfigurationFileUri = updateConfigurationFileUri;
             this.publicKey = publicKey;
-            this.currentVersion = currentVersion ?? new UpdateVersion((Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Version.ToString());
+            this.currentVersion = currentVersion;
         }
 
         public bool SearchForUpdates()
