@@ -36,6 +36,8 @@ namespace atualizadorNFeBasico.Tests
                 }));
             }
             Assert.True(programa.Join(30000));
+            // Its window stays attached to FuncoesGerais' events, as a Janela's does until it is disposed.
+            Janela.SoltarEventos();
             Assert.Null(erro);
             Assert.Equal(new[] { "EmpresaA", "EmpresaB" }, carregadas);
         }

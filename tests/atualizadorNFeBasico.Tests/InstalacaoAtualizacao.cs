@@ -121,6 +121,8 @@ namespace atualizadorNFeBasico.Tests
             }
             Assert.True(pendente, erro + string.Join("\n", FuncoesGerais.eventos));
             Assert.True(programa.Join(30000));
+            // Its window stays attached to FuncoesGerais' events, as a Janela's does until it is disposed.
+            Janela.SoltarEventos();
         }
     }
 }

@@ -25,8 +25,6 @@ namespace atualizadorNFeBasico.Tests
         public Janela(ClientesDisponiveisAtualizacao configuracoes)
         {
             configuracoes.updateXmlVersao();
-            // A window that Program.Main opened in an earlier test is still attached to FuncoesGerais' events.
-            SoltarEventos();
             FuncoesGerais.eventos.Clear();
             var aberta = new ManualResetEvent(false);
             ui = new Thread(() =>
