@@ -173,7 +173,7 @@ namespace atualizadorNFeBasico
             string comRestrictedMOD = @"Import-Module ""sqlps""";
 
             string comLoadAMO = @"$smo = 'Microsoft.SqlServer.Management.Smo.'
-$wmi = new-object($smo + 'Wmi.ManagedComputer').";
+$wmi = new-object($smo + 'Wmi.ManagedComputer')";
             // The SMO path names the local machine and the instance name taken from instaciaSQL.
             // Alter() writes the change, and the TCP object is emitted so its state is logged.
             string comChangeProtocolTCP = @"$uri = ""ManagedComputer[@Name = '" + maquina + @"'] / ServerInstance[@Name = '" + instancia + @"'] / ServerProtocol[@Name = 'Tcp']""
