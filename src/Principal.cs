@@ -498,6 +498,8 @@ namespace atualizadorNFeBasico
             {
                 PowerShellInstance.AddScript(script);
                 PowerShellInstance.Invoke();
+                if (PowerShellInstance.HadErrors)
+                    throw PowerShellInstance.Streams.Error[0].Exception;
 
                 adicionarEvento("Executado comando via PowerShell -> " + script);
                 return true;

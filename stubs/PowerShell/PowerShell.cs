@@ -1,4 +1,4 @@
-// Stand-in for System.Management.Automation (PowerShell host): Invoke appends the commands to a log (POWERSHELL_STANDIN_LOG, default powershell.log beside the exe) and returns no objects; of what they ask, only Start-Service is carried out, on the services stand-in (System.ServiceProcess).
+// Stand-in for System.Management.Automation (PowerShell host): Invoke appends the commands to a log (POWERSHELL_STANDIN_LOG, default powershell.log beside the exe) and returns no objects; of what they ask, only Start-Service is carried out, on the services stand-in (System.ServiceProcess). Nothing is written to the error stream.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
@@ -20,6 +20,16 @@ namespace System.Management.Automation
     public class PSObject
     {
         public Dictionary<string, PSPropertyInfo> Properties { get; } = new Dictionary<string, PSPropertyInfo>();
+    }
+
+    public class ErrorRecord
+    {
+        public Exception Exception { get; }
+    }
+
+    public sealed class PSDataStreams
+    {
+        public Collection<ErrorRecord> Error { get; } = new Collection<ErrorRecord>();
     }
 
     // Statements are joined with "; ", the commands of one statement with " | ".
@@ -49,6 +59,10 @@ namespace System.Management.Automation
         public static PowerShell Create() => new PowerShell();
 
         public PSCommand Commands { get; } = new PSCommand();
+
+        public PSDataStreams Streams { get; } = new PSDataStreams();
+
+        public bool HadErrors => Streams.Error.Count > 0;
 
         public PowerShell AddScript(string script)
         {
