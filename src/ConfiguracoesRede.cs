@@ -413,13 +413,13 @@ $IPAdress
             }
             else
             {
-                comFirewallDescobertaPrivate = "Set-NetFirewallRule -DisplayGroup \"Descoberta de Rede\" -Enabled True profile=private";
+                comFirewallDescobertaPrivate = "Set-NetFirewallRule -DisplayGroup \"Descoberta de Rede\" -Enabled True -Profile private";
 
-                comFirewallNetworkPrivate = "Set-NetFirewallRule -DisplayGroup \"Network Discovery\" -Enabled True profile=private";
+                comFirewallNetworkPrivate = "Set-NetFirewallRule -DisplayGroup \"Network Discovery\" -Enabled True -Profile private";
 
-                comFirewallCompartilhamentoPrivate = "Set-NetFirewallRule -DisplayGroup \"Compartilhamento de arquivo e impressora\" -Enabled True profile=private";
+                comFirewallCompartilhamentoPrivate = "Set-NetFirewallRule -DisplayGroup \"Compartilhamento de arquivo e impressora\" -Enabled True -Profile private";
 
-                comFirewallFilePrivate = "Set-NetFirewallRule -DisplayGroup \"File And Printer Sharing\" -Enabled True profile=private";
+                comFirewallFilePrivate = "Set-NetFirewallRule -DisplayGroup \"File And Printer Sharing\" -Enabled True -Profile private";
             }
 
             PowerShell PowerShellInstance = PowerShell.Create();
