@@ -59,7 +59,7 @@ namespace atualizadorNFeBasico
                 // "Cli", so the name stored is "Cli_Sis". This only runs when the configured share
                 // name already points to another folder.
                 string nCliente = System.IO.Path.GetFileName(System.IO.Directory.GetParent(System.IO.Directory.GetParent(empresa.caminhoCliente).ToString()).ToString());
-                Properties.Settings.Default.clienteNomeRede = System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(empresa.caminhoCliente)) + "_" + nCliente;
+                empresa.nomePastaClienteRede = System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(empresa.caminhoCliente)) + "_" + nCliente;
             }
 
             RunspaceConfiguration runspaceConfiguration = RunspaceConfiguration.Create();
@@ -74,7 +74,7 @@ namespace atualizadorNFeBasico
                 // The whole "name=path" argument is wrapped in a PowerShell single-quoted literal,
                 // and any embedded single quote is doubled so that it cannot end the literal
                 // early.
-                string com = "net share '" + (Properties.Settings.Default.clienteNomeRede + "=" + pathP).Replace("'", "''") + "'";
+                string com = "net share '" + (empresa.nomePastaClienteRede + "=" + pathP).Replace("'", "''") + "'";
 
                 PowerShell PowerShellInstance = PowerShell.Create();
                 try
@@ -100,9 +100,9 @@ namespace atualizadorNFeBasico
 
                 // verifica se criou o compartilhado.
                 pCompartilhada = PastaCompartilhada(empresa);
-                if (pCompartilhada == Properties.Settings.Default.caminhoCliente)
+                if (pCompartilhada == empresa.caminhoCliente)
                 {
-                    return Properties.Settings.Default.clienteNomeRede;
+                    return empresa.nomePastaClienteRede;
                 }
                 else
                 {
