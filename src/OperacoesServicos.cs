@@ -114,7 +114,8 @@ namespace atualizadorNFeBasico
             ServiceController service = new ServiceController(nomeServico);
             try
             {
-                service.Stop();
+                if (service.Status != ServiceControllerStatus.Stopped)
+                    service.Stop();
                 service.WaitForStatus(ServiceControllerStatus.Stopped);
                 service.Start();
                 service.WaitForStatus(ServiceControllerStatus.Running);
