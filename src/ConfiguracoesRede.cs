@@ -97,6 +97,10 @@ namespace atualizadorNFeBasico
                     // as text does not throw and is caught by the check below.
                     return null;
                 }
+                finally
+                {
+                    PowerShellInstance.Dispose();
+                }
 
                 // verifica se criou o compartilhado.
                 pCompartilhada = PastaCompartilhada(empresa);
@@ -388,6 +392,10 @@ $IPAdress
             {
                 return false;
             }
+            finally
+            {
+                PowerShellInstance.Dispose();
+            }
         }
 
         // 17/05/2022 correção de custumizada - configurar compartilhamento de rede nas estações desse cliente
@@ -441,6 +449,10 @@ $IPAdress
             {
                 // Exceptions are rethrown to the caller, so this method only ever returns true.
                 throw;
+            }
+            finally
+            {
+                PowerShellInstance.Dispose();
             }
             return true;
         }

@@ -103,7 +103,7 @@ namespace atualizadorNFeBasico
             }
             finally
             {
-
+                PowerShellInstance.Dispose();
             }
 
             return TestarServico(nomeServico);
@@ -124,6 +124,10 @@ namespace atualizadorNFeBasico
             {
                 return false;
             }
+            finally
+            {
+                service.Dispose();
+            }
 
             return TestarServico(nomeServico);
 
@@ -132,9 +136,10 @@ namespace atualizadorNFeBasico
 
         private static bool TestarServico(string nomeServico)
         {
-            ServiceController serviceController = new ServiceController(nomeServico);
-
-            return (serviceController.Status == ServiceControllerStatus.Running);
+            using (ServiceController serviceController = new ServiceController(nomeServico))
+            {
+                return (serviceController.Status == ServiceControllerStatus.Running);
+            }
         }
 
         internal static void IniciaServidor(ClienteAtualizador empresa)

@@ -246,7 +246,9 @@ namespace atualizadorNFeBasico
             prompt.Controls.Add(textLabel);
 
             prompt.ShowDialog();
-            return textBox.Text;
+            string texto = textBox.Text;
+            prompt.Dispose();
+            return texto;
         }
 
         public static void testarEnvioEmail(string formaEnvio, string host, int porta, bool utilizaSSL, string enderecoEmail, string senha, int versaoTLS)
@@ -514,6 +516,10 @@ namespace atualizadorNFeBasico
 
                 adicionarEvento(mensagemErro);
                 return false;
+            }
+            finally
+            {
+                PowerShellInstance.Dispose();
             }
         }
     }
