@@ -218,7 +218,7 @@ $IPAddress = $IPProps.psobject.Properties[""IpAddress""].Value;
 if ($IPAddress -ne $null){
 Set-Location $Key.pspath;
 Set-ItemProperty -path. -name ""Enabled"" -value 1;
-$IPAdress
+$IPAddress
 }
 }
 }
@@ -269,7 +269,6 @@ $IPAdress
                     Collection<PSObject> executionResults6 = powerShellInstance.AddScript(comChangeProtocolIPS).Invoke();
                     foreach (PSObject outputItem in executionResults6)
                     {
-                        // Registry values can emit null items, which are skipped before logging.
                         if (outputItem != null)
                             FuncoesGerais.adicionarEvento(outputItem.ToString());
                     }
