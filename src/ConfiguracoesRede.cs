@@ -346,7 +346,7 @@ $IPAddress
                 // The program path assumes the default install folder under C:\Program Files, with
                 // the MSSQLnn.<instance> naming for that version. On another install path the rule
                 // points at a file that does not exist.
-                comFirewallSQLPrivate2014 = "netsh advfirewall firewall add rule name=\"drarazo - Microsoft SQL Server 2014\" dir=in action=allow program=\"C:\\Program Files\\Microsoft SQL Server\\MSSQL12." + instancia + @"\MSSQL\Binn\sqlservr.exe"" enable = yes profile=private";
+                comFirewallSQLPrivate2014 = "netsh advfirewall firewall add rule name=\"drarazo - Microsoft SQL Server 2014\" dir=in action=allow program=\"C:\\Program Files\\Microsoft SQL Server\\MSSQL12." + instancia + @"\MSSQL\Binn\sqlservr.exe"" enable=yes profile=private";
 
                 comFirewallSQLPrivate2008 = "netsh advfirewall firewall add rule name=\"drarazo - Microsoft SQL Server 2008\" dir=in action=allow program=\"C:\\Program Files\\Microsoft SQL Server\\MSSQL10_50." + instancia + @"\MSSQL\Binn\sqlservr.exe"" enable=yes profile=private";
             }
