@@ -64,15 +64,15 @@ namespace atualizadorNFeBasico
             {
                 string versaoWindows = OSName.ToString();
 
-                if (versaoWindows.Contains("7"))
+                if (versaoWindows.Split(' ', '.').Contains("7"))
                 {
                     return 7;
                 }
-                else if (versaoWindows.Contains("8"))
+                else if (versaoWindows.Split(' ', '.').Contains("8"))
                 {
                     return 8;
                 }
-                else if (versaoWindows.Contains("10"))
+                else if (versaoWindows.Split(' ', '.').Contains("10"))
                 {
                     return 10;
                 }
