@@ -81,10 +81,9 @@ namespace atualizadorNFeBasico
 
                 try
                 {
-                    // This lookup uses Windows authentication on the default local instance, not
-                    // the client's instance or credentials. Any failure is swallowed, and the
-                    // fallback logical name above is kept.
-                    SqlConnection conn = new SqlConnection("Initial Catalog=master;Integrated Security=True");
+                    // The lookup runs on the client's instance with its credentials. Any failure is
+                    // swallowed, and the fallback logical name above is kept.
+                    SqlConnection conn = new SqlConnection(StringConexao(empresa, "master"));
                     conn.Open();
                     SqlCommand cmd = new SqlCommand("RESTORE FILELISTONLY FROM DISK = @caminhoArquivo", conn);
                     cmd.Parameters.AddWithValue("@caminhoArquivo", caminhoArquivoBkpselecionado);
@@ -247,7 +246,7 @@ namespace atualizadorNFeBasico
                         break; // Não tem script da versão ainda.
                     } else
                     {
-                        string textoExecutar = file.OpenText().ReadToEnd();
+                        string textoExecutar = File.ReadAllText(file.FullName);
                         textoExecutar = textoExecutar.Replace("USE [LanriLin]", "USE " + DelimitarNome(empresa.nomeBancoDados));
                         // ExecuteNonQuery on the ServerConnection splits the batch on GO
                         // separators. A failing script throws out of this method, and the versions
@@ -524,9 +523,7 @@ namespace atualizadorNFeBasico
             {
                 string senha = OperacoesArquivos.DecryptString(empresa.senhaBD, OperacoesArquivos.codChave);
 
-                // The values are joined into the connection string without quoting, so a password
-                // containing ';' or '=' changes how the string is parsed.
-                conection = "Server= " + empresa.instaciaSQL + "; Database=" + empresa.nomeBancoDados + "; User ID = " + empresa.usuarioBD + "; Password = " + senha;
+                conection = new SqlConnectionStringBuilder { DataSource = empresa.instaciaSQL, InitialCatalog = empresa.nomeBancoDados, UserID = empresa.usuarioBD ?? "", Password = senha }.ConnectionString;
             }
             else
             {
@@ -554,6 +551,20 @@ namespace atualizadorNFeBasico
         }
 
         /// <summary>
+        /// Connection string to the client's instance and the given database, with the client's sign-in.
+        /// </summary>
+        private static string StringConexao(ClienteAtualizador empresa, string nomeBanco)
+        {
+            var conexao = new SqlConnectionStringBuilder { DataSource = empresa.instaciaSQL, InitialCatalog = nomeBanco, IntegratedSecurity = empresa.utilizarAutenticacaoWindows };
+            if (!empresa.utilizarAutenticacaoWindows)
+            {
+                conexao.UserID = empresa.usuarioBD ?? "";
+                conexao.Password = OperacoesArquivos.DecryptString(empresa.senhaBD, OperacoesArquivos.codChave);
+            }
+            return conexao.ConnectionString;
+        }
+
+        /// <summary>
         /// Lists the emitter CNPJ values. Returns null on any connection or query failure, and a
         /// list that may be empty otherwise.
         /// </summary>
@@ -566,9 +577,7 @@ namespace atualizadorNFeBasico
 
             List<string> list = new List<string>();
 
-            // Reads from the instance and database in the application settings with Windows
-            // authentication, not from empresa. The connection above only has to succeed.
-            string conection = "Server=" + Settings.Default.instanciaServidorBanco + "; Database=" + Settings.Default.nomeBancoDados + ";Integrated Security = True;";
+            string conection = StringConexao(empresa, empresa.nomeBancoDados);
             using (SqlConnection myConnection = new SqlConnection(conection))
             {
                 try
@@ -728,11 +737,10 @@ namespace atualizadorNFeBasico
                     if (File.Exists(caminhoRetorno))
                         File.Delete(Path.Combine(backupDestination, nomeBkp));
 
-                    // Retention lists caminhoSalvarZip. When that is empty, DirectoryInfo throws,
-                    // and the method returns false after the zip has already been made.
+                    // Retention lists the folder the zip was saved in.
                     if (qtdeBkpsManter > 0 & sempreSalvarNovoArqBackup)
                     {
-                        DirectoryInfo d = new DirectoryInfo(caminhoSalvarZip);
+                        DirectoryInfo d = new DirectoryInfo(string.IsNullOrEmpty(caminhoSalvarZip) ? backupDestination : caminhoSalvarZip);
 
                         var listaArquivos = d.GetFiles()
                             .OrderByDescending(c => c.LastWriteTime)

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using atualizadorNFeBasico.Properties;
 using Xunit;
 
 namespace atualizadorNFeBasico.Tests
@@ -91,27 +90,14 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void AtualizacaoDoSistemaInstalaAVersaoDaApiAcimaDaEstavel()
         {
-            var realm = Process.Start(new ProcessStartInfo("bash", "realm.sh " + servidor.Porta) { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
-            realm.WaitForExit();
-            string instancia = Settings.Default.instanciaServidorBanco, banco = Settings.Default.nomeBancoDados;
-            try
+            using (var janela = AbrirComEmpresa("SistemaApi", 1, out var empresa))
             {
-                using (var janela = AbrirComEmpresa("SistemaApi", 1, out var empresa))
-                {
-                    // The update API (stubs/ServidorAtualizacao/dados/atualizacoes.json) gives this CNPJ version 6.
-                    Executar(empresa, "INSERT INTO emitente (razaosocial, fantasia, cnpj, inscricaoestadual, logradouro, numero, bairro, cep, idCidade, telefone, userid) " +
-                                      "VALUES ('E', 'E', '11222333000181', 'ISENTO', 'Rua', 1, 'Centro', '01000000', 1, '0', @v)", Guid.NewGuid());
-                    Settings.Default.instanciaServidorBanco = empresa.instaciaSQL;
-                    Settings.Default.nomeBancoDados = empresa.nomeBancoDados;
-                    janela.Chamar("Timer_AtualizacaoAutomaticaSistema_Tick", null, EventArgs.Empty);
-                    DownloadAtualizacao.Esperar(janela, f => FuncoesGerais.eventos.Contains("Atualização Finalizada da empresa: SistemaApi!"));
-                    Assert.Equal(6, VersaoAtualizacao(empresa));
-                }
-            }
-            finally
-            {
-                Settings.Default.instanciaServidorBanco = instancia;
-                Settings.Default.nomeBancoDados = banco;
+                // The update API (stubs/ServidorAtualizacao/dados/atualizacoes.json) gives this CNPJ version 6.
+                Executar(empresa, "INSERT INTO emitente (razaosocial, fantasia, cnpj, inscricaoestadual, logradouro, numero, bairro, cep, idCidade, telefone, userid) " +
+                                  "VALUES ('E', 'E', '11222333000181', 'ISENTO', 'Rua', 1, 'Centro', '01000000', 1, '0', @v)", Guid.NewGuid());
+                janela.Chamar("Timer_AtualizacaoAutomaticaSistema_Tick", null, EventArgs.Empty);
+                DownloadAtualizacao.Esperar(janela, f => FuncoesGerais.eventos.Contains("Atualização Finalizada da empresa: SistemaApi!"));
+                Assert.Equal(6, VersaoAtualizacao(empresa));
             }
         }
     }

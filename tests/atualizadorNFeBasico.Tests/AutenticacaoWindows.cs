@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using atualizadorNFeBasico.Properties;
 using Xunit;
 
 namespace atualizadorNFeBasico.Tests
@@ -24,9 +23,10 @@ namespace atualizadorNFeBasico.Tests
         }
 
         [Fact]
-        public void BuscaEmitentesLeOsCnpjsDoBancoDasConfiguracoes()
+        public void BuscaEmitentesLeOsCnpjsDoBancoDaEmpresa()
         {
             var empresa = servidor.CriarEmpresa("BancoEmitentes");
+            empresa.utilizarAutenticacaoWindows = true;
             using (var con = new SqlConnection($"Server={empresa.instaciaSQL};Database=BancoEmitentes;User ID=sa;Password={ServidorSql.SenhaSa}"))
             {
                 con.Open();
@@ -39,20 +39,9 @@ namespace atualizadorNFeBasico.Tests
                     cmd.ExecuteNonQuery();
                 }
             }
-            string instancia = Settings.Default.instanciaServidorBanco, banco = Settings.Default.nomeBancoDados;
-            try
-            {
-                Settings.Default.instanciaServidorBanco = empresa.instaciaSQL;
-                Settings.Default.nomeBancoDados = "BancoEmitentes";
-                Assert.Equal(new[] { "11222333000181", "44555666000199" }, new BancoDados().BuscaEmitentes(empresa));
-                Settings.Default.nomeBancoDados = "NaoExiste";
-                Assert.Null(new BancoDados().BuscaEmitentes(empresa));
-            }
-            finally
-            {
-                Settings.Default.instanciaServidorBanco = instancia;
-                Settings.Default.nomeBancoDados = banco;
-            }
+            Assert.Equal(new[] { "11222333000181", "44555666000199" }, new BancoDados().BuscaEmitentes(empresa));
+            empresa.nomeBancoDados = "NaoExiste";
+            Assert.Null(new BancoDados().BuscaEmitentes(empresa));
         }
 
         [Fact]

@@ -137,6 +137,20 @@ namespace atualizadorNFeBasico.Tests
         }
 
         [Fact]
+        public void MetodoAntigoSemSegundaPastaAplicaARetencaoNaPastaDoBackup()
+        {
+            string pasta = NovaPasta();
+            var empresa = Empresa("MetodoAntigo", pasta);
+            File.WriteAllText(pasta + "MetodoAntigo - antigo.zip", "antigo");
+            File.SetLastWriteTime(pasta + "MetodoAntigo - antigo.zip", DateTime.Now.AddDays(-1));
+            var bd = new BancoDados();
+            Assert.True(bd.ConnectToSQLServer(empresa.usuarioBD, empresa.senhaBD, false, empresa.instaciaSQL));
+
+            Assert.True(bd.executeScriptSQLBackup(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScriptsRepair", "backupSQL.sql"), empresa.nomeBancoDados, pasta, "", 1, true));
+            Assert.Equal(new[] { pasta + "MetodoAntigo.zip" }, Directory.GetFiles(pasta));
+        }
+
+        [Fact]
         public void TemporizadorFazSoAsEmpresasComBackupVencido()
         {
             string pasta = NovaPasta();

@@ -31,10 +31,10 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void RestauraBackupEmBancoNovo()
         {
-            // A backup of a database named LanriLin, whose logical file names the restore falls back to.
-            var origem = servidor.CriarEmpresa("LanriLin");
-            string backup = Path.Combine(servidor.Pasta, "LanriLin.bkp");
-            Sql(origem, "BACKUP DATABASE @banco TO DISK = @disco", ("@banco", "LanriLin"), ("@disco", backup));
+            // A backup whose logical file names (Origem, Origem_log) the restore reads from the company's instance.
+            var origem = servidor.CriarEmpresa("Origem");
+            string backup = Path.Combine(servidor.Pasta, "Origem.bkp");
+            Sql(origem, "BACKUP DATABASE @banco TO DISK = @disco", ("@banco", "Origem"), ("@disco", backup));
             var empresa = new ClienteAtualizador { nomeEmpresaCpfCnpj = "Restaurado", nomeBancoDados = "Restaurado", instaciaSQL = origem.instaciaSQL,
                                                    usuarioBD = "sa", senhaBD = origem.senhaBD, caminhoBancoDados = Path.Combine(servidor.Pasta, "restaurados") };
 
