@@ -78,12 +78,13 @@ namespace atualizadorNFeBasico
                         result = new byte[SourceStream.Length];
                         await SourceStream.ReadAsync(result, 0, (int)SourceStream.Length);
                     }
-                    hash = OperacoesArquivos.CalculateMD5Hash(System.Text.Encoding.ASCII.GetString(result));
+                    using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                        hash = string.Concat(md5.ComputeHash(result).Select(b => b.ToString("X2")));
 
                     fstream.Seek(0, SeekOrigin.End);
                     string arquivo = "\\" + nome + "\n" + hash + "\n";
 
-                    byte[] write = System.Text.Encoding.ASCII.GetBytes(arquivo);
+                    byte[] write = System.Text.Encoding.UTF8.GetBytes(arquivo);
                     await fstream.WriteAsync(write, 0, write.Length);
                 }
             }

@@ -62,6 +62,7 @@ namespace atualizadorNFeBasico.Tests
             Assert.Equal(0, realm.ExitCode);
             File.WriteAllText(pasta + "Cliente/TryERP.exe.config", "config");
             File.WriteAllText(pasta + "Cliente/sub/dados.txt", "dados");
+            File.WriteAllBytes(pasta + "Cliente/sub/Configuração.dll", new byte[] { 0x80 });
             var configuracoes = new ClientesDisponiveisAtualizacao();
             configuracoes.Empresas.Add(new ClienteAtualizador
             {
@@ -80,6 +81,8 @@ namespace atualizadorNFeBasico.Tests
                     Assert.Equal(new[] { "Erro", "OK", "OK", "OK", "OK", "OK" }, Enumerable.Range(1, 6).Select(i => janela.Campo<Label>("label_ConfigRede_P" + i).Text));
                     Assert.NotEqual(pid, File.ReadAllText(pasta + "MSSQLSERVER.pid"));
                     Assert.Contains("\\TryERP.exe.config\n" + OperacoesArquivos.CalculateMD5Hash("config") + "\n", File.ReadAllText(pasta + "Cliente/tabela_servidor.txt"));
+                    // The MD5 of the file's one byte, 0x80.
+                    Assert.Contains("\\sub/Configuração.dll\n8D39DD7EEF115EA6975446EF4082951F\n", File.ReadAllText(pasta + "Cliente/tabela_servidor.txt"));
                     Assert.Contains("TryERP.exe.config", File.ReadAllLines(pasta + "Cliente/arquivosignorados.txt"));
                     Assert.Equal("Ativo", janela.Campo<Label>("label_ConfigRede_StatusServ").Text);
 
