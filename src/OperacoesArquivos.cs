@@ -133,6 +133,7 @@ namespace atualizadorNFeBasico
                     {
                         if (naoExecutarBackup == false)
                         {
+                            Directory.CreateDirectory(caminhoBackup);
                             fileNameBackup.CopyTo(caminhoBackup + "\\" + file.Name, true);
                         }
                         file.CopyTo(filePath_outFile, true);
@@ -150,7 +151,7 @@ namespace atualizadorNFeBasico
             foreach (DirectoryInfo folder in subFolders)
             {
                 string caminhoPasta = Path.Combine(caminhoDestino, folder.Name);
-                arquivosCopiados.AddRange(atualizaArquivos(folder.FullName, caminhoPasta, caminhoBackup, naoExecutarBackup, transferirArquivosDevExpress));
+                arquivosCopiados.AddRange(atualizaArquivos(folder.FullName, caminhoPasta, Path.Combine(caminhoBackup, folder.Name), naoExecutarBackup, transferirArquivosDevExpress));
             }
             return arquivosCopiados;
         }
@@ -237,11 +238,11 @@ namespace atualizadorNFeBasico
             {
                 throw new Exception("O Caminho da Pasta Backup não foi definido");
             }
-            if (string.IsNullOrEmpty(Properties.Settings.Default.caminhoBackup))
+            if (atualizarCliente && string.IsNullOrEmpty(Properties.Settings.Default.caminhoCliente))
             {
                 throw new Exception("O Caminho da Pasta Cliente não foi definido");
             }
-            if (string.IsNullOrEmpty(Properties.Settings.Default.caminhoBackup))
+            if (atualizarServidor && string.IsNullOrEmpty(Properties.Settings.Default.caminhoServidor))
             {
                 throw new Exception("O Caminho da Pasta Servidor não foi definido");
             }

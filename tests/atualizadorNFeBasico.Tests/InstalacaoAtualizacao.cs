@@ -63,11 +63,11 @@ namespace atualizadorNFeBasico.Tests
         public void ArquivosGuardadosEDevExpressSeguemAsConfiguracoes(bool transferirDevExpress, bool removerDevExpressAntigos)
         {
             string origem = Path.Combine(pasta, "Atualizacao"), destino = Path.Combine(pasta, "Cliente"), backup = Path.Combine(pasta, "Backup") + "/";
-            Directory.CreateDirectory(origem);
-            Directory.CreateDirectory(destino);
-            foreach (string nome in new[] { "TryERP.exe.config", "app.dll", "DevExpress.Data.v21.2.dll", "DevExpress.Utils.v21.2.dll" })
+            Directory.CreateDirectory(Path.Combine(origem, "modulo"));
+            Directory.CreateDirectory(Path.Combine(destino, "modulo"));
+            foreach (string nome in new[] { "TryERP.exe.config", "app.dll", "modulo/app.dll", "DevExpress.Data.v21.2.dll", "DevExpress.Utils.v21.2.dll" })
                 File.WriteAllText(Path.Combine(origem, nome), "novo");
-            foreach (string nome in new[] { "TryERP.exe.config", "app.dll", "DevExpress.Data.v21.2.dll", "DevExpress.Data.v20.1.dll" })
+            foreach (string nome in new[] { "TryERP.exe.config", "app.dll", "modulo/app.dll", "DevExpress.Data.v21.2.dll", "DevExpress.Data.v20.1.dll" })
             {
                 File.WriteAllText(Path.Combine(destino, nome), "antigo");
                 File.SetLastWriteTime(Path.Combine(destino, nome), new DateTime(2020, 1, 1));
@@ -79,6 +79,7 @@ namespace atualizadorNFeBasico.Tests
             Assert.Equal("antigo", File.ReadAllText(Path.Combine(destino, "TryERP.exe.config")));
             Assert.Equal("novo", File.ReadAllText(Path.Combine(destino, "app.dll")));
             Assert.Equal("antigo", File.ReadAllText(Path.Combine(backup + DateTime.Now.ToString("dd-MM-yyyy"), "app.dll")));
+            Assert.Equal("antigo", File.ReadAllText(Path.Combine(backup + DateTime.Now.ToString("dd-MM-yyyy"), "modulo", "app.dll")));
             Assert.Equal(transferirDevExpress ? "novo" : "antigo", File.ReadAllText(Path.Combine(destino, "DevExpress.Data.v21.2.dll")));
             Assert.Equal("novo", File.ReadAllText(Path.Combine(destino, "DevExpress.Utils.v21.2.dll")));
             Assert.Equal(!removerDevExpressAntigos, File.Exists(Path.Combine(destino, "DevExpress.Data.v20.1.dll")));
