@@ -183,12 +183,11 @@ namespace atualizadorNFeBasico
                 foreach (System.Xml.XmlNode elemento in elemList)
                 {
                     // The match is exact and case-sensitive, and every company with that name is
-                    // changed. A company whose nomeEmpresaCpfCnpj was null has no such element,
-                    // because the serializer omits null strings, so this line throws for it. It
-                    // also throws when campoAlterar names no child element. Either exception
-                    // leaves the file unchanged.
-                    if (elemento["nomeEmpresaCpfCnpj"].InnerText == nomeEmpresa)
-                        elemento[campoAlterar ?? ""].InnerText = valorAlterar;
+                    // changed. The serializer omits null strings: a company whose nomeEmpresaCpfCnpj
+                    // was null has no such element and is skipped, and a field whose value was null
+                    // has no element either, so it is added.
+                    if (elemento["nomeEmpresaCpfCnpj"]?.InnerText == nomeEmpresa)
+                        (elemento[campoAlterar ?? ""] ?? elemento.AppendChild(xmlDoc.CreateElement(campoAlterar))).InnerText = valorAlterar;
                 }
 
 

@@ -17,10 +17,12 @@ namespace atualizadorNFeBasico.Tests
             configuracoes.updateXmlVersao();
 
             configuracoes.updateValuesEmpresa("EmpresaB", "caminhoBackup", "/outro/");
+            configuracoes.updateValuesEmpresa("EmpresaA", "acessToken", "token");
             var lida = new ClientesDisponiveisAtualizacao().getVersaoAtual(arquivo);
 
             Assert.Equal(7, lida.versaoSistema);
             Assert.Equal(new[] { "/bkp/a/", "/outro/" }, lida.Empresas.Select(c => c.caminhoBackup));
+            Assert.Equal(new[] { "token", null }, lida.Empresas.Select(c => c.acessToken));
         }
 
         [Fact]
