@@ -347,10 +347,10 @@ namespace atualizadorNFeBasico
                 {
                     ClientesDisponiveisAtualizacao empresaEscolhida = getEmpresasSelecionadas();
                     // With nothing selected and not running as VM, the first configured company's
-                    // backup folder seeds the dialog.
+                    // backup folder seeds the dialog; as VM nothing seeds it.
                     if (empresaEscolhida == null && !configuracoesEmpresas.atualizadorVM)
                         empresaEscolhida = this.configuracoesEmpresas;
-                    this.folderBrowserDialog1.SelectedPath = empresaEscolhida.Empresas[0].caminhoBackup;
+                    this.folderBrowserDialog1.SelectedPath = empresaEscolhida?.Empresas.FirstOrDefault()?.caminhoBackup;
                     // A cancelled dialog keeps the preset path, so the dialog's answer decides.
                     if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                         localBackup = this.folderBrowserDialog1.SelectedPath;
@@ -396,12 +396,12 @@ namespace atualizadorNFeBasico
                 // Obtém o espaço livre atualmente neste drive
                 if (string.IsNullOrWhiteSpace(pastaSalvar))
                 {
-                    if (this.empresasSelecionadasAtualizar.Empresas.Count > 0)
+                    if (this.empresasSelecionadasAtualizar?.Empresas.Count > 0)
                     {
                         foreach (var empresa in this.empresasSelecionadasAtualizar.Empresas)
                         {
                             Objeto obj = new Objeto();
-                            FileInfo file = new FileInfo(empresa.caminhoBancoDados);
+                            FileInfo file = new FileInfo(empresa.caminhoBancoDados + empresa.nomeBancoDados + ".mdf");
                             obj.bytes = file.Length;
                             obj.nome = Directory.GetDirectoryRoot(empresa.caminhoBackup);
                             Lista.Add(obj);
@@ -412,7 +412,7 @@ namespace atualizadorNFeBasico
                         foreach (var empresa in this.configuracoesEmpresas.Empresas)
                         {
                             Objeto obj = new Objeto();
-                            FileInfo file = new FileInfo(empresa.caminhoBancoDados);
+                            FileInfo file = new FileInfo(empresa.caminhoBancoDados + empresa.nomeBancoDados + ".mdf");
                             obj.bytes = file.Length;
                             obj.nome = Directory.GetDirectoryRoot(empresa.caminhoBackup);
                             Lista.Add(obj);
@@ -421,7 +421,7 @@ namespace atualizadorNFeBasico
                 }
                 else
                 {
-                    if (this.empresasSelecionadasAtualizar.Empresas.Count > 0)
+                    if (this.empresasSelecionadasAtualizar?.Empresas.Count > 0)
                     {
                         foreach (var empresa in this.empresasSelecionadasAtualizar.Empresas)
                         {
@@ -525,10 +525,10 @@ namespace atualizadorNFeBasico
                 sbBackup.Visible = true;
 
                 //Salvando dados novos...
-                foreach (var item in configuracoesEmpresas.Empresas)
+                foreach (var item in result.Empresas)
                 {
-                    // Every company in the list is persisted with the same current time, in
-                    // round-trip format with seven fractional digits and the offset.
+                    // Every company backed up in this run is persisted with the same current time,
+                    // in round-trip format with seven fractional digits and the offset.
                     configuracoesEmpresas.updateValuesEmpresa(item.nomeEmpresaCpfCnpj, "dataUltimaTentativaBackup", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffffffK"), "");
                 }
 
@@ -554,7 +554,7 @@ namespace atualizadorNFeBasico
             {
 
                 ClientesDisponiveisAtualizacao empresas = new ClientesDisponiveisAtualizacao();
-                this.empresasSelecionadasAtualizar = getEmpresasSelecionadas();
+                this.empresasSelecionadasAtualizar = (ClientesDisponiveisAtualizacao)this.Invoke(new Func<ClientesDisponiveisAtualizacao>(getEmpresasSelecionadas));
 
                 // With no selection, or an empty one, every configured company is backed up.
                 if (empresasSelecionadasAtualizar == null)
@@ -564,18 +564,18 @@ namespace atualizadorNFeBasico
                 else
                     empresas = configuracoesEmpresas;
 
-                string localBackup = string.Empty;
+                string localEscolhido = string.Empty;
                 if (e.Argument != null)
                 {
                     // A list argument replaces the companies to back up, and a string argument is
                     // the target folder. Manual backup passes the string.
                     if (e.Argument is List<ClienteAtualizador>)
                     {
-                        empresas.Empresas = e.Argument as List<ClienteAtualizador>;
+                        empresas = new ClientesDisponiveisAtualizacao { Empresas = e.Argument as List<ClienteAtualizador> };
                     }
                     if (e.Argument is string)
                     {
-                        localBackup = e.Argument.ToString();
+                        localEscolhido = e.Argument.ToString();
                     }
                 }
                 foreach (var empresaBkp in empresas.Empresas)
@@ -585,8 +585,8 @@ namespace atualizadorNFeBasico
                     // this run's upload outcome.
                     empresa.enviadoNuvemSucesso = false;
                     BancoDados bd = new BancoDados();
-                    // localBackup is filled from the first company that needs it and is no longer
-                    // blank after that, so later companies in the same run reuse that folder.
+                    // Without a chosen folder each company is backed up to its own backup folder.
+                    string localBackup = localEscolhido;
                     if (String.IsNullOrWhiteSpace(localBackup))
                         localBackup = empresa.caminhoBackup;
                     if (empresa.criarPermissaoBKP && !configuracoesEmpresas.atualizadorVM)
@@ -607,6 +607,10 @@ namespace atualizadorNFeBasico
                                 return;
                             }
                             resultado = bd.executeScriptSQLBackup(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScriptsRepair", "backupSQL.sql"), empresa.nomeBancoDados, localBackup, empresa.caminhoBackupSecundarioCopia, empresa.qtdeBkpManter, empresa.sempreSalvarNovoBackup);
+                            // The script leaves <database>.zip in the second copy folder, or in the
+                            // backup folder without one.
+                            if (resultado)
+                                arquivoDestino = Path.Combine(string.IsNullOrEmpty(empresa.caminhoBackupSecundarioCopia) ? localBackup : empresa.caminhoBackupSecundarioCopia, empresa.nomeBancoDados + ".zip");
                         }
                         else
                             resultado = bd.BakBackup(out arquivoDestino, empresa, localBackup, "", true);
@@ -626,6 +630,8 @@ namespace atualizadorNFeBasico
                                 return;
                             }
                             resultado = bd.executeScriptSQLBackup(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScriptsRepair", "backupSQL.sql"), empresa.nomeBancoDados, localBackup, empresa.caminhoBackupSecundarioCopia, empresa.qtdeBkpManter, empresa.sempreSalvarNovoBackup);
+                            if (resultado)
+                                arquivoDestino = Path.Combine(string.IsNullOrEmpty(empresa.caminhoBackupSecundarioCopia) ? localBackup : empresa.caminhoBackupSecundarioCopia, empresa.nomeBancoDados + ".zip");
                         }
                         else resultado = bd.BakBackup(out arquivoDestino, empresa, localBackup, empresa.nomeEmpresaCpfCnpj, true);
                         if (resultado && configuracoesEmpresas.configuracaoEmail.enviarEmailSempre)
@@ -646,8 +652,6 @@ namespace atualizadorNFeBasico
                             if (pasta == null)
                                 pasta = this.gdrive.criarPastaDrive();
 
-                            // arquivoDestino is set only by BakBackup. With the old script method
-                            // it stays empty when the upload starts.
                             if (this.gdrive.uploadFile(arquivoDestino, pasta.Id))
                             {
                                 if (configuracoesEmpresas.configuracaoEmail.enviarEmailSempre)
@@ -717,13 +721,16 @@ namespace atualizadorNFeBasico
             catch (Exception ex)
             {
                 // An AggregateException marks the current company as not authenticated in the
-                // cloud and saves that through the settings button handler.
+                // cloud and saves that through the settings button handler, on the form's thread.
                 if (ex is AggregateException)
                 {
                     //caso deu erro salva como false
-                    this.lueEmpresaSelecionadaConfig.EditValue = empresa;
-                    this.empresaSelecionadaConfiguracao.autenticadoNuvem = false;
-                    this.sbSalvarConfig_Click(null, null);
+                    this.Invoke(new System.Action(() =>
+                    {
+                        this.lueEmpresaSelecionadaConfig.EditValue = empresa;
+                        this.empresaSelecionadaConfiguracao.autenticadoNuvem = false;
+                        this.sbSalvarConfig_Click(null, null);
+                    }));
                 }
 
                 if (ex != null)

@@ -24,6 +24,9 @@ namespace atualizadorNFeBasico
     public partial class FPrincipal : XtraForm
     {        
         #region FTP
+        // The company whose backup file the daily worker last handed on for upload.
+        private ClienteAtualizador empresaBackupDiario;
+
         private void BwInformacaoBackup_DoWork(object sender, DoWorkEventArgs e)
         {
             // The whole batch is skipped, not queued, while the update worker is busy.
@@ -85,8 +88,9 @@ namespace atualizadorNFeBasico
                                 {
                                     // e.Result is set only when the generated file exists. With
                                     // several companies, the last successful one wins, so only
-                                    // that file is handed on for upload.
+                                    // that file is handed on for upload, with its company.
                                     e.Result = caminhoGerado;
+                                    empresaBackupDiario = empresaSelecionadaConfiguracao;
                                 }
 
                                 FuncoesGerais.adicionarEvento("Backup diário do Banco de Dados efetuado com sucesso");
@@ -513,7 +517,8 @@ namespace atualizadorNFeBasico
             try
             {
                 FuncoesGerais.adicionarEvento("Realizando backup direcionando para local remoto");
-                var clientesSincronizar = configuracoesEmpresas.Empresas.Where(c => c.sincronizarBackupNuvem).ToList();
+                // Only the company the backup belongs to sends it to its remote destination.
+                var clientesSincronizar = configuracoesEmpresas.Empresas.Where(c => c.sincronizarBackupNuvem && c.nomeEmpresaCpfCnpj == empresaBackupDiario?.nomeEmpresaCpfCnpj).ToList();
                 foreach (var nuvemDestino in clientesSincronizar)
                 {
                     // An unrecognised method string keeps the FTP default.
@@ -548,7 +553,7 @@ namespace atualizadorNFeBasico
                             HostName = nuvemDestino.hostNuvem,
                             UserName = nuvemDestino.usuarioNuvem,
                             Password = nuvemDestino.senhaNuvem,
-                            FtpSecure = FtpSecure.Explicit
+                            FtpSecure = metodoSincronizacao == Protocol.Ftp ? FtpSecure.Explicit : FtpSecure.None
                         };
 
                         using (Session session = new Session())
@@ -598,13 +603,13 @@ namespace atualizadorNFeBasico
         }
         private void BwSincronizacaoNuvem_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Only a StringBuilder result is appended to the log. Any other result type is
-            // reported as an unexpected finish.
+            // Only a StringBuilder result is appended to the log. The event collection, whose
+            // messages are already listed, is a normal finish; anything else is unexpected.
             if(e.Result is StringBuilder)
             {
                 FuncoesGerais.adicionarEvento((e.Result as StringBuilder).ToString());
             }
-            else
+            else if (e.Result != FuncoesGerais.eventos)
             {
                 FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - O processo de Sincronização finalizou de forma inesperada");
             }

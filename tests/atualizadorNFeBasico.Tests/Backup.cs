@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -43,7 +44,7 @@ namespace atualizadorNFeBasico.Tests
         [Fact]
         public void BackupManualPeloMenuCompactaCadaEmpresaComCopiaDoBanco()
         {
-            string pasta = NovaPasta(), copia = NovaPasta(), marca = "marca-" + Guid.NewGuid().ToString("N");
+            string pasta = NovaPasta(), pastaB = NovaPasta(), copia = NovaPasta(), marca = "marca-" + Guid.NewGuid().ToString("N");
             var a = Empresa("ManualA", pasta);
             a.caminhoBackupSecundarioCopia = copia;
             using (var contexto = new LanriLinEntities(FuncoesGerais.StringConexaoBanco(a)))
@@ -53,7 +54,7 @@ namespace atualizadorNFeBasico.Tests
             }
             var configuracoes = new ClientesDisponiveisAtualizacao { backupRapido = true };
             configuracoes.Empresas.Add(a);
-            configuracoes.Empresas.Add(Empresa("ManualB", pasta));
+            configuracoes.Empresas.Add(Empresa("ManualB", pastaB));
 
             using (var janela = new Janela(configuracoes))
             {
@@ -62,7 +63,8 @@ namespace atualizadorNFeBasico.Tests
                 janela.Esperar(() => janela.Mensagens.Any(m => m.StartsWith("Finalizado Backup com sucesso!")));
             }
 
-            Assert.Equal(new[] { "ManualA.zip", "ManualB.zip" }, Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(c => c));
+            Assert.Equal(new[] { "ManualA.zip" }, Directory.GetFiles(pasta).Select(Path.GetFileName));
+            Assert.Equal(new[] { "ManualB.zip" }, Directory.GetFiles(pastaB).Select(Path.GetFileName));
             Assert.Equal(new[] { "ManualA.zip" }, Directory.GetFiles(copia).Select(Path.GetFileName));
             using (var zip = Ionic.Zip.ZipFile.Read(pasta + "ManualA.zip"))
             using (var copiaBanco = new MemoryStream())
@@ -83,6 +85,7 @@ namespace atualizadorNFeBasico.Tests
             string pasta = NovaPasta();
             var configuracoes = new ClientesDisponiveisAtualizacao();
             configuracoes.Empresas.Add(new ClienteAtualizador { nomeEmpresaCpfCnpj = "Cancelada", caminhoBackup = pasta });
+            configuracoes.Empresas.Add(new ClienteAtualizador { nomeEmpresaCpfCnpj = "NaoMarcada", caminhoBackup = pasta });
             using (var janela = new Janela(configuracoes))
             {
                 var bwBackup = janela.Campo<BackgroundWorker>("bwBackup");
@@ -93,17 +96,21 @@ namespace atualizadorNFeBasico.Tests
                 solta.Set();
                 janela.Esperar(() => !bwBackup.IsBusy);
 
-                // The folder dialog is closed without a choice.
-                var fechar = new Thread(() =>
+                // The folder dialog is closed without a choice, with no company checked; then once more as VM.
+                for (int vez = 0; vez < 2; vez++)
                 {
-                    for (bool fechou = false; !fechou; Thread.Sleep(200))
-                        janela.Executar(f => Application.OpenForms.Cast<Form>().Where(c => c.Text == "Browse For Folder").ToList().ForEach(c => { c.Close(); fechou = true; }));
-                });
-                fechar.Start();
-                janela.Chamar("SbBackup_Click", null, null);
-                fechar.Join();
+                    var fechar = new Thread(() =>
+                    {
+                        for (bool fechou = false; !fechou; Thread.Sleep(200))
+                            janela.Executar(f => Application.OpenForms.Cast<Form>().Where(c => c.Text == "Browse For Folder").ToList().ForEach(c => { c.Close(); fechou = true; }));
+                    });
+                    fechar.Start();
+                    janela.Chamar("SbBackup_Click", null, null);
+                    fechar.Join();
+                    janela.Campo<ClientesDisponiveisAtualizacao>("configuracoesEmpresas").atualizadorVM = true;
+                }
 
-                Assert.Equal(new[] { "Já existe um Backup em andamento. Aguarde a conclusão do Backup atual e tente novamente", "Backup Cancelado" }, janela.Mensagens);
+                Assert.Equal(new[] { "Já existe um Backup em andamento. Aguarde a conclusão do Backup atual e tente novamente", "Backup Cancelado", "Backup Cancelado" }, janela.Mensagens);
             }
             Assert.Empty(Directory.GetFiles(pasta));
         }
@@ -160,20 +167,25 @@ namespace atualizadorNFeBasico.Tests
             }
             configuracoes.Empresas.AddRange(naoVencidas);
 
+            Dictionary<string, ClienteAtualizador> Gravado() => new ClientesDisponiveisAtualizacao().getVersaoAtual(Ambiente.ArquivoVersaoAtual).Empresas.ToDictionary(c => c.nomeEmpresaCpfCnpj);
             using (var janela = new Janela(configuracoes))
             {
                 janela.Chamar("TmBackupAutomatica_Tick", null, null);
                 EsperarBackup(janela);
                 Assert.True(janela.Campo<System.Windows.Forms.Timer>("tmBackupAutomatico").Enabled);
+                Assert.Equal(naoVencidas.Select(c => c.dataUltimaTentativaBackup), naoVencidas.Select(c => Gravado()[c.nomeEmpresaCpfCnpj].dataUltimaTentativaBackup));
+                // A setting saved afterwards writes the whole list of companies.
+                janela.Executar(f => janela.Campo<CheckBox>("cbBackupRapido").Checked = true);
             }
 
             string[] zips = Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(c => c).ToArray();
             Assert.Equal(2, zips.Length);
             Assert.Equal("AutoFixoOntem.zip", zips[0]);
             Assert.StartsWith("bkpAutoNovoVencido - ", zips[1]);
-            var gravado = new ClientesDisponiveisAtualizacao().getVersaoAtual(Ambiente.ArquivoVersaoAtual).Empresas;
-            Assert.All(gravado.Take(2), c => Assert.True(c.dataUltimaTentativaBackup >= agora));
-            Assert.Equal(naoVencidas.Select(c => c.dataUltimaTentativaBackup), gravado.Skip(2).Select(c => c.dataUltimaTentativaBackup));
+            var salvas = Gravado();
+            Assert.Equal(5, salvas.Count);
+            Assert.All(new[] { fixoOntem, novoVencido }, c => Assert.True(salvas[c.nomeEmpresaCpfCnpj].dataUltimaTentativaBackup >= agora));
+            Assert.Equal(naoVencidas.Select(c => c.dataUltimaTentativaBackup), naoVencidas.Select(c => salvas[c.nomeEmpresaCpfCnpj].dataUltimaTentativaBackup));
         }
 
         [Fact]

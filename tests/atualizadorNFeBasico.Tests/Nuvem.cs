@@ -86,6 +86,30 @@ namespace atualizadorNFeBasico.Tests
         }
 
         [Fact]
+        public void BackupPeloMetodoAntigoEnviaOZipAoFtp()
+        {
+            string pasta = Backup.NovaPasta();
+            var empresa = servidor.CriarEmpresa("NuvemAntigo");
+            empresa.caminhoBackup = pasta;
+            empresa.efeturarBackupMetodoAntigo = true;
+            empresa.sincronizarBackupNuvem = true;
+            empresa.metodoSincronizacao = "FTP";
+            empresa.hostNuvem = "127.0.0.1:" + ftp.Porta;
+            empresa.usuarioNuvem = ServidorFtp.Usuario;
+            empresa.senhaNuvem = ServidorFtp.Senha;
+            var configuracoes = new ClientesDisponiveisAtualizacao { backupRapido = true };
+            configuracoes.Empresas.Add(empresa);
+
+            using (var janela = new Janela(configuracoes))
+            {
+                janela.Chamar("SbBackup_Click", null, null);
+                Backup.EsperarBackup(janela);
+            }
+
+            Assert.Equal(File.ReadAllBytes(pasta + "NuvemAntigo.zip"), File.ReadAllBytes(Path.Combine(ftp.Raiz, "NuvemAntigo", "NuvemAntigo.zip")));
+        }
+
+        [Fact]
         public void BackupDiarioEnviaPorFtpComTlsMostrandoOProgresso()
         {
             string pasta = Backup.NovaPasta();
@@ -99,6 +123,9 @@ namespace atualizadorNFeBasico.Tests
             empresa.usuarioNuvem = ServidorFtp.Usuario;
             empresa.senhaNuvem = ServidorFtp.Senha;
             var configuracoes = new ClientesDisponiveisAtualizacao();
+            // Another company copies its own backups to another server.
+            configuracoes.Empresas.Add(new ClienteAtualizador { nomeEmpresaCpfCnpj = "NuvemOutra", sincronizarBackupNuvem = true, metodoSincronizacao = "FTP",
+                                                                hostNuvem = "127.0.0.1:" + ftp.Porta, usuarioNuvem = ServidorFtp.Usuario, senhaNuvem = ServidorFtp.Senha });
             configuracoes.Empresas.Add(empresa);
 
             var progresso = new List<int>();
@@ -116,6 +143,7 @@ namespace atualizadorNFeBasico.Tests
             Assert.Equal(File.ReadAllBytes(zip), File.ReadAllBytes(Path.Combine(ftp.PastaTls, Path.GetFileName(zip))));
             Assert.Contains(FuncoesGerais.eventos, c => c.Contains(" - Upload do arquivo ") && c.EndsWith(Path.GetFileName(zip) + " concluído com sucesso"));
             Assert.Equal(100, progresso.Last());
+            Assert.DoesNotContain(FuncoesGerais.eventos, c => c.Contains("Erro na sincronização"));
             using (var contexto = new LanriLinEntities(FuncoesGerais.StringConexaoBanco(empresa)))
                 Assert.Contains(contexto.EventosBackup.ToList(), c => !c.idnFalha && c.mensagem == "Backup diário do Banco de Dados efetuado com sucesso");
         }
