@@ -73,6 +73,7 @@ namespace atualizadorNFeBasico
                 else
                 {
                     sbMonitorarServidor.ForeColor = Color.Red;
+                    sbMonitorarServidor.Text = "O Monitoramento do aplicativo de emissão de notas não está habilitado. \r\nClique para habilitar";
                 }
                 if (empresaSelecionadaConfiguracao.idnMonitorarSQLService) 
                     lStatusMonitoramentoServico.Visible = true;
@@ -103,9 +104,8 @@ namespace atualizadorNFeBasico
         {
             if (e.Control)
             {
-                if(e.KeyCode == Keys.C)
+                if(e.KeyCode == Keys.C && lbcStatus.SelectedItem != null)
                 {
-                    // Throws if nothing is selected, since SelectedItem is then null.
                     Clipboard.SetText(lbcStatus.SelectedItem.ToString());
                 }
             }
@@ -157,7 +157,7 @@ namespace atualizadorNFeBasico
                 configuracoesEmpresas.updateXmlVersao();
                 bsListaEmpresasDispAtualizar.DataSource = configuracoesEmpresas.Empresas;
                 bsListaEmpresasDispAtualizar.ResetBindings(false);
-                bsEmpresaSelecionadaConfiguracao.DataSource = new ClienteAtualizador();
+                bsEmpresaSelecionadaConfiguracao.DataSource = empresaSelecionadaConfiguracao = new ClienteAtualizador();
                 bsEmpresaSelecionadaConfiguracao.ResetBindings(false);
             }
 
@@ -378,8 +378,14 @@ namespace atualizadorNFeBasico
             else
                 System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
-                    // No catch here: if shrinkSqlLogFile throws, the button is never re-enabled.
-                    bd.shrinkSqlLogFile(empresa, true);
+                    try
+                    {
+                        bd.shrinkSqlLogFile(empresa, true);
+                    }
+                    catch (Exception ex)
+                    {
+                        sbShrinkLogFile.Invoke(new Action(() => MessageBox.Show("Erro ao rodar o script: " + ex.Message)));
+                    }
                     sbShrinkLogFile.Invoke(new Action(() => sbShrinkLogFile.Enabled = true));
 
                 });
@@ -481,7 +487,7 @@ namespace atualizadorNFeBasico
                         // float, which maps to double for this cast.
                         if ((double)dt.Rows[i][3] >= 30)
                         {
-                            indices.Add(Tuple.Create(dt.Rows[i][1].ToString(),(double)dt.Rows[i][3]));
+                            indices.Add(Tuple.Create(dt.Rows[i][2].ToString(),(double)dt.Rows[i][3]));
                         }
                     }
                     sb.Clear();
@@ -495,8 +501,7 @@ namespace atualizadorNFeBasico
             }
             catch (Exception exp)
             {
-                // Errors are swallowed here, so a failed query shows no message.
-                var msg = exp.Message;
+                MessageBox.Show(exp.Message);
             }
         }
         private void sbSolicitarToken_Click(object sender, EventArgs e)
@@ -561,9 +566,10 @@ namespace atualizadorNFeBasico
         }
         private void sbSalvarConfigEmail_Click(object sender, EventArgs e)
         {
-            // Encrypts the password held in configEmail in place; saving twice without reloading
-            // encrypts the already encrypted value again.
-            configEmail.senhaEmail = OperacoesArquivos.EncryptString(configEmail.senhaEmail, OperacoesArquivos.codChave);
+            // Encrypts the password held in configEmail in place, unless it is the one already
+            // saved, which is encrypted.
+            if (configEmail.senhaEmail != configuracoesEmpresas.getVersaoAtual("")?.configuracaoEmail.senhaEmail)
+                configEmail.senhaEmail = OperacoesArquivos.EncryptString(configEmail.senhaEmail, OperacoesArquivos.codChave);
             configuracoesEmpresas.configuracaoEmail = configEmail;
             configuracoesEmpresas.updateXmlVersao();
         }
@@ -573,12 +579,12 @@ namespace atualizadorNFeBasico
             ConfiguracoesEmail configEmail = new ConfiguracoesEmail();
             configEmail.servidorSMTP = teServidorSMTP.Text;
             configEmail.enderecoEmail = teEnderecoEmail.Text;
-            configEmail.senhaEmail = teSenha.Text;
+            // The saved password comes back encrypted; one typed since is plain.
+            configEmail.senhaEmail = teSenha.Text == configuracoesEmpresas.getVersaoAtual("")?.configuracaoEmail.senhaEmail ? OperacoesArquivos.DecryptString(teSenha.Text, OperacoesArquivos.codChave) : teSenha.Text;
             // Convert.ToInt32 rounds the spin edit decimal to the nearest integer.
             configEmail.porta = Convert.ToInt32(sePorta.Value);
             configEmail.versaoTLS = cbeTLS.SelectedIndex;
-            // Throws if no sending method is selected, since EditValue is then null.
-            configEmail.formaEnvio = cbeFormaEnvio.EditValue.ToString();
+            configEmail.formaEnvio = cbeFormaEnvio.EditValue?.ToString();
             configEmail.utilizaSSL = ceUtilizaSSL.Checked;
             FuncoesGerais.testarEnvioEmail(configEmail.formaEnvio, configEmail.servidorSMTP, configEmail.porta, configEmail.utilizaSSL, configEmail.enderecoEmail, configEmail.senhaEmail, configEmail.versaoTLS);
         }

@@ -21,6 +21,9 @@ namespace atualizadorNFeBasico.Tests
             using (var janela = new Janela(new ClientesDisponiveisAtualizacao()))
             {
                 ConfiguracaoEmpresas.Aba(janela, "xtraTabPage9");
+                // Without a sending method nothing is sent.
+                janela.Textos.Enqueue("destino@exemplo.local");
+                janela.Chamar("sbTestarEnvioEmail_Click", null, EventArgs.Empty);
                 Preencher(janela, "MailKit");
                 janela.Textos.Enqueue("");
                 janela.Chamar("sbTestarEnvioEmail_Click", null, EventArgs.Empty);
@@ -33,12 +36,22 @@ namespace atualizadorNFeBasico.Tests
                 janela.Chamar("sbTestarEnvioEmail_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "Endereço de E-mail do Destinatário não informado, não será possível testar!",
                                      "E-mail enviado com sucesso!", "E-mail enviado com sucesso!" }, janela.Mensagens);
+                janela.Chamar("sbSalvarConfigEmail_Click", null, EventArgs.Empty);
             }
-            string[] chegados = Enumerable.Range(1, 2).Select(n => File.ReadAllText(Path.Combine(servidor.Pasta, n + ".eml"))).ToArray();
+            // Opened again, the window tests the saved settings.
+            using (var janela = new Janela(new ClientesDisponiveisAtualizacao().getVersaoAtual(Ambiente.ArquivoVersaoAtual)))
+            {
+                ConfiguracaoEmpresas.Aba(janela, "xtraTabPage9");
+                janela.Textos.Enqueue("salvo@exemplo.local");
+                janela.Chamar("sbTestarEnvioEmail_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "E-mail enviado com sucesso!" }, janela.Mensagens);
+            }
+            string[] chegados = Enumerable.Range(1, 3).Select(n => File.ReadAllText(Path.Combine(servidor.Pasta, n + ".eml"))).ToArray();
             Assert.Contains("Subject: E-mail Teste (MailKit)", chegados[0]);
             Assert.Contains("To: destino@exemplo.local", chegados[0]);
             Assert.Contains("Subject: E-mail Teste (.NET)", chegados[1]);
             Assert.Contains("To: outro@exemplo.local", chegados[1]);
+            Assert.Contains("To: salvo@exemplo.local", chegados[2]);
         }
 
         [Fact]
@@ -54,6 +67,7 @@ namespace atualizadorNFeBasico.Tests
                     janela.Campo<CheckEdit>("ceUtilizaSSL").Checked = true;
                     janela.Campo<CheckEdit>("ceEnviarEmailFalha").Checked = true;
                 });
+                janela.Chamar("sbSalvarConfigEmail_Click", null, EventArgs.Empty);
                 janela.Chamar("sbSalvarConfigEmail_Click", null, EventArgs.Empty);
             }
             var email = new ClientesDisponiveisAtualizacao().getVersaoAtual(Ambiente.ArquivoVersaoAtual).configuracaoEmail;

@@ -79,7 +79,16 @@ namespace atualizadorNFeBasico.Tests
                 // Control.Invoke on the form's own thread runs the call there, where Janela answers its message boxes.
                 Assert.True((bool)janela.Chamar("Invoke", new Func<bool>(() => bd.recriarIndicesSQL(empresa))));
                 Assert.True((bool)janela.Chamar("Invoke", new Func<bool>(() => bd.shrinkSqlLogFile(empresa, true))));
-                Assert.Equal(new[] { "Finalizado Recriação!", "Processo de limpeza do Log finalizado com sucesso!" }, janela.Mensagens);
+                // The shrink button on a database the server doesn't have reports the error and is usable again.
+                janela.Executar(f =>
+                {
+                    janela.Campo<Control>("tbPalavraChave").Text = OperacoesArquivos.codChave;
+                    f.empresaSelecionadaConfiguracao = new ClienteAtualizador { nomeBancoDados = "SemBanco", instaciaSQL = empresa.instaciaSQL, usuarioBD = "sa", senhaBD = empresa.senhaBD };
+                });
+                janela.Chamar("sbShrinkLogFile_Click", null, EventArgs.Empty);
+                janela.Esperar(() => janela.Campo<Control>("sbShrinkLogFile").Enabled, 60);
+                Assert.Equal(new[] { "Finalizado Recriação!", "Processo de limpeza do Log finalizado com sucesso!" }, janela.Mensagens.Take(2));
+                Assert.StartsWith("Erro ao rodar o script: ", Assert.Single(janela.Mensagens.Skip(2)));
             }
             Assert.Equal(0, new FileInfo(Path.Combine(servidor.Pasta, "Manutencao_log.ldf")).Length);
             Assert.Equal("SIMPLE", Sql(empresa, "SELECT recovery_model_desc FROM sys.databases WHERE name = @banco", ("@banco", "Manutencao")));
