@@ -95,14 +95,14 @@ namespace atualizadorNFeBasico
                         if (service.Status == ServiceControllerStatus.Stopped)
                         {
                             service.Start();
-                            service.WaitForStatus(ServiceControllerStatus.Running);
+                            service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(10));
                             log.Info("O serviço do SQL Server estava PARADO e foi iniciado com sucesso");
                             FuncoesGerais.adicionarEvento("O serviço do SQL Server estava PARADO e foi iniciado com sucesso");
                         }
                         else if (service.Status == ServiceControllerStatus.Paused)
                         {
                             service.Continue();
-                            service.WaitForStatus(ServiceControllerStatus.Running);
+                            service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(10));
                             log.Info("O serviço do SQL Server estava PAUSADO e foi iniciado com sucesso");
                             FuncoesGerais.adicionarEvento("O serviço do SQL Server estava PAUSADO e foi iniciado com sucesso");
                         }

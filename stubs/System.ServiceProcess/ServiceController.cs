@@ -83,6 +83,13 @@ namespace System.ServiceProcess
                 Thread.Sleep(250);
         }
 
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+        {
+            for (DateTime limite = DateTime.Now + timeout; Status != desiredStatus; Thread.Sleep(250))
+                if (DateTime.Now > limite)
+                    throw new TimeoutException("Time out has expired and the operation has not been completed.");
+        }
+
         [DllImport("libc")]
         static extern int kill(int pid, int sig);
 

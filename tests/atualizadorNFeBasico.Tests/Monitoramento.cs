@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.ServiceProcess;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,6 +48,29 @@ namespace atualizadorNFeBasico.Tests
                 using (var con = new SqlConnection($"Server=127.0.0.1,{porta};User ID=sa;Password={ServidorSql.SenhaSa}"))
                     for (int i = 0; ; i++)
                         try { con.Open(); break; } catch (SqlException) when (i < 50) { Thread.Sleep(200); }
+            }
+            finally
+            {
+                new ServiceController("MSSQLSERVER").Stop();
+            }
+        }
+
+        [Fact]
+        public void TickDesisteDoServicoQueNaoChegaARodar()
+        {
+            // Each time it runs, the service's command stops itself again: it never reads as running.
+            File.WriteAllText(pasta + "servicos.txt", "MSSQLSERVER\tSQL Server (MSSQLSERVER)\tsh -c 'while :; do kill -STOP $$; done'\n");
+            var configuracoes = new ClientesDisponiveisAtualizacao();
+            configuracoes.Empresas.Add(new ClienteAtualizador { nomeEmpresaCpfCnpj = "A", idnMonitorarSQLService = true, nomeServicoSqlAlocado = "MSSQLSERVER", servicoSQLTestado = true });
+            var janela = new Janela(configuracoes);
+            try
+            {
+                // Only this tick runs; a window whose tick never returns is left to end with the process.
+                janela.Executar(f => janela.Campo<System.Windows.Forms.Timer>("tmMonitoramento").Enabled = false);
+                Assert.True(Task.Run(() => janela.Chamar("TmMonitoramento_Tick", null, EventArgs.Empty)).Wait(TimeSpan.FromSeconds(90)));
+                janela.Dispose();
+                Assert.StartsWith("Houve um erro ao monitorar o serviço do SQL Server. Detalhes: Time out", FuncoesGerais.eventos.Last());
+                Assert.DoesNotContain("O serviço do SQL Server estava PARADO e foi iniciado com sucesso", FuncoesGerais.eventos);
             }
             finally
             {
