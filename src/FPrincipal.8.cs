@@ -76,9 +76,9 @@ namespace atualizadorNFeBasico
         }
         private void teConfigVMSenhaSQL_Leave(object sender, EventArgs e)
         {
-            // Empty or whitespace input is left as typed. Otherwise the editor holds the encrypted
-            // text once focus leaves, and later reads get that form.
-            if (!string.IsNullOrWhiteSpace(teConfigVMSenhaSQL.EditValue?.ToString()))
+            // Empty or whitespace input is left as typed. Otherwise text typed since the editor was
+            // last validated is encrypted once focus leaves, and later reads get that form.
+            if (teConfigVMSenhaSQL.IsModified && !string.IsNullOrWhiteSpace(teConfigVMSenhaSQL.EditValue?.ToString()))
                 teConfigVMSenhaSQL.EditValue = OperacoesArquivos.EncryptString(teConfigVMSenhaSQL.EditValue?.ToString(), OperacoesArquivos.codChave);
         }
 

@@ -198,6 +198,9 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
+        // Set when the user changes the text, cleared once the editor is validated (as focus leaves it).
+        public bool IsModified { get; set; }
+
         public virtual object EditValue
         {
             get => editValue;
@@ -216,7 +219,13 @@ namespace DevExpress.XtraEditors
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (!syncing) Store(Text, Text);
+            if (!syncing) { IsModified = true; Store(Text, Text); }
+        }
+
+        protected override void OnValidated(EventArgs e)
+        {
+            base.OnValidated(e);
+            IsModified = false;
         }
 
         protected override void OnCreateControl()

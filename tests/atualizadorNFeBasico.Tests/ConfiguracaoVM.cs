@@ -74,6 +74,29 @@ namespace atualizadorNFeBasico.Tests
         }
 
         [Fact]
+        public void SenhaSqlDigitadaECifradaUmaVezSoAoSairDoCampo()
+        {
+            var configuracoes = new ClientesDisponiveisAtualizacao { atualizadorVM = true };
+            configuracoes.Empresas.Add(new ClienteAtualizador { nomeEmpresaCpfCnpj = "A" });
+            using (var janela = new Janela(configuracoes))
+            {
+                janela.Executar(f =>
+                {
+                    var senha = janela.Campo<DevExpress.XtraEditors.TextEdit>("teConfigVMSenhaSQL");
+                    var usuario = janela.Campo<DevExpress.XtraEditors.TextEdit>("teConfigVMUsuarioSQL");
+                    janela.Campo<DevExpress.XtraTab.XtraTabControl>("tabControl1").SelectedTabPage = janela.Campo<DevExpress.XtraTab.XtraTabPage>("xtpConfiguracaoVM");
+                    f.ActiveControl = senha;
+                    senha.Text = "Senha@1";
+                    f.ActiveControl = usuario;
+                    f.ActiveControl = senha;
+                    f.ActiveControl = usuario;
+                });
+                string guardada = janela.Campo<ClientesDisponiveisAtualizacao>("configuracoesEmpresas").usuarioVMSenhaSQL;
+                Assert.Equal("Senha@1", OperacoesArquivos.DecryptString(guardada, OperacoesArquivos.codChave));
+            }
+        }
+
+        [Fact]
         public void ModeloSemConfiguracaoNaoRestaura()
         {
             FuncoesGerais.eventos.Clear();
