@@ -261,7 +261,7 @@ namespace atualizadorNFeBasico
                         }
                     }
                     else
-                        return;
+                        continue;
                 }
                 else
                     log.Error("Não foi possível realizar a atualização automática do sistema.");

@@ -21,13 +21,15 @@ namespace atualizadorNFeBasico.Tests
             DownloadAtualizacao.PrepararPastaAtualizacao();
         }
 
-        /// <summary>A company with automatic update whose database was last updated to versaoAtualizacao; the update installs its database only.</summary>
-        private Janela AbrirComEmpresa(string nome, int versaoAtualizacao, out ClienteAtualizador empresa)
+        /// <summary>A company with automatic update whose database was last updated to versaoAtualizacao (after the companies
+        /// given before it); the update installs its database only.</summary>
+        private Janela AbrirComEmpresa(string nome, int versaoAtualizacao, out ClienteAtualizador empresa, params ClienteAtualizador[] antes)
         {
             empresa = servidor.CriarEmpresa(nome);
             empresa.AtualizarSistemaAutomatico = true;
             Executar(empresa, "INSERT INTO versao (versao, versaoAtualizacao) VALUES (1, @v)", versaoAtualizacao);
             var configuracoes = new ClientesDisponiveisAtualizacao { versaoSistema = 4 };
+            configuracoes.Empresas.AddRange(antes);
             configuracoes.Empresas.Add(empresa);
             var janela = new Janela(configuracoes);
             janela.Executar(f =>
@@ -89,15 +91,19 @@ namespace atualizadorNFeBasico.Tests
         }
 
         [Fact]
-        public void AtualizacaoDoSistemaInstalaAVersaoDaApiAcimaDaEstavel()
+        public void AtualizacaoDoSistemaInstalaAVersaoDaApiAcimaDaEstavelAposEmpresaEmDia()
         {
             var realm = Process.Start(new ProcessStartInfo("bash", "realm.sh " + servidor.Porta) { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
             realm.WaitForExit();
             string instancia = Settings.Default.instanciaServidorBanco, banco = Settings.Default.nomeBancoDados;
             try
             {
-                using (var janela = AbrirComEmpresa("SistemaApi", 1, out var empresa))
+                var emDia = servidor.CriarEmpresa("SistemaEmDia");
+                Executar(emDia, "INSERT INTO versao (versao, versaoAtualizacao) VALUES (1, @v)", 6);
+                using (var janela = AbrirComEmpresa("SistemaApi", 1, out var empresa, emDia))
                 {
+                    // With two companies none is preselected: the user has checked this one.
+                    janela.Executar(f => janela.Campo<DevExpress.XtraEditors.CheckedComboBoxEdit>("ccbeListaEmpresasAtualizar").SetEditValue("SistemaApi"));
                     // The update API (stubs/ServidorAtualizacao/dados/atualizacoes.json) gives this CNPJ version 6.
                     Executar(empresa, "INSERT INTO emitente (razaosocial, fantasia, cnpj, inscricaoestadual, logradouro, numero, bairro, cep, idCidade, telefone, userid) " +
                                       "VALUES ('E', 'E', '11222333000181', 'ISENTO', 'Rua', 1, 'Centro', '01000000', 1, '0', @v)", Guid.NewGuid());
