@@ -138,7 +138,7 @@ namespace atualizadorNFeBasico
                         string diretorioAtualizadorServidor = Path.GetDirectoryName(empresa.caminhoServidor);
                         //verificar se já tem algum executando
                         //não iniciar de novo
-                        var monitoramentoEmpresaServidorRodando = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(empresa.caminhoServidor));
+                        var monitoramentoEmpresaServidorRodando = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(Path.Combine(empresa.caminhoServidor, "ObsaRix.exe")));
                         if (monitoramentoEmpresaServidorRodando.Count() == 0)
                         {
                             //verificando se existe o arquivo no local.

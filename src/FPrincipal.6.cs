@@ -176,7 +176,7 @@ stbMonitoramentoHabilitado.AppendLine("O monitoramento do Serviço do SQL Server
 
 if (empresasSelecionadasAtualizar.Empresas[0].idnMonitorarServicoServidor)
 {
-var processos = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(empresasSelecionadasAtualizar.Empresas[0].caminhoServidor));
+var processos = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(Path.Combine(empresasSelecionadasAtualizar.Empresas[0].caminhoServidor, "ObsaRix.exe")));
 
 if (processos.Count() == 0)
 {

@@ -86,7 +86,7 @@ namespace atualizadorNFeBasico.Tests
             gcc.WaitForExit();
             Assert.Equal(0, gcc.ExitCode);
             var configuracoes = new ClientesDisponiveisAtualizacao();
-            configuracoes.Empresas.Add(new ClienteAtualizador { nomeEmpresaCpfCnpj = "A", caminhoServidor = pasta + "Servidor/", idnMonitorarServicoServidor = true });
+            configuracoes.Empresas.Add(new ClienteAtualizador { nomeEmpresaCpfCnpj = "A", caminhoServidor = pasta + "Servidor", idnMonitorarServicoServidor = true });
             using (var janela = new Janela(configuracoes))
             {
                 janela.Chamar("TmMonitoramento_Tick", null, EventArgs.Empty);
