@@ -343,6 +343,7 @@ namespace atualizadorNFeBasico
         {
             System.Timers.Timer timerAtualizacao = new System.Timers.Timer(1000 * 60 * 60);
             timerAtualizacao.AutoReset = false;
+            timerAtualizacao.SynchronizingObject = this;
             timerAtualizacao.Elapsed += async (sender, e) => await HandleTimer(atualizacaoSistema);
             timerAtualizacao.Start();
         }
