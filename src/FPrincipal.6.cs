@@ -52,7 +52,7 @@ else
 {
 DirectoryInfo diVersao = new DirectoryInfo(Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\Scripts");
 var arquivos = diVersao.GetFiles();
-var fileVersao = arquivos.OrderByDescending(c => c.Name).FirstOrDefault();
+var fileVersao = arquivos.OrderByDescending(c => Regex.Replace(c.Name, @"\d+", m => m.Value.PadLeft(4, '0'))).FirstOrDefault();
 if (fileVersao == null)
 nVersao = 0;
 else
