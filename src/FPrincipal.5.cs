@@ -231,7 +231,7 @@ namespace atualizadorNFeBasico
                 if (itensEmissao == null)
                 {
                     log.Error("Erro Ao realizar busca de emitentes no banco de dados.");
-                    return;
+                    continue;
                 }
                 foreach (string cnpj in itensEmissao)
                 {
@@ -250,7 +250,7 @@ namespace atualizadorNFeBasico
                     { versao = db.versao.OrderByDescending(c => c.id).FirstOrDefault(); }
                     
                     atualizacaoSistema = ComparaVersoes(atualizacaoSistema);
-                    if (versao.versaoAtualizacao.GetValueOrDefault() < atualizacaoSistema)
+                    if (versao?.versaoAtualizacao.GetValueOrDefault() < atualizacaoSistema)
                     {
                         if (SistemaDisponivel())
                             Atualizar(atualizacaoSistema);

@@ -42,7 +42,7 @@ v.versaoAtualizacao = versaoAtualizada;
 DirectoryInfo diVersao = new DirectoryInfo(Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\Scripts\\");
 var arquivos = diVersao.GetFiles();
 var fileVersao = arquivos.OrderByDescending(c => c.LastWriteTime).FirstOrDefault();
-int.TryParse(Regex.Replace(fileVersao.Name, @"[^\d]", ""), out nVersao);
+int.TryParse(Regex.Replace(fileVersao?.Name ?? "", @"[^\d]", ""), out nVersao);
 v.versao1 = nVersao;
 configuracoesEmpresas.versaoBancoDados = v.versao1;
 configuracoesEmpresas.versaoSistema = v.versaoAtualizacao.Value;
