@@ -95,14 +95,14 @@ namespace atualizadorNFeBasico
                         if (service.Status == ServiceControllerStatus.Stopped)
                         {
                             service.Start();
-                            service.WaitForStatus(ServiceControllerStatus.Running);
+                            service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(10));
                             log.Info("O serviço do SQL Server estava PARADO e foi iniciado com sucesso");
                             FuncoesGerais.adicionarEvento("O serviço do SQL Server estava PARADO e foi iniciado com sucesso");
                         }
                         else if (service.Status == ServiceControllerStatus.Paused)
                         {
                             service.Continue();
-                            service.WaitForStatus(ServiceControllerStatus.Running);
+                            service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(10));
                             log.Info("O serviço do SQL Server estava PAUSADO e foi iniciado com sucesso");
                             FuncoesGerais.adicionarEvento("O serviço do SQL Server estava PAUSADO e foi iniciado com sucesso");
                         }
@@ -138,7 +138,7 @@ namespace atualizadorNFeBasico
                         string diretorioAtualizadorServidor = Path.GetDirectoryName(empresa.caminhoServidor);
                         //verificar se já tem algum executando
                         //não iniciar de novo
-                        var monitoramentoEmpresaServidorRodando = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(empresa.caminhoServidor));
+                        var monitoramentoEmpresaServidorRodando = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(Path.Combine(empresa.caminhoServidor, "ObsaRix.exe")));
                         if (monitoramentoEmpresaServidorRodando.Count() == 0)
                         {
                             //verificando se existe o arquivo no local.
@@ -231,7 +231,7 @@ namespace atualizadorNFeBasico
                 if (itensEmissao == null)
                 {
                     log.Error("Erro Ao realizar busca de emitentes no banco de dados.");
-                    return;
+                    continue;
                 }
                 foreach (string cnpj in itensEmissao)
                 {
@@ -250,7 +250,7 @@ namespace atualizadorNFeBasico
                     { versao = db.versao.OrderByDescending(c => c.id).FirstOrDefault(); }
                     
                     atualizacaoSistema = ComparaVersoes(atualizacaoSistema);
-                    if (versao.versaoAtualizacao.GetValueOrDefault() < atualizacaoSistema)
+                    if (versao?.versaoAtualizacao.GetValueOrDefault() < atualizacaoSistema)
                     {
                         if (SistemaDisponivel())
                             Atualizar(atualizacaoSistema);
@@ -261,7 +261,7 @@ namespace atualizadorNFeBasico
                         }
                     }
                     else
-                        return;
+                        continue;
                 }
                 else
                     log.Error("Não foi possível realizar a atualização automática do sistema.");
@@ -343,6 +343,7 @@ namespace atualizadorNFeBasico
         {
             System.Timers.Timer timerAtualizacao = new System.Timers.Timer(1000 * 60 * 60);
             timerAtualizacao.AutoReset = false;
+            timerAtualizacao.SynchronizingObject = this;
             timerAtualizacao.Elapsed += async (sender, e) => await HandleTimer(atualizacaoSistema);
             timerAtualizacao.Start();
         }

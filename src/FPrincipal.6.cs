@@ -42,7 +42,7 @@ v.versaoAtualizacao = versaoAtualizada;
 DirectoryInfo diVersao = new DirectoryInfo(Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\Scripts\\");
 var arquivos = diVersao.GetFiles();
 var fileVersao = arquivos.OrderByDescending(c => c.LastWriteTime).FirstOrDefault();
-int.TryParse(Regex.Replace(fileVersao.Name, @"[^\d]", ""), out nVersao);
+int.TryParse(Regex.Replace(fileVersao?.Name ?? "", @"[^\d]", ""), out nVersao);
 v.versao1 = nVersao;
 configuracoesEmpresas.versaoBancoDados = v.versao1;
 configuracoesEmpresas.versaoSistema = v.versaoAtualizacao.Value;
@@ -52,7 +52,7 @@ else
 {
 DirectoryInfo diVersao = new DirectoryInfo(Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\Scripts");
 var arquivos = diVersao.GetFiles();
-var fileVersao = arquivos.OrderByDescending(c => c.Name).FirstOrDefault();
+var fileVersao = arquivos.OrderByDescending(c => Regex.Replace(c.Name, @"\d+", m => m.Value.PadLeft(4, '0'))).FirstOrDefault();
 if (fileVersao == null)
 nVersao = 0;
 else
@@ -176,7 +176,7 @@ stbMonitoramentoHabilitado.AppendLine("O monitoramento do Serviço do SQL Server
 
 if (empresasSelecionadasAtualizar.Empresas[0].idnMonitorarServicoServidor)
 {
-var processos = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(empresasSelecionadasAtualizar.Empresas[0].caminhoServidor));
+var processos = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(Path.Combine(empresasSelecionadasAtualizar.Empresas[0].caminhoServidor, "ObsaRix.exe")));
 
 if (processos.Count() == 0)
 {

@@ -20,13 +20,15 @@ namespace atualizadorNFeBasico.Tests
             DownloadAtualizacao.PrepararPastaAtualizacao();
         }
 
-        /// <summary>A company with automatic update whose database was last updated to versaoAtualizacao; the update installs its database only.</summary>
-        private Janela AbrirComEmpresa(string nome, int versaoAtualizacao, out ClienteAtualizador empresa)
+        /// <summary>A company with automatic update whose database was last updated to versaoAtualizacao (after the companies
+        /// given before it); the update installs its database only.</summary>
+        private Janela AbrirComEmpresa(string nome, int versaoAtualizacao, out ClienteAtualizador empresa, params ClienteAtualizador[] antes)
         {
             empresa = servidor.CriarEmpresa(nome);
             empresa.AtualizarSistemaAutomatico = true;
             Executar(empresa, "INSERT INTO versao (versao, versaoAtualizacao) VALUES (1, @v)", versaoAtualizacao);
             var configuracoes = new ClientesDisponiveisAtualizacao { versaoSistema = 4 };
+            configuracoes.Empresas.AddRange(antes);
             configuracoes.Empresas.Add(empresa);
             var janela = new Janela(configuracoes);
             janela.Executar(f =>
@@ -88,13 +90,19 @@ namespace atualizadorNFeBasico.Tests
         }
 
         [Fact]
-        public void AtualizacaoDoSistemaInstalaAVersaoDaApiAcimaDaEstavel()
+        public void AtualizacaoDoSistemaInstalaAVersaoDaApiAcimaDaEstavelAposEmpresaEmDia()
         {
-            using (var janela = AbrirComEmpresa("SistemaApi", 1, out var empresa))
+            // The update API (stubs/ServidorAtualizacao/dados/atualizacoes.json) gives this CNPJ version 6.
+            const string emitente = "INSERT INTO emitente (razaosocial, fantasia, cnpj, inscricaoestadual, logradouro, numero, bairro, cep, idCidade, telefone, userid) " +
+                                    "VALUES ('E', 'E', '11222333000181', 'ISENTO', 'Rua', 1, 'Centro', '01000000', 1, '0', @v)";
+            var emDia = servidor.CriarEmpresa("SistemaEmDia");
+            Executar(emDia, "INSERT INTO versao (versao, versaoAtualizacao) VALUES (1, @v)", 6);
+            Executar(emDia, emitente, Guid.NewGuid());
+            using (var janela = AbrirComEmpresa("SistemaApi", 1, out var empresa, emDia))
             {
-                // The update API (stubs/ServidorAtualizacao/dados/atualizacoes.json) gives this CNPJ version 6.
-                Executar(empresa, "INSERT INTO emitente (razaosocial, fantasia, cnpj, inscricaoestadual, logradouro, numero, bairro, cep, idCidade, telefone, userid) " +
-                                  "VALUES ('E', 'E', '11222333000181', 'ISENTO', 'Rua', 1, 'Centro', '01000000', 1, '0', @v)", Guid.NewGuid());
+                // With two companies none is preselected: the user has checked this one.
+                janela.Executar(f => janela.Campo<DevExpress.XtraEditors.CheckedComboBoxEdit>("ccbeListaEmpresasAtualizar").SetEditValue("SistemaApi"));
+                Executar(empresa, emitente, Guid.NewGuid());
                 janela.Chamar("Timer_AtualizacaoAutomaticaSistema_Tick", null, EventArgs.Empty);
                 DownloadAtualizacao.Esperar(janela, f => FuncoesGerais.eventos.Contains("Atualização Finalizada da empresa: SistemaApi!"));
                 Assert.Equal(6, VersaoAtualizacao(empresa));
