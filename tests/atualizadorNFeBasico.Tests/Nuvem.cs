@@ -26,6 +26,19 @@ namespace atualizadorNFeBasico.Tests
             return pasta + nome;
         }
 
+        /// <summary>A company backed up to pasta that copies its backups to the FTP server at host.</summary>
+        private ClienteAtualizador EmpresaFtp(string nome, string pasta, string host)
+        {
+            var empresa = servidor.CriarEmpresa(nome);
+            empresa.caminhoBackup = pasta;
+            empresa.sincronizarBackupNuvem = true;
+            empresa.metodoSincronizacao = "FTP";
+            empresa.hostNuvem = host;
+            empresa.usuarioNuvem = ServidorFtp.Usuario;
+            empresa.senhaNuvem = ServidorFtp.Senha;
+            return empresa;
+        }
+
         [Fact]
         public void BackupManualEnviaAoGoogleDriveEMantemOsMaisNovosDaEmpresa()
         {
@@ -89,14 +102,8 @@ namespace atualizadorNFeBasico.Tests
         public void BackupPeloMetodoAntigoEnviaOZipAoFtp()
         {
             string pasta = Backup.NovaPasta();
-            var empresa = servidor.CriarEmpresa("NuvemAntigo");
-            empresa.caminhoBackup = pasta;
+            var empresa = EmpresaFtp("NuvemAntigo", pasta, "127.0.0.1:" + ftp.Porta);
             empresa.efeturarBackupMetodoAntigo = true;
-            empresa.sincronizarBackupNuvem = true;
-            empresa.metodoSincronizacao = "FTP";
-            empresa.hostNuvem = "127.0.0.1:" + ftp.Porta;
-            empresa.usuarioNuvem = ServidorFtp.Usuario;
-            empresa.senhaNuvem = ServidorFtp.Senha;
             var configuracoes = new ClientesDisponiveisAtualizacao { backupRapido = true };
             configuracoes.Empresas.Add(empresa);
 
@@ -113,15 +120,9 @@ namespace atualizadorNFeBasico.Tests
         public void BackupDiarioEnviaPorFtpComTlsMostrandoOProgresso()
         {
             string pasta = Backup.NovaPasta();
-            var empresa = servidor.CriarEmpresa("NuvemDiaria");
-            empresa.caminhoBackup = pasta;
+            var empresa = EmpresaFtp("NuvemDiaria", pasta, "localhost:" + ftp.PortaTls);
             empresa.realizarBackupAutomatico = true;
             empresa.sempreSalvarNovoBackup = true;
-            empresa.sincronizarBackupNuvem = true;
-            empresa.metodoSincronizacao = "FTP";
-            empresa.hostNuvem = "localhost:" + ftp.PortaTls;
-            empresa.usuarioNuvem = ServidorFtp.Usuario;
-            empresa.senhaNuvem = ServidorFtp.Senha;
             var configuracoes = new ClientesDisponiveisAtualizacao();
             // Another company copies its own backups to another server.
             configuracoes.Empresas.Add(new ClienteAtualizador { nomeEmpresaCpfCnpj = "NuvemOutra", sincronizarBackupNuvem = true, metodoSincronizacao = "FTP",
