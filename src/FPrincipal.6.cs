@@ -343,6 +343,7 @@ return;
 }
 finally
 {
+ps.Dispose();
 }
 }
 

@@ -319,7 +319,9 @@ namespace atualizadorNFeBasico
             prompt.Controls.Add(confirmation);
             prompt.Controls.Add(textLabel);
             prompt.ShowDialog();
-            return textBox.Text;
+            string texto = textBox.Text;
+            prompt.Dispose();
+            return texto;
         }
         public static string DecryptString(string Message, string Passphrase)
         {
