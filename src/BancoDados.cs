@@ -521,9 +521,7 @@ namespace atualizadorNFeBasico
 
             if (empresa.utilizarAutenticacaoWindows == false)
             {
-                string senha = OperacoesArquivos.DecryptString(empresa.senhaBD, OperacoesArquivos.codChave);
-
-                conection = new SqlConnectionStringBuilder { DataSource = empresa.instaciaSQL, InitialCatalog = empresa.nomeBancoDados, UserID = empresa.usuarioBD ?? "", Password = senha }.ConnectionString;
+                conection = StringConexao(empresa, empresa.nomeBancoDados);
             }
             else
             {

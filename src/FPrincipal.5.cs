@@ -135,10 +135,10 @@ namespace atualizadorNFeBasico
                         if (processoServidorAberto != null)
                             diretorioAberto = Path.GetDirectoryName(processoServidorAberto.MainModule.FileName);
 
-                        string diretorioAtualizadorServidor = Path.GetDirectoryName(empresa.caminhoServidor);
+                        string diretorioAtualizadorServidor = Path.GetDirectoryName(Path.Combine(empresa.caminhoServidor, "ObsaRix.exe"));
                         //verificar se já tem algum executando
                         //não iniciar de novo
-                        var monitoramentoEmpresaServidorRodando = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == Path.GetDirectoryName(Path.Combine(empresa.caminhoServidor, "ObsaRix.exe")));
+                        var monitoramentoEmpresaServidorRodando = Process.GetProcesses().Where(c => c.ProcessName == "ObsaRix" && Path.GetDirectoryName(c.MainModule.FileName) == diretorioAtualizadorServidor);
                         if (monitoramentoEmpresaServidorRodando.Count() == 0)
                         {
                             //verificando se existe o arquivo no local.
