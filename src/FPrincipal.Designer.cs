@@ -1,1023 +1,924 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
+using System.ComponentModel;
 using System.Drawing;
-using System.Management;
-using System.Net.Mail;
-using System.ServiceProcess;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using Microsoft.Win32;
-using WinSCP;
-using atualizadorNFeBasico.Properties;
-using System.Security.Principal;
-using UpdateForm = nUpdate.Updating.UpdateForm;
-using nUpdate.Updating;
-using System.Text;
-using Google.Apis.Drive.v3;
-using Google.Apis.Drive.v3.Data;
-using System.Xml.Serialization;
-using SharpCompress.Archives.Rar;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using ConnectionState = System.Data.ConnectionState;
-using DevExpress.XtraLayout;
-using Form = System.Windows.Forms.Form;
 
 namespace atualizadorNFeBasico
 {
     public partial class FPrincipal : DevExpress.XtraEditors.XtraForm
     {
-        private void InitializeComponentPart2()
-        {
+        /// <summary>
+        /// Creates every control before configuring any, since setup cross-references them;
+        /// configuration continues in Part2–Part5.
+        /// </summary>
+        private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FPrincipal));
-            // 
-            // label_ConfigRede_P4
-            // 
-            this.label_ConfigRede_P4.AutoSize = true;
-            this.label_ConfigRede_P4.Location = new System.Drawing.Point(350, 65);
-            this.label_ConfigRede_P4.Name = "label_ConfigRede_P4";
-            this.label_ConfigRede_P4.Size = new System.Drawing.Size(53, 13);
-            this.label_ConfigRede_P4.TabIndex = 14;
-            this.label_ConfigRede_P4.Text = "Pendente";
-            // 
-            // label_ConfigRede_P3
-            // 
-            this.label_ConfigRede_P3.AutoSize = true;
-            this.label_ConfigRede_P3.Location = new System.Drawing.Point(350, 29);
-            this.label_ConfigRede_P3.Name = "label_ConfigRede_P3";
-            this.label_ConfigRede_P3.Size = new System.Drawing.Size(53, 13);
-            this.label_ConfigRede_P3.TabIndex = 7;
-            this.label_ConfigRede_P3.Text = "Pendente";
-            // 
-            // label_ConfigRede_12
-            // 
-            this.label_ConfigRede_12.AutoSize = true;
-            this.label_ConfigRede_12.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.label_ConfigRede_12.Location = new System.Drawing.Point(303, 145);
-            this.label_ConfigRede_12.Name = "label_ConfigRede_12";
-            this.label_ConfigRede_12.Size = new System.Drawing.Size(50, 13);
-            this.label_ConfigRede_12.TabIndex = 11;
-            this.label_ConfigRede_12.Text = "Status: ";
-            // 
-            // label_ConfigRede_11
-            // 
-            this.label_ConfigRede_11.AutoSize = true;
-            this.label_ConfigRede_11.Location = new System.Drawing.Point(22, 141);
-            this.label_ConfigRede_11.Name = "label_ConfigRede_11";
-            this.label_ConfigRede_11.Size = new System.Drawing.Size(232, 13);
-            this.label_ConfigRede_11.TabIndex = 10;
-            this.label_ConfigRede_11.Text = "Configurações de Compartilhamento Avançado";
-            // 
-            // label_ConfigRede_10
-            // 
-            this.label_ConfigRede_10.AutoSize = true;
-            this.label_ConfigRede_10.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.label_ConfigRede_10.Location = new System.Drawing.Point(303, 103);
-            this.label_ConfigRede_10.Name = "label_ConfigRede_10";
-            this.label_ConfigRede_10.Size = new System.Drawing.Size(50, 13);
-            this.label_ConfigRede_10.TabIndex = 9;
-            this.label_ConfigRede_10.Text = "Status: ";
-            // 
-            // label_ConfigRede_9
-            // 
-            this.label_ConfigRede_9.AutoSize = true;
-            this.label_ConfigRede_9.Location = new System.Drawing.Point(22, 103);
-            this.label_ConfigRede_9.Name = "label_ConfigRede_9";
-            this.label_ConfigRede_9.Size = new System.Drawing.Size(138, 13);
-            this.label_ConfigRede_9.TabIndex = 8;
-            this.label_ConfigRede_9.Text = "Adiciona Regras ao Firewall";
-            // 
-            // label_ConfigRede_8
-            // 
-            this.label_ConfigRede_8.AutoSize = true;
-            this.label_ConfigRede_8.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.label_ConfigRede_8.Location = new System.Drawing.Point(303, 65);
-            this.label_ConfigRede_8.Name = "label_ConfigRede_8";
-            this.label_ConfigRede_8.Size = new System.Drawing.Size(47, 13);
-            this.label_ConfigRede_8.TabIndex = 7;
-            this.label_ConfigRede_8.Text = "Status:";
-            // 
-            // label_ConfigRede_7
-            // 
-            this.label_ConfigRede_7.AutoSize = true;
-            this.label_ConfigRede_7.Location = new System.Drawing.Point(22, 65);
-            this.label_ConfigRede_7.Name = "label_ConfigRede_7";
-            this.label_ConfigRede_7.Size = new System.Drawing.Size(135, 13);
-            this.label_ConfigRede_7.TabIndex = 6;
-            this.label_ConfigRede_7.Text = "Ativar SQL Server Browser";
-            // 
-            // label_ConfigRede_5
-            // 
-            this.label_ConfigRede_5.AutoSize = true;
-            this.label_ConfigRede_5.Location = new System.Drawing.Point(22, 29);
-            this.label_ConfigRede_5.Name = "label_ConfigRede_5";
-            this.label_ConfigRede_5.Size = new System.Drawing.Size(259, 13);
-            this.label_ConfigRede_5.TabIndex = 5;
-            this.label_ConfigRede_5.Text = "Configuração do usuário e senha do banco de dados";
-            // 
-            // label_ConfigRede_6
-            // 
-            this.label_ConfigRede_6.AutoSize = true;
-            this.label_ConfigRede_6.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.label_ConfigRede_6.Location = new System.Drawing.Point(303, 29);
-            this.label_ConfigRede_6.Name = "label_ConfigRede_6";
-            this.label_ConfigRede_6.Size = new System.Drawing.Size(50, 13);
-            this.label_ConfigRede_6.TabIndex = 4;
-            this.label_ConfigRede_6.Text = "Status: ";
-            // 
-            // gB_ConfigRede_2
-            // 
-            this.gB_ConfigRede_2.Controls.Add(this.label_ConfigRede_P2);
-            this.gB_ConfigRede_2.Controls.Add(this.label_ConfigRede_4);
-            this.gB_ConfigRede_2.Controls.Add(this.tb_ConfigRede_2);
-            this.gB_ConfigRede_2.Controls.Add(this.label_ConfigRede_3);
-            this.gB_ConfigRede_2.Location = new System.Drawing.Point(8, 146);
-            this.gB_ConfigRede_2.Name = "gB_ConfigRede_2";
-            this.gB_ConfigRede_2.Size = new System.Drawing.Size(409, 62);
-            this.gB_ConfigRede_2.TabIndex = 6;
-            this.gB_ConfigRede_2.TabStop = false;
-            this.gB_ConfigRede_2.Text = "Configuração dos Protocolos do SQL";
-            // 
-            // label_ConfigRede_P2
-            // 
-            this.label_ConfigRede_P2.AutoSize = true;
-            this.label_ConfigRede_P2.Location = new System.Drawing.Point(350, 30);
-            this.label_ConfigRede_P2.Name = "label_ConfigRede_P2";
-            this.label_ConfigRede_P2.Size = new System.Drawing.Size(53, 13);
-            this.label_ConfigRede_P2.TabIndex = 6;
-            this.label_ConfigRede_P2.Text = "Pendente";
-            // 
-            // label_ConfigRede_4
-            // 
-            this.label_ConfigRede_4.AutoSize = true;
-            this.label_ConfigRede_4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.label_ConfigRede_4.Location = new System.Drawing.Point(303, 30);
-            this.label_ConfigRede_4.Name = "label_ConfigRede_4";
-            this.label_ConfigRede_4.Size = new System.Drawing.Size(50, 13);
-            this.label_ConfigRede_4.TabIndex = 2;
-            this.label_ConfigRede_4.Text = "Status: ";
-            // 
-            // tb_ConfigRede_2
-            // 
-            this.tb_ConfigRede_2.Enabled = false;
-            this.tb_ConfigRede_2.Location = new System.Drawing.Point(167, 27);
-            this.tb_ConfigRede_2.Name = "tb_ConfigRede_2";
-            this.tb_ConfigRede_2.Size = new System.Drawing.Size(130, 21);
-            this.tb_ConfigRede_2.TabIndex = 1;
-            // 
-            // label_ConfigRede_3
-            // 
-            this.label_ConfigRede_3.AutoSize = true;
-            this.label_ConfigRede_3.Location = new System.Drawing.Point(22, 30);
-            this.label_ConfigRede_3.Name = "label_ConfigRede_3";
-            this.label_ConfigRede_3.Size = new System.Drawing.Size(55, 13);
-            this.label_ConfigRede_3.TabIndex = 0;
-            this.label_ConfigRede_3.Text = "Porta SQL";
-            // 
-            // gB_ConfigRede_1
-            // 
-            this.gB_ConfigRede_1.Controls.Add(this.tb_ConfigRede_1);
-            this.gB_ConfigRede_1.Controls.Add(this.label_ConfigRede_16);
-            this.gB_ConfigRede_1.Controls.Add(this.tb_ConfigRede_3);
-            this.gB_ConfigRede_1.Controls.Add(this.label_ConfigRede_1);
-            this.gB_ConfigRede_1.Controls.Add(this.label_ConfigRede_P1);
-            this.gB_ConfigRede_1.Controls.Add(this.label_ConfigRede_2);
-            this.gB_ConfigRede_1.Location = new System.Drawing.Point(8, 35);
-            this.gB_ConfigRede_1.Name = "gB_ConfigRede_1";
-            this.gB_ConfigRede_1.Size = new System.Drawing.Size(409, 105);
-            this.gB_ConfigRede_1.TabIndex = 5;
-            this.gB_ConfigRede_1.TabStop = false;
-            this.gB_ConfigRede_1.Text = "Compartilhamento da Pasta";
-            // 
-            // tb_ConfigRede_1
-            // 
-            this.tb_ConfigRede_1.Enabled = false;
-            this.tb_ConfigRede_1.Location = new System.Drawing.Point(167, 29);
-            this.tb_ConfigRede_1.Name = "tb_ConfigRede_1";
-            this.tb_ConfigRede_1.Size = new System.Drawing.Size(130, 21);
-            this.tb_ConfigRede_1.TabIndex = 9;
-            // 
-            // label_ConfigRede_16
-            // 
-            this.label_ConfigRede_16.AutoSize = true;
-            this.label_ConfigRede_16.Location = new System.Drawing.Point(25, 32);
-            this.label_ConfigRede_16.Name = "label_ConfigRede_16";
-            this.label_ConfigRede_16.Size = new System.Drawing.Size(129, 13);
-            this.label_ConfigRede_16.TabIndex = 8;
-            this.label_ConfigRede_16.Text = "Caminho da Pasta Cliente";
-            // 
-            // tb_ConfigRede_3
-            // 
-            this.tb_ConfigRede_3.Enabled = false;
-            this.tb_ConfigRede_3.Location = new System.Drawing.Point(167, 67);
-            this.tb_ConfigRede_3.Name = "tb_ConfigRede_3";
-            this.tb_ConfigRede_3.Size = new System.Drawing.Size(130, 21);
-            this.tb_ConfigRede_3.TabIndex = 7;
-            // 
-            // label_ConfigRede_1
-            // 
-            this.label_ConfigRede_1.AutoSize = true;
-            this.label_ConfigRede_1.Location = new System.Drawing.Point(22, 70);
-            this.label_ConfigRede_1.Name = "label_ConfigRede_1";
-            this.label_ConfigRede_1.Size = new System.Drawing.Size(139, 13);
-            this.label_ConfigRede_1.TabIndex = 6;
-            this.label_ConfigRede_1.Text = "Nome de Compartilhamento";
-            // 
-            // label_ConfigRede_P1
-            // 
-            this.label_ConfigRede_P1.AutoSize = true;
-            this.label_ConfigRede_P1.Location = new System.Drawing.Point(350, 51);
-            this.label_ConfigRede_P1.Name = "label_ConfigRede_P1";
-            this.label_ConfigRede_P1.Size = new System.Drawing.Size(53, 13);
-            this.label_ConfigRede_P1.TabIndex = 5;
-            this.label_ConfigRede_P1.Text = "Pendente";
-            // 
-            // label_ConfigRede_2
-            // 
-            this.label_ConfigRede_2.AutoSize = true;
-            this.label_ConfigRede_2.Cursor = System.Windows.Forms.Cursors.No;
-            this.label_ConfigRede_2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.label_ConfigRede_2.Location = new System.Drawing.Point(303, 51);
-            this.label_ConfigRede_2.Name = "label_ConfigRede_2";
-            this.label_ConfigRede_2.Size = new System.Drawing.Size(50, 13);
-            this.label_ConfigRede_2.TabIndex = 3;
-            this.label_ConfigRede_2.Text = "Status: ";
-            this.button_ConfigRede.Location = new System.Drawing.Point(616, 433);
-            this.button_ConfigRede.Name = "button_ConfigRede";
-            this.button_ConfigRede.Size = new System.Drawing.Size(163, 38);
-            this.button_ConfigRede.TabIndex = 0;
-            this.button_ConfigRede.Text = "Configurar";
-            this.button_ConfigRede.Click += new System.EventHandler(this.Button_ConfigRede_Click);
-            this.xtraTabPage6.Controls.Add(this.labelControl10);
-            this.xtraTabPage6.Controls.Add(this.labelControl11);
-            this.xtraTabPage6.Controls.Add(this.panelControl5);
-            this.xtraTabPage6.Controls.Add(this.labelControl8);
-            this.xtraTabPage6.Controls.Add(this.labelControl7);
-            this.xtraTabPage6.Controls.Add(this.button_TelaInicial_Manual);
-            this.xtraTabPage6.Controls.Add(this.button_TelaInicial_Atualizar);
-            this.xtraTabPage6.Controls.Add(this.labelControl6);
-            this.xtraTabPage6.Controls.Add(this.sbBackup);
-            this.xtraTabPage6.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.xtraTabPage6.Name = "xtraTabPage6";
-            this.xtraTabPage6.Size = new System.Drawing.Size(798, 573);
-            this.xtraTabPage6.Text = "Atualização";
-            // 
-            // labelControl10
-            // 
-            this.labelControl10.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl10.Appearance.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.labelControl10.Appearance.Options.UseFont = true;
-            this.labelControl10.Appearance.Options.UseTextOptions = true;
-            this.labelControl10.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.labelControl10.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.labelControl10.Location = new System.Drawing.Point(39, 308);
-            this.labelControl10.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Size = new System.Drawing.Size(687, 21);
-            this.labelControl10.TabIndex = 9;
-            this.labelControl10.Text = "Desejar fazer um Backup do seu Sistema? Clique no botão abaixo";
-            // 
-            // labelControl11
-            // 
-            this.labelControl11.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl11.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.labelControl11.LineColor = System.Drawing.Color.Black;
-            this.labelControl11.LineLocation = DevExpress.XtraEditors.LineLocation.Center;
-            this.labelControl11.LineOrientation = DevExpress.XtraEditors.LabelLineOrientation.Horizontal;
-            this.labelControl11.LineVisible = true;
-            this.labelControl11.Location = new System.Drawing.Point(39, 277);
-            this.labelControl11.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Size = new System.Drawing.Size(687, 19);
-            this.labelControl11.TabIndex = 8;
-            // 
-            // panelControl5
-            // 
-            this.panelControl5.ContentImage = atualizadorNFeBasico.Properties.Resources.logo_atualizador;
-            this.panelControl5.ContentImageAlignment = System.Drawing.ContentAlignment.MiddleLeft;
-            this.panelControl5.Controls.Add(this.labelControl9);
-            this.panelControl5.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelControl5.Location = new System.Drawing.Point(0, 384);
-            this.panelControl5.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.panelControl5.Name = "panelControl5";
-            this.panelControl5.Size = new System.Drawing.Size(798, 189);
-            this.panelControl5.TabIndex = 6;
-            // 
-            // labelControl9
-            // 
-            this.labelControl9.AllowHtmlString = true;
-            this.labelControl9.Appearance.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelControl9.Appearance.Options.UseFont = true;
-            this.labelControl9.Appearance.Options.UseTextOptions = true;
-            this.labelControl9.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.labelControl9.Location = new System.Drawing.Point(469, 13);
-            this.labelControl9.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Size = new System.Drawing.Size(247, 84);
-            this.labelControl9.TabIndex = 0;
-            this.labelControl9.Text = "<b>(00) 0000-0001 Marechal/Toledo</b>\r\n(00) 0000-0002 Curitiba\r\n(00) 0000-0003 Cas" +
-    "cavel\r\n(00) 0000-0004 Maringá";
-            // 
-            // labelControl8
-            // 
-            this.labelControl8.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl8.Appearance.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.labelControl8.Appearance.Options.UseFont = true;
-            this.labelControl8.Appearance.Options.UseTextOptions = true;
-            this.labelControl8.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.labelControl8.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.labelControl8.Location = new System.Drawing.Point(39, 159);
-            this.labelControl8.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Size = new System.Drawing.Size(687, 21);
-            this.labelControl8.TabIndex = 5;
-            this.labelControl8.Text = "Em caso de dúvidas acesso o manual abaixo ou entre em contato com nosso suporte";
-            // 
-            // labelControl7
-            // 
-            this.labelControl7.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl7.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.labelControl7.LineColor = System.Drawing.Color.Black;
-            this.labelControl7.LineLocation = DevExpress.XtraEditors.LineLocation.Center;
-            this.labelControl7.LineOrientation = DevExpress.XtraEditors.LabelLineOrientation.Horizontal;
-            this.labelControl7.LineVisible = true;
-            this.labelControl7.Location = new System.Drawing.Point(39, 134);
-            this.labelControl7.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Size = new System.Drawing.Size(687, 19);
-            this.labelControl7.TabIndex = 4;
-            // 
-            // button_TelaInicial_Manual
-            // 
-            this.button_TelaInicial_Manual.AllowHtmlDraw = DevExpress.Utils.DefaultBoolean.True;
-            this.button_TelaInicial_Manual.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_TelaInicial_Manual.Appearance.BackColor = System.Drawing.Color.Gray;
-            this.button_TelaInicial_Manual.Appearance.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.button_TelaInicial_Manual.Appearance.ForeColor = System.Drawing.Color.White;
-            this.button_TelaInicial_Manual.Appearance.Options.UseBackColor = true;
-            this.button_TelaInicial_Manual.Appearance.Options.UseFont = true;
-            this.button_TelaInicial_Manual.Appearance.Options.UseForeColor = true;
-            this.button_TelaInicial_Manual.Appearance.Options.UseTextOptions = true;
-            this.button_TelaInicial_Manual.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.button_TelaInicial_Manual.AppearanceHovered.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(182)))), ((int)(((byte)(187)))), ((int)(((byte)(193)))));
-            this.button_TelaInicial_Manual.AppearanceHovered.Options.UseBackColor = true;
-            this.button_TelaInicial_Manual.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.Flat;
-            this.button_TelaInicial_Manual.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-            this.button_TelaInicial_Manual.Location = new System.Drawing.Point(104, 190);
-            this.button_TelaInicial_Manual.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.button_TelaInicial_Manual.Name = "button_TelaInicial_Manual";
-            this.button_TelaInicial_Manual.Size = new System.Drawing.Size(591, 84);
-            this.button_TelaInicial_Manual.TabIndex = 3;
-            this.button_TelaInicial_Manual.Text = "<B>MANUAL</b>\r\nDúvidas? Clique aqui e acesse o manual";
-            this.button_TelaInicial_Manual.Click += new System.EventHandler(this.Button_TelaInicial_Manual_Click);
-            // 
-            // button_TelaInicial_Atualizar
-            // 
-            this.button_TelaInicial_Atualizar.AllowHtmlDraw = DevExpress.Utils.DefaultBoolean.True;
-            this.button_TelaInicial_Atualizar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.button_TelaInicial_Atualizar.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(95)))), ((int)(((byte)(183)))));
-            this.button_TelaInicial_Atualizar.Appearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(95)))), ((int)(((byte)(183)))));
-            this.button_TelaInicial_Atualizar.Appearance.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.button_TelaInicial_Atualizar.Appearance.ForeColor = System.Drawing.Color.White;
-            this.button_TelaInicial_Atualizar.Appearance.Options.UseBackColor = true;
-            this.button_TelaInicial_Atualizar.Appearance.Options.UseBorderColor = true;
-            this.button_TelaInicial_Atualizar.Appearance.Options.UseFont = true;
-            this.button_TelaInicial_Atualizar.Appearance.Options.UseForeColor = true;
-            this.button_TelaInicial_Atualizar.Appearance.Options.UseTextOptions = true;
-            this.button_TelaInicial_Atualizar.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.button_TelaInicial_Atualizar.AppearanceHovered.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(120)))), ((int)(((byte)(183)))));
-            this.button_TelaInicial_Atualizar.AppearanceHovered.Options.UseBackColor = true;
-            this.button_TelaInicial_Atualizar.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.Flat;
-            this.button_TelaInicial_Atualizar.Cursor = System.Windows.Forms.Cursors.Default;
-            this.button_TelaInicial_Atualizar.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-            this.button_TelaInicial_Atualizar.Location = new System.Drawing.Point(104, 48);
-            this.button_TelaInicial_Atualizar.LookAndFeel.UseDefaultLookAndFeel = false;
-            this.button_TelaInicial_Atualizar.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.button_TelaInicial_Atualizar.Name = "button_TelaInicial_Atualizar";
-            this.button_TelaInicial_Atualizar.Size = new System.Drawing.Size(591, 84);
-            this.button_TelaInicial_Atualizar.TabIndex = 2;
-            this.button_TelaInicial_Atualizar.Text = "<b>ATUALIZAR</b>\r\nClique aqui para atualizar o sistema";
-            this.button_TelaInicial_Atualizar.Click += new System.EventHandler(this.Button_TelaInicial_Atualizar_Click_1);
-            // 
-            // labelControl6
-            // 
-            this.labelControl6.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl6.Appearance.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.labelControl6.Appearance.Options.UseFont = true;
-            this.labelControl6.Appearance.Options.UseTextOptions = true;
-            this.labelControl6.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.labelControl6.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.labelControl6.Location = new System.Drawing.Point(0, 2);
-            this.labelControl6.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Size = new System.Drawing.Size(797, 42);
-            this.labelControl6.TabIndex = 1;
-            this.labelControl6.Text = "Bem vindo ao sistema de atualização da DraraZo\r\nPara continuar, clique no botão a" +
-    "baixo e aguarde a conclusão do processo. ";
-            // 
-            // sbBackup
-            // 
-            this.sbBackup.AllowHtmlDraw = DevExpress.Utils.DefaultBoolean.True;
-            this.sbBackup.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.sbBackup.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
-            this.sbBackup.Appearance.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.sbBackup.Appearance.ForeColor = System.Drawing.Color.White;
-            this.sbBackup.Appearance.Options.UseBackColor = true;
-            this.sbBackup.Appearance.Options.UseFont = true;
-            this.sbBackup.Appearance.Options.UseForeColor = true;
-            this.sbBackup.Appearance.Options.UseTextOptions = true;
-            this.sbBackup.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.sbBackup.AppearanceHovered.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(182)))), ((int)(((byte)(187)))), ((int)(((byte)(193)))));
-            this.sbBackup.AppearanceHovered.Options.UseBackColor = true;
-            this.sbBackup.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.Flat;
-            this.sbBackup.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-            this.sbBackup.Location = new System.Drawing.Point(104, 333);
-            this.sbBackup.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.sbBackup.Name = "sbBackup";
-            this.sbBackup.Size = new System.Drawing.Size(591, 84);
-            this.sbBackup.TabIndex = 7;
-            this.sbBackup.Text = "<B>BACKUP</b>\r\nSelecione a pasta onde o Backup será realizado e aguarde a conclusã" +
-    "o";
-            this.sbBackup.Click += new System.EventHandler(this.SbBackup_Click);
-            // 
-            // xtraTabPage1
-            // 
-            this.xtraTabPage1.Controls.Add(this.panelControl2);
-            this.xtraTabPage1.Controls.Add(this.panelControl1);
-            this.xtraTabPage1.Name = "xtraTabPage1";
-            this.xtraTabPage1.Size = new System.Drawing.Size(798, 573);
-            this.xtraTabPage1.Text = "Atualização (Avançado)";
-            // 
-            // panelControl2
-            // 
-            this.panelControl2.Controls.Add(this.lbcStatus);
-            this.panelControl2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelControl2.Location = new System.Drawing.Point(0, 144);
-            this.panelControl2.Name = "panelControl2";
-            this.panelControl2.Size = new System.Drawing.Size(798, 429);
-            this.panelControl2.TabIndex = 1;
-            // 
-            // lbcStatus
-            // 
-            this.lbcStatus.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbcStatus.Location = new System.Drawing.Point(2, 2);
-            this.lbcStatus.Name = "lbcStatus";
-            this.lbcStatus.Size = new System.Drawing.Size(794, 425);
-            this.lbcStatus.TabIndex = 3;
-            this.lbcStatus.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.lbcStatus_MeasureItem);
-            this.lbcStatus.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lbcStatus_KeyDown);
-            // 
-            // panelControl1
-            // 
-            this.panelControl1.Controls.Add(this.lVersaoDisponibilizado);
-            this.panelControl1.Controls.Add(this.label26);
-            this.panelControl1.Controls.Add(this.label24);
-            this.panelControl1.Controls.Add(this.ccbeListaEmpresasAtualizar);
-            this.panelControl1.Controls.Add(this.label_VersaoAtualizador);
-            this.panelControl1.Controls.Add(this.linkLabel2);
-            this.panelControl1.Controls.Add(this.button_DownloadAtualizacao);
-            this.panelControl1.Controls.Add(this.lVersaoOnline);
-            this.panelControl1.Controls.Add(this.lVersaoDisponivel);
-            this.panelControl1.Controls.Add(this.button_CarregaArquivoAtt);
-            this.panelControl1.Controls.Add(this.lVersao);
-            this.panelControl1.Controls.Add(this.button_IniciarAtualizacao);
-            this.panelControl1.Controls.Add(this.linkLabel1);
-            this.panelControl1.Controls.Add(this.groupBox8);
-            this.panelControl1.Controls.Add(this.gbOpcaoInstalacao);
-            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelControl1.Location = new System.Drawing.Point(0, 0);
-            this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(798, 144);
-            this.panelControl1.TabIndex = 0;
-            // 
-            // lVersaoDisponibilizado
-            // 
-            this.lVersaoDisponibilizado.AutoSize = true;
-            this.lVersaoDisponibilizado.Location = new System.Drawing.Point(11, 121);
-            this.lVersaoDisponibilizado.Name = "lVersaoDisponibilizado";
-            this.lVersaoDisponibilizado.Size = new System.Drawing.Size(0, 13);
-            this.lVersaoDisponibilizado.TabIndex = 16;
-            // 
-            // label26
-            // 
-            this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(419, 6);
-            this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(112, 13);
-            this.label26.TabIndex = 15;
-            this.label26.Text = "Versão no Atualizador";
-            // 
-            // label24
-            // 
-            this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(543, 80);
-            this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(215, 13);
-            this.label24.TabIndex = 14;
-            this.label24.Text = "Selecione as empresas que deseja atualizar";
-            // 
-            // ccbeListaEmpresasAtualizar
-            // 
-            this.ccbeListaEmpresasAtualizar.Location = new System.Drawing.Point(587, 98);
-            this.ccbeListaEmpresasAtualizar.Name = "ccbeListaEmpresasAtualizar";
-            this.ccbeListaEmpresasAtualizar.Properties.AllowMultiSelect = true;
-            this.ccbeListaEmpresasAtualizar.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.ccbeListaEmpresasAtualizar.Properties.IncrementalSearch = true;
-            this.ccbeListaEmpresasAtualizar.Size = new System.Drawing.Size(171, 20);
-            this.ccbeListaEmpresasAtualizar.TabIndex = 13;
-            this.ccbeListaEmpresasAtualizar.EditValueChanged += new System.EventHandler(this.ccbeListaEmpresasAtualizar_EditValueChanged);
-            // 
-            // label_VersaoAtualizador
-            // 
-            this.label_VersaoAtualizador.AutoSize = true;
-            this.label_VersaoAtualizador.Location = new System.Drawing.Point(7, 148);
-            this.label_VersaoAtualizador.Name = "label_VersaoAtualizador";
-            this.label_VersaoAtualizador.Size = new System.Drawing.Size(118, 13);
-            this.label_VersaoAtualizador.TabIndex = 12;
-            this.label_VersaoAtualizador.Text = "Versão do atualizador: ";
-            // 
-            // linkLabel2
-            // 
-            this.linkLabel2.AutoSize = true;
-            this.linkLabel2.Location = new System.Drawing.Point(7, 24);
-            this.linkLabel2.Name = "linkLabel2";
-            this.linkLabel2.Size = new System.Drawing.Size(286, 13);
-            this.linkLabel2.TabIndex = 11;
-            this.linkLabel2.TabStop = true;
-            this.linkLabel2.Text = "Clique para obter um Status do Monitoramento do Sistema";
-            this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabel2_LinkClicked);
-            // 
-            // button_DownloadAtualizacao
-            // 
-            this.button_DownloadAtualizacao.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("button_DownloadAtualizacao.ImageOptions.Image")));
-            this.button_DownloadAtualizacao.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            this.button_DownloadAtualizacao.Location = new System.Drawing.Point(618, 18);
-            this.button_DownloadAtualizacao.Name = "button_DownloadAtualizacao";
-            this.button_DownloadAtualizacao.Size = new System.Drawing.Size(67, 59);
-            this.button_DownloadAtualizacao.TabIndex = 10;
-            this.button_DownloadAtualizacao.ToolTip = "Cliquei aqui para baixar as novas versões disponíveis";
-            this.button_DownloadAtualizacao.ToolTipController = this.toolTipController1;
-            this.button_DownloadAtualizacao.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-            this.button_DownloadAtualizacao.Click += new System.EventHandler(this.SbDownloadAtualizacao_Click);
-            // 
-            // cbBackupRapido
-            // 
-            this.cbBackupRapido.AutoSize = true;
-            this.cbBackupRapido.Location = new System.Drawing.Point(12, 26);
-            this.cbBackupRapido.Name = "cbBackupRapido";
-            this.cbBackupRapido.Size = new System.Drawing.Size(137, 17);
-            this.cbBackupRapido.TabIndex = 0;
-            this.cbBackupRapido.Text = "Realizar Backup Rápido";
-            this.toolTipController1.SetToolTip(this.cbBackupRapido, resources.GetString("cbBackupRapido.ToolTip"));
-            this.cbBackupRapido.UseVisualStyleBackColor = true;
-            this.cbBackupRapido.CheckedChanged += new System.EventHandler(this.cbBackupRapido_CheckedChanged);
-            // 
-            // label29
-            // 
-            this.label29.AutoSize = true;
-            this.label29.ForeColor = System.Drawing.Color.Red;
-            this.label29.Location = new System.Drawing.Point(456, 34);
-            this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(80, 13);
-            this.label29.TabIndex = 2;
-            this.label29.Text = "Processo Lento";
-            this.toolTipController1.SetToolTip(this.label29, "tempo relativo ao tamanho do Banco de Dados, Memória Disponivel e processamento");
-            // 
-            // label30
-            // 
-            this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(553, 72);
-            this.label30.Name = "label30";
-            this.label30.Size = new System.Drawing.Size(125, 13);
-            this.label30.TabIndex = 46;
-            this.label30.Text = "Manter quantos backups";
-            this.toolTipController1.SetToolTip(this.label30, "Só funcionará caso seja marcado para sempre realizar um novo backup");
-            // 
-            // label31
-            // 
-            this.label31.AutoSize = true;
-            this.label31.Location = new System.Drawing.Point(14, 92);
-            this.label31.Name = "label31";
-            this.label31.Size = new System.Drawing.Size(329, 13);
-            this.label31.TabIndex = 4;
-            this.label31.Text = "Rotina de Backup -> Deseja realizar o backup com qual frequência?";
-            this.toolTipController1.SetToolTip(this.label31, "Só funcionará caso seja marcado para sempre realizar um novo backup");
-            // 
-            // label35
-            // 
-            this.label35.AutoSize = true;
-            this.label35.Location = new System.Drawing.Point(337, 10);
-            this.label35.Name = "label35";
-            this.label35.Size = new System.Drawing.Size(125, 13);
-            this.label35.TabIndex = 49;
-            this.label35.Text = "Manter quantos backups";
-            this.toolTipController1.SetToolTip(this.label35, "Só funcionará caso seja marcado para sempre realizar um novo backup");
-            // 
-            // ceApagarArquivoLocalAposEnvio
-            // 
-            this.ceApagarArquivoLocalAposEnvio.AutoSize = true;
-            this.ceApagarArquivoLocalAposEnvio.Location = new System.Drawing.Point(340, 33);
-            this.ceApagarArquivoLocalAposEnvio.Name = "ceApagarArquivoLocalAposEnvio";
-            this.ceApagarArquivoLocalAposEnvio.Size = new System.Drawing.Size(177, 17);
-            this.ceApagarArquivoLocalAposEnvio.TabIndex = 49;
-            this.ceApagarArquivoLocalAposEnvio.Text = "Apagar Backup local após Envio";
-            this.toolTipController1.SetToolTip(this.ceApagarArquivoLocalAposEnvio, resources.GetString("ceApagarArquivoLocalAposEnvio.ToolTip"));
-            this.ceApagarArquivoLocalAposEnvio.UseVisualStyleBackColor = true;
-            // 
-            // cbAtualizadorVM
-            // 
-            this.cbAtualizadorVM.AutoSize = true;
-            this.cbAtualizadorVM.Location = new System.Drawing.Point(150, 26);
-            this.cbAtualizadorVM.Name = "cbAtualizadorVM";
-            this.cbAtualizadorVM.Size = new System.Drawing.Size(97, 17);
-            this.cbAtualizadorVM.TabIndex = 49;
-            this.cbAtualizadorVM.Text = "Atualizador VM";
-            this.toolTipController1.SetToolTip(this.cbAtualizadorVM, "Caso marcado, não fará validação de encerrar e iniciar processos do tryerp e do" +
-        " obsarix");
-            this.cbAtualizadorVM.UseVisualStyleBackColor = true;
-            this.cbAtualizadorVM.CheckedChanged += new System.EventHandler(this.cbAtualizadorVM_CheckedChanged);
-            // 
-            // lVersaoOnline
-            // 
-            this.lVersaoOnline.AutoSize = true;
-            this.lVersaoOnline.Location = new System.Drawing.Point(7, 124);
-            this.lVersaoOnline.Name = "lVersaoOnline";
-            this.lVersaoOnline.Size = new System.Drawing.Size(0, 13);
-            this.lVersaoOnline.TabIndex = 9;
-            // 
-            // lVersaoDisponivel
-            // 
-            this.lVersaoDisponivel.AutoSize = true;
-            this.lVersaoDisponivel.Location = new System.Drawing.Point(7, 101);
-            this.lVersaoDisponivel.Name = "lVersaoDisponivel";
-            this.lVersaoDisponivel.Size = new System.Drawing.Size(0, 13);
-            this.lVersaoDisponivel.TabIndex = 8;
-            // 
-            // button_CarregaArquivoAtt
-            // 
-            this.button_CarregaArquivoAtt.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("button_CarregaArquivoAtt.ImageOptions.Image")));
-            this.button_CarregaArquivoAtt.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-            this.button_CarregaArquivoAtt.Location = new System.Drawing.Point(691, 18);
-            this.button_CarregaArquivoAtt.Name = "button_CarregaArquivoAtt";
-            this.button_CarregaArquivoAtt.Size = new System.Drawing.Size(67, 59);
-            this.button_CarregaArquivoAtt.TabIndex = 6;
-            this.button_CarregaArquivoAtt.ToolTip = "Carregar arquivo de atualização";
-            this.button_CarregaArquivoAtt.ToolTipController = this.toolTipController1;
-            this.button_CarregaArquivoAtt.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
-            this.button_CarregaArquivoAtt.Click += new System.EventHandler(this.Button_CarregaArquivoAtt_Click);
-            // 
-            // lVersao
-            // 
-            this.lVersao.AutoSize = true;
-            this.lVersao.Location = new System.Drawing.Point(536, 6);
-            this.lVersao.Name = "lVersao";
-            this.lVersao.Size = new System.Drawing.Size(76, 13);
-            this.lVersao.TabIndex = 5;
-            this.lVersao.Text = "numeroVersao";
-            // 
-            // button_IniciarAtualizacao
-            // 
-            this.button_IniciarAtualizacao.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("button_IniciarAtualizacao.ImageOptions.Image")));
-            this.button_IniciarAtualizacao.Location = new System.Drawing.Point(7, 41);
-            this.button_IniciarAtualizacao.Name = "button_IniciarAtualizacao";
-            this.button_IniciarAtualizacao.Size = new System.Drawing.Size(97, 53);
-            this.button_IniciarAtualizacao.TabIndex = 1;
-            this.button_IniciarAtualizacao.Text = "Iniciar\r\nAtualização";
-            this.button_IniciarAtualizacao.Click += new System.EventHandler(this.Button_IniciarAtualizacao_Click);
-            // 
-            // xtraTabPage2
-            // 
-            this.xtraTabPage2.AutoScroll = true;
-            this.xtraTabPage2.Controls.Add(this.layoutControl1);
-            this.xtraTabPage2.Name = "xtraTabPage2";
-            this.xtraTabPage2.Size = new System.Drawing.Size(798, 573);
-            this.xtraTabPage2.Text = "Configurações";
-            // 
-            // layoutControl1
-            // 
-            this.layoutControl1.Controls.Add(this.groupControl7);
-            this.layoutControl1.Controls.Add(this.groupControl2);
-            this.layoutControl1.Controls.Add(this.panelControl3);
-            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.layoutControl1.Location = new System.Drawing.Point(0, 0);
-            this.layoutControl1.Name = "layoutControl1";
-            this.layoutControl1.OptionsFocus.EnableAutoTabOrder = false;
-            this.layoutControl1.Root = this.Root;
-            this.layoutControl1.Size = new System.Drawing.Size(798, 573);
-            this.layoutControl1.TabIndex = 4;
-            this.layoutControl1.Text = "layoutControl1";
-            // 
-            // groupControl7
-            // 
-            this.groupControl7.Controls.Add(this.pcGDrive);
-            this.groupControl7.Controls.Add(this.cbMetodoSincronizacao);
-            this.groupControl7.Controls.Add(this.label14);
-            this.groupControl7.Controls.Add(this.cbSincronizarBackupFTP);
-            this.groupControl7.Controls.Add(this.pcFTP);
-            this.groupControl7.Location = new System.Drawing.Point(12, 513);
-            this.groupControl7.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.groupControl7.Name = "groupControl7";
-            this.groupControl7.Size = new System.Drawing.Size(774, 48);
-            this.groupControl7.TabIndex = 3;
-            this.groupControl7.Text = "Sincronizar Backup";
-            // 
-            // pcGDrive
-            // 
-            this.pcGDrive.Controls.Add(this.ceApagarArquivoLocalAposEnvio);
-            this.pcGDrive.Controls.Add(this.label35);
-            this.pcGDrive.Controls.Add(this.seQtdeBkpsNuvem);
-            this.pcGDrive.Controls.Add(this.sbSolicitarToken);
-            this.pcGDrive.Controls.Add(this.tbSecretID);
-            this.pcGDrive.Controls.Add(this.tbClientID);
-            this.pcGDrive.Controls.Add(this.label34);
-            this.pcGDrive.Controls.Add(this.label33);
-            this.pcGDrive.Controls.Add(this.label32);
-            this.pcGDrive.Location = new System.Drawing.Point(12, 77);
-            this.pcGDrive.Name = "pcGDrive";
-            this.pcGDrive.Size = new System.Drawing.Size(756, 61);
-            this.pcGDrive.TabIndex = 39;
-            this.pcGDrive.Visible = false;
-            // 
-            // seQtdeBkpsNuvem
-            // 
-            this.seQtdeBkpsNuvem.EditValue = new decimal(new int[] {
-            0,
-            0,
-            0,
-            0});
-            this.seQtdeBkpsNuvem.Location = new System.Drawing.Point(468, 7);
-            this.seQtdeBkpsNuvem.Name = "seQtdeBkpsNuvem";
-            this.seQtdeBkpsNuvem.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.seQtdeBkpsNuvem.Properties.EditFormat.FormatString = "N0";
-            this.seQtdeBkpsNuvem.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.seQtdeBkpsNuvem.Properties.Mask.EditMask = "n0";
-            this.seQtdeBkpsNuvem.Properties.MaxLength = 5;
-            this.seQtdeBkpsNuvem.Size = new System.Drawing.Size(117, 20);
-            this.seQtdeBkpsNuvem.TabIndex = 2;
-            // 
-            // sbSolicitarToken
-            // 
-            this.sbSolicitarToken.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("sbSolicitarToken.ImageOptions.SvgImage")));
-            this.sbSolicitarToken.Location = new System.Drawing.Point(606, 5);
-            this.sbSolicitarToken.Name = "sbSolicitarToken";
-            this.sbSolicitarToken.Size = new System.Drawing.Size(145, 50);
-            this.sbSolicitarToken.TabIndex = 3;
-            this.sbSolicitarToken.Text = "Solicitar Token";
-            this.sbSolicitarToken.Click += new System.EventHandler(this.sbSolicitarToken_Click);
-            // 
-            // tbSecretID
-            // 
-            this.tbSecretID.Location = new System.Drawing.Point(60, 33);
-            this.tbSecretID.Name = "tbSecretID";
-            this.tbSecretID.Size = new System.Drawing.Size(271, 21);
-            this.tbSecretID.TabIndex = 1;
-            // 
-            // tbClientID
-            // 
-            this.tbClientID.Location = new System.Drawing.Point(60, 6);
-            this.tbClientID.Name = "tbClientID";
-            this.tbClientID.Size = new System.Drawing.Size(271, 21);
-            this.tbClientID.TabIndex = 0;
-            // 
-            // label34
-            // 
-            this.label34.AutoSize = true;
-            this.label34.Location = new System.Drawing.Point(10, 36);
-            this.label34.Name = "label34";
-            this.label34.Size = new System.Drawing.Size(52, 13);
-            this.label34.TabIndex = 42;
-            this.label34.Text = "Secret ID";
-            // 
-            // label33
-            // 
-            this.label33.AutoSize = true;
-            this.label33.Location = new System.Drawing.Point(10, 9);
-            this.label33.Name = "label33";
-            this.label33.Size = new System.Drawing.Size(48, 13);
-            this.label33.TabIndex = 41;
-            this.label33.Text = "Client ID";
-            // 
-            // label32
-            // 
-            this.label32.AutoSize = true;
-            this.label32.Location = new System.Drawing.Point(10, 10);
-            this.label32.Name = "label32";
-            this.label32.Size = new System.Drawing.Size(0, 13);
-            this.label32.TabIndex = 40;
-            // 
-            // cbMetodoSincronizacao
-            // 
-            this.cbMetodoSincronizacao.Location = new System.Drawing.Point(316, 25);
-            this.cbMetodoSincronizacao.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.cbMetodoSincronizacao.Name = "cbMetodoSincronizacao";
-            this.cbMetodoSincronizacao.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cbMetodoSincronizacao.Properties.Items.AddRange(new object[] {
-            "FTP",
-            "SFTP",
-            "S3",
-            "SCP",
-            "WebDav",
-            "GDrive"});
-            this.cbMetodoSincronizacao.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.cbMetodoSincronizacao.Size = new System.Drawing.Size(153, 20);
-            this.cbMetodoSincronizacao.TabIndex = 0;
-            this.cbMetodoSincronizacao.SelectedIndexChanged += new System.EventHandler(this.cbMetodoSincronizacao_SelectedIndexChanged);
-            // 
-            // label14
-            // 
-            this.label14.AutoSize = true;
-            this.label14.Location = new System.Drawing.Point(184, 27);
-            this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(126, 13);
-            this.label14.TabIndex = 33;
-            this.label14.Text = "Método de Sincronizaçao";
-            // 
-            // cbSincronizarBackupFTP
-            // 
-            this.cbSincronizarBackupFTP.AutoSize = true;
-            this.cbSincronizarBackupFTP.Location = new System.Drawing.Point(12, 26);
-            this.cbSincronizarBackupFTP.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.cbSincronizarBackupFTP.Name = "cbSincronizarBackupFTP";
-            this.cbSincronizarBackupFTP.Size = new System.Drawing.Size(166, 17);
-            this.cbSincronizarBackupFTP.TabIndex = 1;
-            this.cbSincronizarBackupFTP.Text = "Sincronizar Backup na Nuvem";
-            this.cbSincronizarBackupFTP.UseVisualStyleBackColor = true;
-
-            // 
-            // pcFTP
-            // 
-            this.pcFTP.Controls.Add(this.tbHostSincronizacao);
-            this.pcFTP.Controls.Add(this.tbSenhaSincronizacao);
-            this.pcFTP.Controls.Add(this.label15);
-            this.pcFTP.Controls.Add(this.label16);
-            this.pcFTP.Controls.Add(this.tbUsuarioSincronizacao);
-            this.pcFTP.Controls.Add(this.label13);
-            this.pcFTP.Location = new System.Drawing.Point(12, 50);
-            this.pcFTP.Name = "pcFTP";
-            this.pcFTP.Size = new System.Drawing.Size(756, 60);
-            this.pcFTP.TabIndex = 40;
-            // 
-            // tbHostSincronizacao
-            // 
-            this.tbHostSincronizacao.Location = new System.Drawing.Point(60, 8);
-            this.tbHostSincronizacao.Name = "tbHostSincronizacao";
-            this.tbHostSincronizacao.Size = new System.Drawing.Size(375, 21);
-            this.tbHostSincronizacao.TabIndex = 0;
-            // 
-            // tbSenhaSincronizacao
-            // 
-            this.tbSenhaSincronizacao.Location = new System.Drawing.Point(255, 33);
-            this.tbSenhaSincronizacao.Name = "tbSenhaSincronizacao";
-            this.tbSenhaSincronizacao.PasswordChar = '*';
-            this.tbSenhaSincronizacao.Size = new System.Drawing.Size(180, 21);
-            this.tbSenhaSincronizacao.TabIndex = 37;
-            this.tbSenhaSincronizacao.UseSystemPasswordChar = true;
-            // 
-            // label15
-            // 
-            this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(14, 36);
-            this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(43, 13);
-            this.label15.TabIndex = 36;
-            this.label15.Text = "Usuário";
-            // 
-            // label16
-            // 
-            this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(221, 36);
-            this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(37, 13);
-            this.label16.TabIndex = 38;
-            this.label16.Text = "Senha";
-            // 
-            // tbUsuarioSincronizacao
-            // 
-            this.tbUsuarioSincronizacao.Location = new System.Drawing.Point(60, 33);
-            this.tbUsuarioSincronizacao.Name = "tbUsuarioSincronizacao";
-            this.tbUsuarioSincronizacao.Size = new System.Drawing.Size(154, 21);
-            this.tbUsuarioSincronizacao.TabIndex = 35;
-            // 
-            // label13
-            // 
-            this.label13.AutoSize = true;
-            this.label13.Location = new System.Drawing.Point(14, 11);
-            this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(29, 13);
-            this.label13.TabIndex = 32;
-            this.label13.Text = "Host";
-            // 
-            // groupControl2
-            // 
-            this.groupControl2.Controls.Add(this.cbRemoveDevExpAntigos);
-            this.groupControl2.Controls.Add(this.cbTransferirDevExFiles);
-            this.groupControl2.Controls.Add(this.cbBaixar32Bits);
-            this.groupControl2.Controls.Add(this.cbAtualizadorVM);
-            this.groupControl2.Controls.Add(this.seIntervaloBackup);
-            this.groupControl2.Controls.Add(this.label31);
-            this.groupControl2.Controls.Add(this.cbeTipoPeriodoBackup);
-            this.groupControl2.Controls.Add(this.label30);
-            this.groupControl2.Controls.Add(this.seQtdeBkps);
-            this.groupControl2.Controls.Add(this.cbBackupRapido);
-            this.groupControl2.Controls.Add(this.labelControl3);
-            this.groupControl2.Controls.Add(this.cbSempreNovoBackup);
-            this.groupControl2.Controls.Add(this.cbNaoMinimizarTaskBar);
-            this.groupControl2.Location = new System.Drawing.Point(12, 375);
-            this.groupControl2.Name = "groupControl2";
-            this.groupControl2.Size = new System.Drawing.Size(773, 134);
-            this.groupControl2.TabIndex = 1;
-            this.groupControl2.Text = "Opções";
-            // 
-            // cbRemoveDevExpAntigos
-            // 
-            this.cbRemoveDevExpAntigos.AutoSize = true;
-            this.cbRemoveDevExpAntigos.Location = new System.Drawing.Point(534, 26);
-            this.cbRemoveDevExpAntigos.Name = "cbRemoveDevExpAntigos";
-            this.cbRemoveDevExpAntigos.Size = new System.Drawing.Size(238, 17);
-            this.cbRemoveDevExpAntigos.TabIndex = 52;
-            this.cbRemoveDevExpAntigos.Text = "Deletar Arquivos DevEx. Versoes Anteriores";
-            this.cbRemoveDevExpAntigos.UseVisualStyleBackColor = true;
-            // 
-            // cbTransferirDevExFiles
-            // 
-            this.cbTransferirDevExFiles.AutoSize = true;
-            this.cbTransferirDevExFiles.Location = new System.Drawing.Point(372, 26);
-            this.cbTransferirDevExFiles.Name = "cbTransferirDevExFiles";
-            this.cbTransferirDevExFiles.Size = new System.Drawing.Size(156, 17);
-            this.cbTransferirDevExFiles.TabIndex = 51;
-            this.cbTransferirDevExFiles.Text = "Transferir Arquivos DevEx.";
-            this.cbTransferirDevExFiles.UseVisualStyleBackColor = true;
-            // 
-            // cbBaixar32Bits
-            // 
-            this.cbBaixar32Bits.AutoSize = true;
-            this.cbBaixar32Bits.Location = new System.Drawing.Point(253, 26);
-            this.cbBaixar32Bits.Name = "cbBaixar32Bits";
-            this.cbBaixar32Bits.Size = new System.Drawing.Size(113, 17);
-            this.cbBaixar32Bits.TabIndex = 50;
-            this.cbBaixar32Bits.Text = "Baixar versão x86";
-            this.cbBaixar32Bits.UseVisualStyleBackColor = true;
-            // 
-            // seIntervaloBackup
-            // 
-            this.seIntervaloBackup.EditValue = new decimal(new int[] {
-            0,
-            0,
-            0,
-            0});
-            this.seIntervaloBackup.Location = new System.Drawing.Point(186, 107);
-            this.seIntervaloBackup.Name = "seIntervaloBackup";
-            this.seIntervaloBackup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.seIntervaloBackup.Properties.EditFormat.FormatString = "N0";
-            this.seIntervaloBackup.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.seIntervaloBackup.Properties.Mask.EditMask = "n0";
-            this.seIntervaloBackup.Properties.MaxLength = 5;
-            this.seIntervaloBackup.Size = new System.Drawing.Size(67, 20);
-            this.seIntervaloBackup.TabIndex = 48;
-            // 
-            // cbeTipoPeriodoBackup
-            // 
-            this.cbeTipoPeriodoBackup.Location = new System.Drawing.Point(12, 107);
-            this.cbeTipoPeriodoBackup.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.cbeTipoPeriodoBackup.Name = "cbeTipoPeriodoBackup";
-            this.cbeTipoPeriodoBackup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cbeTipoPeriodoBackup.Properties.Items.AddRange(new object[] {
-            "Minutos",
-            "Horas",
-            "Dias"});
-            this.cbeTipoPeriodoBackup.Properties.NullText = "Selecione o Período";
-            this.cbeTipoPeriodoBackup.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.cbeTipoPeriodoBackup.Size = new System.Drawing.Size(153, 20);
-            this.cbeTipoPeriodoBackup.TabIndex = 5;
-            // 
-            // seQtdeBkps
-            // 
-            this.seQtdeBkps.EditValue = new decimal(new int[] {
-            0,
-            0,
-            0,
-            0});
-            this.seQtdeBkps.Location = new System.Drawing.Point(480, 69);
-            this.seQtdeBkps.Name = "seQtdeBkps";
-            this.seQtdeBkps.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.seQtdeBkps.Properties.EditFormat.FormatString = "N0";
-            this.seQtdeBkps.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.groupBox8 = new System.Windows.Forms.GroupBox();
+            this.ceEfetuarBackup = new System.Windows.Forms.CheckBox();
+            this.cbBancoDados = new System.Windows.Forms.CheckBox();
+            this.cbServidor = new System.Windows.Forms.CheckBox();
+            this.cbCliente = new System.Windows.Forms.CheckBox();
+            this.gbOpcaoInstalacao = new System.Windows.Forms.GroupBox();
+            this.cbCriarAtalhos = new System.Windows.Forms.CheckBox();
+            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.tbCaminhoCliente = new System.Windows.Forms.TextBox();
+            this.cbUtilizaAutenticacaoWindows = new System.Windows.Forms.CheckBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.tbInstanciaServidor = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.tbCaminhoServidor = new System.Windows.Forms.TextBox();
+            this.tbBancoDados = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.tbCaminhoBackup = new System.Windows.Forms.TextBox();
+            this.tbSenhaBanco = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.tbUsuarioBanco = new System.Windows.Forms.TextBox();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.fecharToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.efetuarBackupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.salvarArquivoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+            this.bwInformacaoBackup = new System.ComponentModel.BackgroundWorker();
+            this.tabControl1 = new DevExpress.XtraTab.XtraTabControl();
+            this.xtraTabPage7 = new DevExpress.XtraTab.XtraTabPage();
+            this.panelControl8 = new DevExpress.XtraEditors.PanelControl();
+            this.groupControl10 = new DevExpress.XtraEditors.GroupControl();
+            this.gB_ConfigRede_ServSinc = new System.Windows.Forms.GroupBox();
+            this.button_ConfigRede_AlteraStatusServidor = new DevExpress.XtraEditors.SimpleButton();
+            this.label_ConfigRede_IPServ = new System.Windows.Forms.Label();
+            this.label_ConfigRede_IP = new System.Windows.Forms.Label();
+            this.label_ConfigRede_StatusServ = new System.Windows.Forms.Label();
+            this.label_ConfigRede_ServSinc = new System.Windows.Forms.Label();
+            this.gB_ConfigRede_5 = new System.Windows.Forms.GroupBox();
+            this.label_ConfigRede_24 = new System.Windows.Forms.Label();
+            this.panelControl7 = new DevExpress.XtraEditors.PanelControl();
+            this.gB_ConfigRede_4 = new System.Windows.Forms.GroupBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.button_ConfigRede_AbrirConfigs = new DevExpress.XtraEditors.SimpleButton();
+            this.panelControl6 = new DevExpress.XtraEditors.PanelControl();
+            this.label_ConfigRede_22 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_21 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_20 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_19 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_Admin = new System.Windows.Forms.Label();
+            this.gB_ConfigRede_3 = new System.Windows.Forms.GroupBox();
+            this.label_ConfigRede_P6 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_P5 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_P4 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_P3 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_12 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_11 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_10 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_9 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_8 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_7 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_5 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_6 = new System.Windows.Forms.Label();
+            this.gB_ConfigRede_2 = new System.Windows.Forms.GroupBox();
+            this.label_ConfigRede_P2 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_4 = new System.Windows.Forms.Label();
+            this.tb_ConfigRede_2 = new System.Windows.Forms.TextBox();
+            this.label_ConfigRede_3 = new System.Windows.Forms.Label();
+            this.gB_ConfigRede_1 = new System.Windows.Forms.GroupBox();
+            this.tb_ConfigRede_1 = new System.Windows.Forms.TextBox();
+            this.label_ConfigRede_16 = new System.Windows.Forms.Label();
+            this.tb_ConfigRede_3 = new System.Windows.Forms.TextBox();
+            this.label_ConfigRede_1 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_P1 = new System.Windows.Forms.Label();
+            this.label_ConfigRede_2 = new System.Windows.Forms.Label();
+            this.button_ConfigRede = new DevExpress.XtraEditors.SimpleButton();
+            this.xtraTabPage6 = new DevExpress.XtraTab.XtraTabPage();
+            this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
+            this.panelControl5 = new DevExpress.XtraEditors.PanelControl();
+            this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
+            this.button_TelaInicial_Manual = new DevExpress.XtraEditors.SimpleButton();
+            this.button_TelaInicial_Atualizar = new DevExpress.XtraEditors.SimpleButton();
+            this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
+            this.sbBackup = new DevExpress.XtraEditors.SimpleButton();
+            this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
+            this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
+            this.lbcStatus = new DevExpress.XtraEditors.ListBoxControl();
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.lVersaoDisponibilizado = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.ccbeListaEmpresasAtualizar = new DevExpress.XtraEditors.CheckedComboBoxEdit();
+            this.label_VersaoAtualizador = new System.Windows.Forms.Label();
+            this.linkLabel2 = new System.Windows.Forms.LinkLabel();
+            this.button_DownloadAtualizacao = new DevExpress.XtraEditors.SimpleButton();
+            this.toolTipController1 = new DevExpress.Utils.ToolTipController(this.components);
+            this.cbBackupRapido = new System.Windows.Forms.CheckBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.ceApagarArquivoLocalAposEnvio = new System.Windows.Forms.CheckBox();
+            this.cbAtualizadorVM = new System.Windows.Forms.CheckBox();
+            this.lVersaoOnline = new System.Windows.Forms.Label();
+            this.lVersaoDisponivel = new System.Windows.Forms.Label();
+            this.button_CarregaArquivoAtt = new DevExpress.XtraEditors.SimpleButton();
+            this.lVersao = new System.Windows.Forms.Label();
+            this.button_IniciarAtualizacao = new DevExpress.XtraEditors.SimpleButton();
+            this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.groupControl7 = new DevExpress.XtraEditors.GroupControl();
+            this.pcGDrive = new DevExpress.XtraEditors.PanelControl();
+            this.seQtdeBkpsNuvem = new DevExpress.XtraEditors.SpinEdit();
+            this.sbSolicitarToken = new DevExpress.XtraEditors.SimpleButton();
+            this.tbSecretID = new System.Windows.Forms.TextBox();
+            this.tbClientID = new System.Windows.Forms.TextBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.cbMetodoSincronizacao = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.label14 = new System.Windows.Forms.Label();
+            this.cbSincronizarBackupFTP = new System.Windows.Forms.CheckBox();
+            this.pcFTP = new DevExpress.XtraEditors.PanelControl();
+            this.tbHostSincronizacao = new System.Windows.Forms.TextBox();
+            this.tbSenhaSincronizacao = new System.Windows.Forms.TextBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.tbUsuarioSincronizacao = new System.Windows.Forms.TextBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
+            this.cbRemoveDevExpAntigos = new System.Windows.Forms.CheckBox();
+            this.cbTransferirDevExFiles = new System.Windows.Forms.CheckBox();
+            this.cbBaixar32Bits = new System.Windows.Forms.CheckBox();
+            this.seIntervaloBackup = new DevExpress.XtraEditors.SpinEdit();
+            this.cbeTipoPeriodoBackup = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.seQtdeBkps = new DevExpress.XtraEditors.SpinEdit();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.cbSempreNovoBackup = new System.Windows.Forms.CheckBox();
+            this.cbNaoMinimizarTaskBar = new System.Windows.Forms.CheckBox();
+            this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
+            this.cbLimparLogBKP = new System.Windows.Forms.CheckBox();
+            this.cbMetodoBackupAntigo = new System.Windows.Forms.CheckBox();
+            this.cbPermissaoBKP = new System.Windows.Forms.CheckBox();
+            this.sbMostraSenha = new DevExpress.XtraEditors.SimpleButton();
+            this.sbImportaArquivoConfigAntigo = new DevExpress.XtraEditors.SimpleButton();
+            this.sbSalvarConfig = new DevExpress.XtraEditors.SimpleButton();
+            this.sbImportarArquivoConfig = new DevExpress.XtraEditors.SimpleButton();
+            this.lueEmpresaSelecionadaConfig = new DevExpress.XtraEditors.LookUpEdit();
+            this.cbManterInfosConfig = new System.Windows.Forms.CheckBox();
+            this.sbExcluirConfiguracao = new DevExpress.XtraEditors.SimpleButton();
+            this.sbNovaConfiguracao = new DevExpress.XtraEditors.SimpleButton();
+            this.cbBackupAutomatico = new System.Windows.Forms.CheckBox();
+            this.cbAtualizacaoAutomatica = new System.Windows.Forms.CheckBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.tbCopiarBackup = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.tbCaminhoBancoDados = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.Root = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.xtraTabPage3 = new DevExpress.XtraTab.XtraTabPage();
+            this.xtraTabControl2 = new DevExpress.XtraTab.XtraTabControl();
+            this.xtraTabPage4 = new DevExpress.XtraTab.XtraTabPage();
+            this.groupControl6 = new DevExpress.XtraEditors.GroupControl();
+            this.button_BloqueioPorFiliais = new DevExpress.XtraEditors.SimpleButton();
+            this.label12 = new System.Windows.Forms.Label();
+            this.groupControl5 = new DevExpress.XtraEditors.GroupControl();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            this.button_RestauraBanco = new DevExpress.XtraEditors.SimpleButton();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.tbCaminhoArquivoBackup = new DevExpress.XtraEditors.ButtonEdit();
+            this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            this.button_AbrirPastaScripts = new DevExpress.XtraEditors.SimpleButton();
+            this.label3 = new System.Windows.Forms.Label();
+            this.xtraTabPage8 = new DevExpress.XtraTab.XtraTabPage();
+            this.groupControl3 = new DevExpress.XtraEditors.GroupControl();
+            this.label28 = new System.Windows.Forms.Label();
+            this.sbShrinkLogFile = new DevExpress.XtraEditors.SimpleButton();
+            this.gcIndices = new DevExpress.XtraEditors.GroupControl();
+            this.sbVerificarIndicesPorcentagem = new DevExpress.XtraEditors.SimpleButton();
+            this.label27 = new System.Windows.Forms.Label();
+            this.sbIndicesSQL = new DevExpress.XtraEditors.SimpleButton();
+            this.panelControl4 = new DevExpress.XtraEditors.PanelControl();
+            this.tbPalavraChave = new System.Windows.Forms.TextBox();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.xtraTabPage5 = new DevExpress.XtraTab.XtraTabPage();
+            this.groupControl9 = new DevExpress.XtraEditors.GroupControl();
+            this.sbMonitorarServidor = new DevExpress.XtraEditors.SimpleButton();
+            this.groupControl8 = new DevExpress.XtraEditors.GroupControl();
+            this.lStatusMonitoramentoServico = new System.Windows.Forms.LinkLabel();
+            this.label22 = new System.Windows.Forms.Label();
+            this.tbNomeExibicaoServico = new System.Windows.Forms.TextBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.button_Monit_Teste = new DevExpress.XtraEditors.SimpleButton();
+            this.button_Monit_DefinePermissao = new DevExpress.XtraEditors.SimpleButton();
+            this.label20 = new System.Windows.Forms.Label();
+            this.tbNomeUsuarioWindows = new System.Windows.Forms.TextBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.tbNomeServicoMonitorar = new System.Windows.Forms.TextBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.cbServicos = new System.Windows.Forms.ComboBox();
+            this.xtraTabPage9 = new DevExpress.XtraTab.XtraTabPage();
+            this.layoutControl2 = new DevExpress.XtraLayout.LayoutControl();
+            this.gcOpcoesEmail = new DevExpress.XtraEditors.GroupControl();
+            this.layoutControl4 = new DevExpress.XtraLayout.LayoutControl();
+            this.ceEnviarEmail = new DevExpress.XtraEditors.CheckEdit();
+            this.ceEnviarEmailFalha = new DevExpress.XtraEditors.CheckEdit();
+            this.ceEnviarEmailFalhaEnvioBackup = new DevExpress.XtraEditors.CheckEdit();
+            this.layoutControlGroup3 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem15 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem16 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem17 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.gcEmailConfig = new DevExpress.XtraEditors.GroupControl();
+            this.layoutControl3 = new DevExpress.XtraLayout.LayoutControl();
+            this.teServidorSMTP = new DevExpress.XtraEditors.TextEdit();
+            this.teEnderecoEmail = new DevExpress.XtraEditors.TextEdit();
+            this.teSenha = new DevExpress.XtraEditors.TextEdit();
+            this.sePorta = new DevExpress.XtraEditors.SpinEdit();
+            this.cbeTLS = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cbeFormaEnvio = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.ceUtilizaSSL = new DevExpress.XtraEditors.CheckEdit();
+            this.sbTestarEnvioEmail = new DevExpress.XtraEditors.SimpleButton();
+            this.sbSalvarConfigEmail = new DevExpress.XtraEditors.SimpleButton();
+            this.layoutControlGroup2 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem12 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem11 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem13 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.simpleSeparator1 = new DevExpress.XtraLayout.SimpleSeparator();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem14 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.xtpConfiguracaoVM = new DevExpress.XtraTab.XtraTabPage();
+            this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+            this.xtraTabPage10 = new DevExpress.XtraTab.XtraTabPage();
+            this.layoutControl6 = new DevExpress.XtraLayout.LayoutControl();
+            this.groupControl4 = new DevExpress.XtraEditors.GroupControl();
+            this.layoutControl5 = new DevExpress.XtraLayout.LayoutControl();
+            this.cbAddApenasUsuarios = new System.Windows.Forms.CheckBox();
+            this.teRazaoSocialVM = new DevExpress.XtraEditors.TextEdit();
+            this.seQtdeUsuariosVM = new DevExpress.XtraEditors.SpinEdit();
+            this.sbAddConfigBDVM = new DevExpress.XtraEditors.SimpleButton();
+            this.teConfigVMInstanciaSQL = new DevExpress.XtraEditors.TextEdit();
+            this.teConfigVMPorta = new DevExpress.XtraEditors.TextEdit();
+            this.lueModeloBD = new DevExpress.XtraEditors.LookUpEdit();
+            this.gcCaminhosArquivosBD = new DevExpress.XtraGrid.GridControl();
+            this.gvCaminhoArquivosBD = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.ribeRemove = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.ribeAdd = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.teConfigVMSenhaUsuario = new DevExpress.XtraEditors.TextEdit();
+            this.teConfigVMCnpjUsuario = new DevExpress.XtraEditors.TextEdit();
+            this.teConfigVMSenhaSQL = new DevExpress.XtraEditors.TextEdit();
+            this.teConfigVMUsuarioSQL = new DevExpress.XtraEditors.TextEdit();
+            this.layoutControlGroup4 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem18 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem23 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem21 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem22 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem24 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem19 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem25 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem26 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem20 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem27 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem29 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem30 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlGroup5 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem28 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.sbExecutarConfigVM = new DevExpress.XtraEditors.SimpleButton();
+            this.sbSalvarConfigVM = new DevExpress.XtraEditors.SimpleButton();
+            this.tmAtualizacao = new System.Windows.Forms.Timer(this.components);
+            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
+            this.bwInformacaoAtualizacao = new System.ComponentModel.BackgroundWorker();
+            this.bwInformacaoBackupDrive = new System.ComponentModel.BackgroundWorker();
+            this.tmBackupAutomatico = new System.Windows.Forms.Timer(this.components);
+            this.bwSincronizacaoNuvem = new System.ComponentModel.BackgroundWorker();
+            this.bwVersaoDisponivelAtualizador = new System.ComponentModel.BackgroundWorker();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.tmMonitoramento = new System.Windows.Forms.Timer(this.components);
+            this.pcProgressoDownload = new DevExpress.XtraEditors.PanelControl();
+            this.pbProgresso = new DevExpress.XtraEditors.ProgressBarControl();
+            this.label25 = new System.Windows.Forms.Label();
+            this.lcDetalhesDownload = new DevExpress.XtraEditors.LabelControl();
+            this.pbProgressoTotal = new DevExpress.XtraEditors.ProgressBarControl();
+            this.progressPanel1 = new DevExpress.XtraWaitForm.ProgressPanel();
+            this.tmAtualizacaoAutomatica = new System.Windows.Forms.Timer(this.components);
+            this.tmInstalaAtualizacao = new System.Windows.Forms.Timer(this.components);
+            this.xpPageSelector1 = new DevExpress.Xpo.XPPageSelector(this.components);
+            this.bkworker_ServidorUDP = new System.ComponentModel.BackgroundWorker();
+            this.tmServidorUDP = new System.Windows.Forms.Timer(this.components);
+            this.bkWorkerCriarArquivoHash = new System.ComponentModel.BackgroundWorker();
+            this.timer_AtualizacaoAutomaticaSistema = new System.Windows.Forms.Timer(this.components);
+            this.timer_AtualizacaoAutomaticaAtualizador = new System.Windows.Forms.Timer(this.components);
+            this.bwPreparacaoAtualizacao = new System.ComponentModel.BackgroundWorker();
+            this.tmTokenGDrive = new System.Windows.Forms.Timer(this.components);
+            this.bwConfiguracoesVM = new System.ComponentModel.BackgroundWorker();
+            this.bwConfiguracaoVMApenasUsuarios = new System.ComponentModel.BackgroundWorker();
+            this.groupBox8.SuspendLayout();
+            this.gbOpcaoInstalacao.SuspendLayout();
+            this.contextMenuStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).BeginInit();
+            this.tabControl1.SuspendLayout();
+            this.xtraTabPage7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl8)).BeginInit();
+            this.panelControl8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl10)).BeginInit();
+            this.groupControl10.SuspendLayout();
+            this.gB_ConfigRede_ServSinc.SuspendLayout();
+            this.gB_ConfigRede_5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl7)).BeginInit();
+            this.gB_ConfigRede_4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl6)).BeginInit();
+            this.gB_ConfigRede_3.SuspendLayout();
+            this.gB_ConfigRede_2.SuspendLayout();
+            this.gB_ConfigRede_1.SuspendLayout();
+            this.xtraTabPage6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl5)).BeginInit();
+            this.panelControl5.SuspendLayout();
+            this.xtraTabPage1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
+            this.panelControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lbcStatus)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
+            this.panelControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ccbeListaEmpresasAtualizar.Properties)).BeginInit();
+            this.xtraTabPage2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
+            this.layoutControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl7)).BeginInit();
+            this.groupControl7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcGDrive)).BeginInit();
+            this.pcGDrive.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.seQtdeBkpsNuvem.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbMetodoSincronizacao.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcFTP)).BeginInit();
+            this.pcFTP.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).BeginInit();
+            this.groupControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.seIntervaloBackup.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbeTipoPeriodoBackup.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.seQtdeBkps.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl3)).BeginInit();
+            this.panelControl3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lueEmpresaSelecionadaConfig.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Root)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem3)).BeginInit();
+            this.xtraTabPage3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl2)).BeginInit();
+            this.xtraTabControl2.SuspendLayout();
+            this.xtraTabPage4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl6)).BeginInit();
+            this.groupControl6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl5)).BeginInit();
+            this.groupControl5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tbCaminhoArquivoBackup.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
+            this.groupControl1.SuspendLayout();
+            this.xtraTabPage8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).BeginInit();
+            this.groupControl3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gcIndices)).BeginInit();
+            this.gcIndices.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl4)).BeginInit();
+            this.panelControl4.SuspendLayout();
+            this.xtraTabPage5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl9)).BeginInit();
+            this.groupControl9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl8)).BeginInit();
+            this.groupControl8.SuspendLayout();
+            this.xtraTabPage9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl2)).BeginInit();
+            this.layoutControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gcOpcoesEmail)).BeginInit();
+            this.gcOpcoesEmail.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl4)).BeginInit();
+            this.layoutControl4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ceEnviarEmail.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ceEnviarEmailFalha.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ceEnviarEmailFalhaEnvioBackup.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcEmailConfig)).BeginInit();
+            this.gcEmailConfig.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl3)).BeginInit();
+            this.layoutControl3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.teServidorSMTP.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teEnderecoEmail.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teSenha.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sePorta.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbeTLS.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbeFormaEnvio.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ceUtilizaSSL.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.simpleSeparator1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem14)).BeginInit();
+            this.xtpConfiguracaoVM.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
+            this.xtraTabControl1.SuspendLayout();
+            this.xtraTabPage10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl6)).BeginInit();
+            this.layoutControl6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl4)).BeginInit();
+            this.groupControl4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl5)).BeginInit();
+            this.layoutControl5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.teRazaoSocialVM.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.seQtdeUsuariosVM.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teConfigVMInstanciaSQL.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teConfigVMPorta.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lueModeloBD.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gcCaminhosArquivosBD)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvCaminhoArquivosBD)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribeRemove)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribeAdd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teConfigVMSenhaUsuario.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teConfigVMCnpjUsuario.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teConfigVMSenhaSQL.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.teConfigVMUsuarioSQL.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem30)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcProgressoDownload)).BeginInit();
+            this.pcProgressoDownload.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pbProgresso.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbProgressoTotal.Properties)).BeginInit();
+            this.SuspendLayout();
+            // groupBox8
+            this.groupBox8.Controls.Add((System.Windows.Forms.Control)this.ceEfetuarBackup);
+            this.groupBox8.Controls.Add((System.Windows.Forms.Control)this.cbBancoDados);
+            this.groupBox8.Controls.Add((System.Windows.Forms.Control)this.cbServidor);
+            this.groupBox8.Controls.Add((System.Windows.Forms.Control)this.cbCliente);
+            this.groupBox8.Location = new System.Drawing.Point(357, 41);
+            this.groupBox8.Name = "groupBox8";
+            this.groupBox8.Size = new System.Drawing.Size(180, 105);
+            this.groupBox8.TabIndex = 4;
+            this.groupBox8.TabStop = false;
+            this.groupBox8.Text = "Opção de Atualização";
+            // ceEfetuarBackup
+            this.ceEfetuarBackup.AutoSize = true;
+            this.ceEfetuarBackup.Checked = true;
+            this.ceEfetuarBackup.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.ceEfetuarBackup.Location = new System.Drawing.Point(9, 79);
+            this.ceEfetuarBackup.Name = "ceEfetuarBackup";
+            this.ceEfetuarBackup.Size = new System.Drawing.Size(160, 17);
+            this.ceEfetuarBackup.TabIndex = 3;
+            this.ceEfetuarBackup.Text = "Realizar Backup ao atualizar";
+            this.ceEfetuarBackup.UseVisualStyleBackColor = true;
+            // cbBancoDados
+            this.cbBancoDados.AutoSize = true;
+            this.cbBancoDados.Checked = true;
+            this.cbBancoDados.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.cbBancoDados.Location = new System.Drawing.Point(9, 59);
+            this.cbBancoDados.Name = "cbBancoDados";
+            this.cbBancoDados.Size = new System.Drawing.Size(103, 17);
+            this.cbBancoDados.TabIndex = 2;
+            this.cbBancoDados.Text = "Banco de Dados";
+            this.cbBancoDados.UseVisualStyleBackColor = true;
+            // cbServidor
+            this.cbServidor.AutoSize = true;
+            this.cbServidor.Checked = true;
+            this.cbServidor.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.cbServidor.Location = new System.Drawing.Point(9, 39);
+            this.cbServidor.Name = "cbServidor";
+            this.cbServidor.Size = new System.Drawing.Size(66, 17);
+            this.cbServidor.TabIndex = 1;
+            this.cbServidor.Text = "Servidor";
+            this.cbServidor.UseVisualStyleBackColor = true;
+            // cbCliente
+            this.cbCliente.AutoSize = true;
+            this.cbCliente.Checked = true;
+            this.cbCliente.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.cbCliente.Location = new System.Drawing.Point(9, 19);
+            this.cbCliente.Name = "cbCliente";
+            this.cbCliente.Size = new System.Drawing.Size(59, 17);
+            this.cbCliente.TabIndex = 0;
+            this.cbCliente.Text = "Cliente";
+            this.cbCliente.UseVisualStyleBackColor = true;
+            // gbOpcaoInstalacao
+            this.gbOpcaoInstalacao.Controls.Add((System.Windows.Forms.Control)this.cbCriarAtalhos);
+            this.gbOpcaoInstalacao.Location = new System.Drawing.Point(117, 41);
+            this.gbOpcaoInstalacao.Name = "gbOpcaoInstalacao";
+            this.gbOpcaoInstalacao.Size = new System.Drawing.Size(239, 53);
+            this.gbOpcaoInstalacao.TabIndex = 3;
+            this.gbOpcaoInstalacao.TabStop = false;
+            this.gbOpcaoInstalacao.Text = "Opções";
+            // cbCriarAtalhos
+            this.cbCriarAtalhos.AutoSize = true;
+            this.cbCriarAtalhos.Location = new System.Drawing.Point(6, 22);
+            this.cbCriarAtalhos.Name = "cbCriarAtalhos";
+            this.cbCriarAtalhos.Size = new System.Drawing.Size(143, 17);
+            this.cbCriarAtalhos.TabIndex = 2;
+            this.cbCriarAtalhos.Text = "Criar Atalhos do Sistema";
+            this.cbCriarAtalhos.UseVisualStyleBackColor = true;
+            // linkLabel1
+            this.linkLabel1.AutoSize = true;
+            this.linkLabel1.Location = new System.Drawing.Point(7, 6);
+            this.linkLabel1.Name = "linkLabel1";
+            this.linkLabel1.Size = new System.Drawing.Size(410, 13);
+            this.linkLabel1.TabIndex = 0;
+            this.linkLabel1.TabStop = true;
+            this.linkLabel1.Text = "Clique para ver a versão atual do sistema e testar a conexão com o banco de dados";
+            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabel1_LinkClicked);
+            // tbCaminhoCliente
+            this.tbCaminhoCliente.Location = new System.Drawing.Point(150, 60);
+            this.tbCaminhoCliente.Name = "tbCaminhoCliente";
+            this.tbCaminhoCliente.Size = new System.Drawing.Size(375, 21);
+            this.tbCaminhoCliente.TabIndex = 0;
+            // cbUtilizaAutenticacaoWindows
+            this.cbUtilizaAutenticacaoWindows.AutoSize = true;
+            this.cbUtilizaAutenticacaoWindows.Location = new System.Drawing.Point(16, 315);
+            this.cbUtilizaAutenticacaoWindows.Name = "cbUtilizaAutenticacaoWindows";
+            this.cbUtilizaAutenticacaoWindows.Size = new System.Drawing.Size(135, 17);
+            this.cbUtilizaAutenticacaoWindows.TabIndex = 14;
+            this.cbUtilizaAutenticacaoWindows.Text = "Autenticação Windows";
+            this.cbUtilizaAutenticacaoWindows.UseVisualStyleBackColor = true;
+            // label1
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(13, 62);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(84, 13);
+            this.label1.TabIndex = 18;
+            this.label1.Text = "Caminho Cliente";
+            // tbInstanciaServidor
+            this.tbInstanciaServidor.Location = new System.Drawing.Point(150, 277);
+            this.tbInstanciaServidor.Name = "tbInstanciaServidor";
+            this.tbInstanciaServidor.Size = new System.Drawing.Size(375, 21);
+            this.tbInstanciaServidor.TabIndex = 8;
+            // label2
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(13, 90);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(91, 13);
+            this.label2.TabIndex = 21;
+            this.label2.Text = "Caminho Servidor";
+            // label8
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(13, 280);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(94, 13);
+            this.label8.TabIndex = 30;
+            this.label8.Text = "Instância Servidor";
+            // tbCaminhoServidor
+            this.tbCaminhoServidor.Location = new System.Drawing.Point(150, 87);
+            this.tbCaminhoServidor.Name = "tbCaminhoServidor";
+            this.tbCaminhoServidor.Size = new System.Drawing.Size(375, 21);
+            this.tbCaminhoServidor.TabIndex = 1;
+            // tbBancoDados
+            this.tbBancoDados.Location = new System.Drawing.Point(150, 251);
+            this.tbBancoDados.Name = "tbBancoDados";
+            this.tbBancoDados.Size = new System.Drawing.Size(375, 21);
+            this.tbBancoDados.TabIndex = 7;
+            this.tbBancoDados.Leave += new System.EventHandler(this.tbBancoDados_Leave);
+            // label4
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(14, 117);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(85, 13);
+            this.label4.TabIndex = 26;
+            this.label4.Text = "Caminho Backup";
+            // label7
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(14, 254);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(84, 13);
+            this.label7.TabIndex = 29;
+            this.label7.Text = "Banco de Dados";
+            // tbCaminhoBackup
+            this.tbCaminhoBackup.Location = new System.Drawing.Point(150, 115);
+            this.tbCaminhoBackup.Name = "tbCaminhoBackup";
+            this.tbCaminhoBackup.Size = new System.Drawing.Size(375, 21);
+            this.tbCaminhoBackup.TabIndex = 2;
+            // tbSenhaBanco
+            this.tbSenhaBanco.Location = new System.Drawing.Point(150, 224);
+            this.tbSenhaBanco.Name = "tbSenhaBanco";
+            this.tbSenhaBanco.Size = new System.Drawing.Size(375, 21);
+            this.tbSenhaBanco.TabIndex = 6;
+            this.tbSenhaBanco.UseSystemPasswordChar = true;
+            this.tbSenhaBanco.TextChanged += new System.EventHandler(this.tbSenhaBanco_TextChanged);
+            this.tbSenhaBanco.Enter += new System.EventHandler(this.tbSenhaBanco_Enter);
+            this.tbSenhaBanco.Leave += new System.EventHandler(this.tbSenhaBanco_Leave);
+            // label5
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(14, 201);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(75, 13);
+            this.label5.TabIndex = 27;
+            this.label5.Text = "Usuário Banco";
+            // label6
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(14, 227);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(69, 13);
+            this.label6.TabIndex = 28;
+            this.label6.Text = "Senha Banco";
+            // tbUsuarioBanco
+            this.tbUsuarioBanco.Location = new System.Drawing.Point(150, 198);
+            this.tbUsuarioBanco.Name = "tbUsuarioBanco";
+            this.tbUsuarioBanco.Size = new System.Drawing.Size(375, 21);
+            this.tbUsuarioBanco.TabIndex = 5;
+            this.tbUsuarioBanco.Text = " ";
+            // contextMenuStrip1
+            this.contextMenuStrip1.ImageScalingSize = new System.Drawing.Size(20, 20);
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
+            {
+this.fecharToolStripMenuItem,
+this.efetuarBackupToolStripMenuItem});
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.contextMenuStrip1.Size = new System.Drawing.Size(154, 48);
+            // fecharToolStripMenuItem
+            this.fecharToolStripMenuItem.Name = "fecharToolStripMenuItem";
+            this.fecharToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
+            this.fecharToolStripMenuItem.Text = "Fechar";
+            this.fecharToolStripMenuItem.Click += new System.EventHandler(this.FecharToolStripMenuItem_Click);
+            // efetuarBackupToolStripMenuItem
+            this.efetuarBackupToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]
+            {
+this.salvarArquivoToolStripMenuItem});
+            this.efetuarBackupToolStripMenuItem.Name = "efetuarBackupToolStripMenuItem";
+            this.efetuarBackupToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
+            this.efetuarBackupToolStripMenuItem.Text = "Efetuar Backup";
+            // salvarArquivoToolStripMenuItem
+            this.salvarArquivoToolStripMenuItem.Name = "salvarArquivoToolStripMenuItem";
+            this.salvarArquivoToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
+            this.salvarArquivoToolStripMenuItem.Text = "Salvar Arquivo";
+            this.salvarArquivoToolStripMenuItem.Click += new System.EventHandler(this.SalvarArquivoToolStripMenuItem_Click);
+            // bwInformacaoBackup
+            this.bwInformacaoBackup.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BwInformacaoBackup_DoWork);
+            this.bwInformacaoBackup.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BwInformacaoBackup_RunWorkerCompleted);
+            // tabControl1
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 0);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedTabPage = this.xtraTabPage7;
+            this.tabControl1.Size = new System.Drawing.Size(800, 598);
+            this.tabControl1.TabIndex = 0;
+            this.tabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] 
+            {
+                this.xtraTabPage6,
+                this.xtraTabPage1,
+                this.xtraTabPage2,
+                this.xtraTabPage3,
+                this.xtraTabPage5,
+                this.xtraTabPage7,
+                this.xtraTabPage9,
+                this.xtpConfiguracaoVM
+            });
+            // xtraTabPage7
+            this.xtraTabPage7.Controls.Add((System.Windows.Forms.Control)this.panelControl8);
+            this.xtraTabPage7.Name = "xtraTabPage7";
+            this.xtraTabPage7.Size = new System.Drawing.Size(798, 573);
+            this.xtraTabPage7.Text = "Configuração de Rede";
+            // panelControl8
+            this.panelControl8.Controls.Add((System.Windows.Forms.Control)this.groupControl10);
+            this.panelControl8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelControl8.Location = new System.Drawing.Point(0, 0);
+            this.panelControl8.Name = "panelControl8";
+            this.panelControl8.Size = new System.Drawing.Size(798, 573);
+            this.panelControl8.TabIndex = 2;
+            // groupControl10
+            this.groupControl10.Controls.Add((System.Windows.Forms.Control)this.gB_ConfigRede_ServSinc);
+            this.groupControl10.Controls.Add((System.Windows.Forms.Control)this.gB_ConfigRede_5);
+            this.groupControl10.Controls.Add((System.Windows.Forms.Control)this.gB_ConfigRede_4);
+            this.groupControl10.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_Admin);
+            this.groupControl10.Controls.Add((System.Windows.Forms.Control)this.gB_ConfigRede_3);
+            this.groupControl10.Controls.Add((System.Windows.Forms.Control)this.gB_ConfigRede_2);
+            this.groupControl10.Controls.Add((System.Windows.Forms.Control)this.gB_ConfigRede_1);
+            this.groupControl10.Controls.Add((System.Windows.Forms.Control)this.button_ConfigRede);
+            this.groupControl10.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControl10.Location = new System.Drawing.Point(2, 2);
+            this.groupControl10.Name = "groupControl10";
+            this.groupControl10.Size = new System.Drawing.Size(794, 569);
+            this.groupControl10.TabIndex = 1;
+            this.groupControl10.Text = "Configuração de Rede - Servidor";
+            // gB_ConfigRede_ServSinc
+            this.gB_ConfigRede_ServSinc.Controls.Add((System.Windows.Forms.Control)this.button_ConfigRede_AlteraStatusServidor);
+            this.gB_ConfigRede_ServSinc.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_IPServ);
+            this.gB_ConfigRede_ServSinc.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_IP);
+            this.gB_ConfigRede_ServSinc.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_StatusServ);
+            this.gB_ConfigRede_ServSinc.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_ServSinc);
+            this.gB_ConfigRede_ServSinc.Location = new System.Drawing.Point(8, 417);
+            this.gB_ConfigRede_ServSinc.Name = "gB_ConfigRede_ServSinc";
+            this.gB_ConfigRede_ServSinc.Size = new System.Drawing.Size(410, 92);
+            this.gB_ConfigRede_ServSinc.TabIndex = 12;
+            this.gB_ConfigRede_ServSinc.TabStop = false;
+            this.gB_ConfigRede_ServSinc.Text = "Sincronização de rede";
+            // button_ConfigRede_AlteraStatusServidor
+            this.button_ConfigRede_AlteraStatusServidor.Location = new System.Drawing.Point(241, 20);
+            this.button_ConfigRede_AlteraStatusServidor.Name = "button_ConfigRede_AlteraStatusServidor";
+            this.button_ConfigRede_AlteraStatusServidor.Size = new System.Drawing.Size(163, 38);
+            this.button_ConfigRede_AlteraStatusServidor.TabIndex = 13;
+            this.button_ConfigRede_AlteraStatusServidor.Text = "Alterar status do serviço de\r\n sincronização";
+            this.button_ConfigRede_AlteraStatusServidor.Click += new System.EventHandler(this.Button_ConfigRede_AlteraStatusServidor_Click);
+            // label_ConfigRede_IPServ
+            this.label_ConfigRede_IPServ.AutoSize = true;
+            this.label_ConfigRede_IPServ.Location = new System.Drawing.Point(159, 59);
+            this.label_ConfigRede_IPServ.Name = "label_ConfigRede_IPServ";
+            this.label_ConfigRede_IPServ.Size = new System.Drawing.Size(10, 13);
+            this.label_ConfigRede_IPServ.TabIndex = 4;
+            this.label_ConfigRede_IPServ.Text = " ";
+            // label_ConfigRede_IP
+            this.label_ConfigRede_IP.AutoSize = true;
+            this.label_ConfigRede_IP.Location = new System.Drawing.Point(89, 59);
+            this.label_ConfigRede_IP.Name = "label_ConfigRede_IP";
+            this.label_ConfigRede_IP.Size = new System.Drawing.Size(60, 13);
+            this.label_ConfigRede_IP.TabIndex = 3;
+            this.label_ConfigRede_IP.Text = "IP Servidor";
+            // label_ConfigRede_StatusServ
+            this.label_ConfigRede_StatusServ.AutoSize = true;
+            this.label_ConfigRede_StatusServ.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Bold);
+            this.label_ConfigRede_StatusServ.Location = new System.Drawing.Point(158, 31);
+            this.label_ConfigRede_StatusServ.Name = "label_ConfigRede_StatusServ";
+            this.label_ConfigRede_StatusServ.Size = new System.Drawing.Size(71, 13);
+            this.label_ConfigRede_StatusServ.TabIndex = 2;
+            this.label_ConfigRede_StatusServ.Text = "Desativado";
+            // label_ConfigRede_ServSinc
+            this.label_ConfigRede_ServSinc.AutoSize = true;
+            this.label_ConfigRede_ServSinc.Location = new System.Drawing.Point(28, 31);
+            this.label_ConfigRede_ServSinc.Name = "label_ConfigRede_ServSinc";
+            this.label_ConfigRede_ServSinc.Size = new System.Drawing.Size(124, 13);
+            this.label_ConfigRede_ServSinc.TabIndex = 0;
+            this.label_ConfigRede_ServSinc.Text = "Serviço de sincronização";
+            // gB_ConfigRede_5
+            this.gB_ConfigRede_5.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_24);
+            this.gB_ConfigRede_5.Controls.Add((System.Windows.Forms.Control)this.panelControl7);
+            this.gB_ConfigRede_5.Location = new System.Drawing.Point(423, 284);
+            this.gB_ConfigRede_5.Name = "gB_ConfigRede_5";
+            this.gB_ConfigRede_5.Size = new System.Drawing.Size(364, 121);
+            this.gB_ConfigRede_5.TabIndex = 11;
+            this.gB_ConfigRede_5.TabStop = false;
+            this.gB_ConfigRede_5.Text = "Atenção!";
+            // label_ConfigRede_24
+            this.label_ConfigRede_24.AutoSize = true;
+            this.label_ConfigRede_24.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Bold);
+            this.label_ConfigRede_24.Location = new System.Drawing.Point(38, 71);
+            this.label_ConfigRede_24.Name = "label_ConfigRede_24";
+            this.label_ConfigRede_24.Size = new System.Drawing.Size(265, 26);
+            this.label_ConfigRede_24.TabIndex = 1;
+            this.label_ConfigRede_24.Text = "                 Em caso de erro no Status \r\nRealize a configuração do item manualmente!";
+            // panelControl7
+            this.panelControl7.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControl7.ContentImage = ((System.Drawing.Image)(resources.GetObject("panelControl7.ContentImage")));
+            this.panelControl7.Location = new System.Drawing.Point(147, 20);
+            this.panelControl7.Name = "panelControl7";
+            this.panelControl7.Size = new System.Drawing.Size(55, 43);
+            this.panelControl7.TabIndex = 0;
+            // gB_ConfigRede_4
+            this.gB_ConfigRede_4.Controls.Add((System.Windows.Forms.Control)this.label23);
+            this.gB_ConfigRede_4.Controls.Add((System.Windows.Forms.Control)this.button_ConfigRede_AbrirConfigs);
+            this.gB_ConfigRede_4.Controls.Add((System.Windows.Forms.Control)this.panelControl6);
+            this.gB_ConfigRede_4.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_22);
+            this.gB_ConfigRede_4.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_21);
+            this.gB_ConfigRede_4.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_20);
+            this.gB_ConfigRede_4.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_19);
+            this.gB_ConfigRede_4.Location = new System.Drawing.Point(423, 35);
+            this.gB_ConfigRede_4.Name = "gB_ConfigRede_4";
+            this.gB_ConfigRede_4.Size = new System.Drawing.Size(364, 242);
+            this.gB_ConfigRede_4.TabIndex = 10;
+            this.gB_ConfigRede_4.TabStop = false;
+            this.gB_ConfigRede_4.Text = "Configurar manualmente";
+            // label23
+            this.label23.AutoSize = true;
+            this.label23.Location = new System.Drawing.Point(198, 128);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(131, 26);
+            this.label23.TabIndex = 13;
+            this.label23.Text = "Altere nas Configurações \r\nde Rede e Internet ";
+            this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // button_ConfigRede_AbrirConfigs
+            this.button_ConfigRede_AbrirConfigs.Location = new System.Drawing.Point(201, 168);
+            this.button_ConfigRede_AbrirConfigs.Name = "button_ConfigRede_AbrirConfigs";
+            this.button_ConfigRede_AbrirConfigs.Size = new System.Drawing.Size(128, 46);
+            this.button_ConfigRede_AbrirConfigs.TabIndex = 12;
+            this.button_ConfigRede_AbrirConfigs.Text = "Abrir Configurações\r\n de Compartilhamento\r\nAvançado";
+            this.button_ConfigRede_AbrirConfigs.Click += new System.EventHandler(this.Button_ConfigRede_AbrirConfigs_Click);
+            // panelControl6
+            this.panelControl6.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControl6.ContentImage = ((System.Drawing.Image)(resources.GetObject("panelControl6.ContentImage")));
+            this.panelControl6.Location = new System.Drawing.Point(147, 21);
+            this.panelControl6.Name = "panelControl6";
+            this.panelControl6.Size = new System.Drawing.Size(66, 43);
+            this.panelControl6.TabIndex = 4;
+            // label_ConfigRede_22
+            this.label_ConfigRede_22.AutoSize = true;
+            this.label_ConfigRede_22.Location = new System.Drawing.Point(71, 93);
+            this.label_ConfigRede_22.Name = "label_ConfigRede_22";
+            this.label_ConfigRede_22.Size = new System.Drawing.Size(214, 26);
+            this.label_ConfigRede_22.TabIndex = 3;
+            this.label_ConfigRede_22.Text = "Acesse as configurações do Windows para \r\nalterar as seguintes propriedades:";
+            this.label_ConfigRede_22.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // label_ConfigRede_21
+            this.label_ConfigRede_21.AutoSize = true;
+            this.label_ConfigRede_21.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Bold);
+            this.label_ConfigRede_21.Location = new System.Drawing.Point(6, 70);
+            this.label_ConfigRede_21.Name = "label_ConfigRede_21";
+            this.label_ConfigRede_21.Size = new System.Drawing.Size(357, 13);
+            this.label_ConfigRede_21.TabIndex = 2;
+            this.label_ConfigRede_21.Text = "Os campos abaixo NÃO serão configurados automaticamente. ";
+            // label_ConfigRede_20
+            this.label_ConfigRede_20.AutoSize = true;
+            this.label_ConfigRede_20.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Bold);
+            this.label_ConfigRede_20.Location = new System.Drawing.Point(59, 168);
+            this.label_ConfigRede_20.Name = "label_ConfigRede_20";
+            this.label_ConfigRede_20.Size = new System.Drawing.Size(122, 39);
+            this.label_ConfigRede_20.TabIndex = 1;
+            this.label_ConfigRede_20.Text = "       Desativar\r\nCompartilhamento \r\nProtegido Por Senha";
+            // label_ConfigRede_19
+            this.label_ConfigRede_19.AutoSize = true;
+            this.label_ConfigRede_19.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Bold);
+            this.label_ConfigRede_19.Location = new System.Drawing.Point(24, 133);
+            this.label_ConfigRede_19.Name = "label_ConfigRede_19";
+            this.label_ConfigRede_19.Size = new System.Drawing.Size(168, 13);
+            this.label_ConfigRede_19.TabIndex = 0;
+            this.label_ConfigRede_19.Text = "Colocar a rede como Privada";
+            // label_ConfigRede_Admin
+            this.label_ConfigRede_Admin.AutoSize = true;
+            this.label_ConfigRede_Admin.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Bold);
+            this.label_ConfigRede_Admin.Location = new System.Drawing.Point(456, 417);
+            this.label_ConfigRede_Admin.Name = "label_ConfigRede_Admin";
+            this.label_ConfigRede_Admin.Size = new System.Drawing.Size(323, 13);
+            this.label_ConfigRede_Admin.TabIndex = 9;
+            this.label_ConfigRede_Admin.Text = "É necessário reiniciar o atualizador como administrador!";
+            // gB_ConfigRede_3
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_P6);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_P5);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_P4);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_P3);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_12);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_11);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_10);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_9);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_8);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_7);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_5);
+            this.gB_ConfigRede_3.Controls.Add((System.Windows.Forms.Control)this.label_ConfigRede_6);
+            this.gB_ConfigRede_3.Location = new System.Drawing.Point(8, 214);
+            this.gB_ConfigRede_3.Name = "gB_ConfigRede_3";
+            this.gB_ConfigRede_3.Size = new System.Drawing.Size(409, 191);
+            this.gB_ConfigRede_3.TabIndex = 7;
+            this.gB_ConfigRede_3.TabStop = false;
+            this.gB_ConfigRede_3.Text = "Configurações Gerais";
+            // label_ConfigRede_P6
+            this.label_ConfigRede_P6.AutoSize = true;
+            this.label_ConfigRede_P6.Location = new System.Drawing.Point(350, 145);
+            this.label_ConfigRede_P6.Name = "label_ConfigRede_P6";
+            this.label_ConfigRede_P6.Size = new System.Drawing.Size(53, 13);
+            this.label_ConfigRede_P6.TabIndex = 16;
+            this.label_ConfigRede_P6.Text = "Pendente";
+            // label_ConfigRede_P5
+            this.label_ConfigRede_P5.AutoSize = true;
+            this.label_ConfigRede_P5.Location = new System.Drawing.Point(350, 103);
+            this.label_ConfigRede_P5.Name = "label_ConfigRede_P5";
+            this.label_ConfigRede_P5.Size = new System.Drawing.Size(53, 13);
+            this.label_ConfigRede_P5.TabIndex = 15;
+            this.label_ConfigRede_P5.Text = "Pendente";
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
         }
     }
 }
