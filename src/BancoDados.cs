@@ -519,7 +519,7 @@ namespace atualizadorNFeBasico
         {
             string conection;
 
-            if (empresa.utilizarAutenticacaoWindows == false)
+            if (!empresa.utilizarAutenticacaoWindows)
             {
                 conection = StringConexao(empresa, empresa.nomeBancoDados);
             }
@@ -793,9 +793,7 @@ namespace atualizadorNFeBasico
                 var dataSetBanco = executeQueryWithResult(query.ToString());
                 var dataTableBanco = dataSetBanco.Tables[0];
                 // The cast assumes the column is int. A different type throws and returns -1.
-                var versaoBanco = (int)dataTableBanco.Rows[0]["versao"];
-                
-                return versaoBanco;
+                return (int)dataTableBanco.Rows[0]["versao"];
             }
             catch(Exception ex)
             {
