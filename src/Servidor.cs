@@ -27,11 +27,11 @@ namespace atualizadorNFeBasico
             EnviaResposta(MontaPacote(empresa), 28000);
         }
 
-        private static void EnviaResposta(byte[] v, int porta)
+        private static void EnviaResposta(byte[] pacote, int porta)
         {
             UDPSocket c = new UDPSocket();
             c.Client(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["enderecoEnvioUDP"] ?? IPAddress.Broadcast.ToString()), porta);
-            c.Send(v);
+            c.Send(pacote);
         }
 
         internal static byte[] MontaPacote(ClienteAtualizador empresa)
@@ -45,8 +45,7 @@ namespace atualizadorNFeBasico
             string txt = ConfiguracoesRede.ObterIPLocal() + "\n" + System.Environment.MachineName + "\n" +
                 empresa.nomeBancoDados + "\n" + instanciaSQL[1] + "\n" + empresa.nomePastaClienteRede
                 + "\n" + empresa.senhaBD + "\n" + empresa.usuarioBD;
-            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(txt);
-            return bytes;
+            return System.Text.Encoding.ASCII.GetBytes(txt);
         }
 
         public static async Task<string[]> CriaTabelaArquivosAsync(ClienteAtualizador empresa)
