@@ -172,7 +172,7 @@ namespace atualizadorNFeBasico
 
             // This applies only to the current process, so the sqlps module can load without
             // changing the machine policy.
-            string comRestrictedYYYY = "Set-ExecutionPolicy Bypass -scope Process -Force";
+            string comExecutionPolicy = "Set-ExecutionPolicy Bypass -scope Process -Force";
 
             string comRestrictedMOD = @"Import-Module ""sqlps""";
 
@@ -186,7 +186,7 @@ $Tcp.IsEnabled = $true
 $Tcp.Alter()
 $Tcp";
 
-            string comChangeProtocolMP = @"$uri = ""ManagedComputer[@Name = '" + maquina + @"'] / ServerInstance[@Name = '" + instancia + @"'] / ServerProtocol[@Name = 'Np']""
+            string comChangeProtocolNP = @"$uri = ""ManagedComputer[@Name = '" + maquina + @"'] / ServerInstance[@Name = '" + instancia + @"'] / ServerProtocol[@Name = 'Np']""
 $Np = $wmi.GetSmoObject($uri)
 $Np.IsEnabled = $true
 $Np.Alter()
@@ -236,7 +236,7 @@ $IPAddress
                     // runs every script added so far, in order. All of them run in one runspace,
                     // so $smo, $wmi and the execution policy set by earlier scripts are visible to
                     // later ones.
-                    Collection<PSObject> executionResults = powerShellInstance.AddScript(comRestrictedYYYY).Invoke();
+                    Collection<PSObject> executionResults = powerShellInstance.AddScript(comExecutionPolicy).Invoke();
                     foreach (PSObject outputItem in executionResults)
                     {
                         FuncoesGerais.adicionarEvento(outputItem.ToString());
@@ -260,7 +260,7 @@ $IPAddress
                         FuncoesGerais.adicionarEvento(outputItem.ToString());
                     }
 
-                    Collection<PSObject> executionResults5 = powerShellInstance.AddScript(comChangeProtocolMP).Invoke();
+                    Collection<PSObject> executionResults5 = powerShellInstance.AddScript(comChangeProtocolNP).Invoke();
                     foreach (PSObject outputItem in executionResults5)
                     {
                         FuncoesGerais.adicionarEvento(outputItem.ToString());
