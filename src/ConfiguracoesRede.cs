@@ -311,9 +311,9 @@ $IPAddress
         /// </summary>
         internal static bool AdicionaRegrasFirewall(ClienteAtualizador empresa)
         {
-            string comFirewall1433Private = string.Empty;
+            string comFirewall1436Private = string.Empty;
 
-            string comFirewall1433PrivateUDP = string.Empty;
+            string comFirewall1436PrivateUDP = string.Empty;
 
             string comFirewallSQLPrivate2017 = string.Empty;
 
@@ -339,9 +339,9 @@ $IPAddress
             // 2017 command stays empty, and an empty script adds nothing when invoked.
             if (OperacoesServicos.ObterVersaoWindows() == 7)
             {
-                comFirewall1433Private = "netsh advfirewall firewall add rule name=\"drarazo - Porta 1436 TCP\" dir=in action=allow protocol=TCP localport=1436 profile=private";
+                comFirewall1436Private = "netsh advfirewall firewall add rule name=\"drarazo - Porta 1436 TCP\" dir=in action=allow protocol=TCP localport=1436 profile=private";
 
-                comFirewall1433PrivateUDP = "netsh advfirewall firewall add rule name=\"drarazo - Porta 1436 UDP\" dir=in action=allow protocol=UDP localport=1436 profile=private";
+                comFirewall1436PrivateUDP = "netsh advfirewall firewall add rule name=\"drarazo - Porta 1436 UDP\" dir=in action=allow protocol=UDP localport=1436 profile=private";
 
                 // The program path assumes the default install folder under C:\Program Files, with
                 // the MSSQLnn.<instance> naming for that version. On another install path the rule
@@ -352,9 +352,9 @@ $IPAddress
             }
             else
             {
-                comFirewall1433Private = "New-NetFirewallRule -DisplayName \"drarazo - Porta 1436 TCP\" -Direction Inbound -LocalPort 1436 -Protocol TCP -Action Allow -Profile private";
+                comFirewall1436Private = "New-NetFirewallRule -DisplayName \"drarazo - Porta 1436 TCP\" -Direction Inbound -LocalPort 1436 -Protocol TCP -Action Allow -Profile private";
 
-                comFirewall1433PrivateUDP = "New-NetFirewallRule -DisplayName \"drarazo - Porta 1436 UDP\" -Direction Inbound -LocalPort 1436 -Protocol UDP -Action Allow -Profile private";
+                comFirewall1436PrivateUDP = "New-NetFirewallRule -DisplayName \"drarazo - Porta 1436 UDP\" -Direction Inbound -LocalPort 1436 -Protocol UDP -Action Allow -Profile private";
 
                 comFirewallSQLPrivate2017 = "New-NetFirewallRule -DisplayName \"drarazo - Microsoft SQL Server 2017\" -Direction Inbound -Action Allow -Program \"C:\\Program Files\\Microsoft SQL Server\\MSSQL14." + instancia + @"\MSSQL\Binn\sqlservr.exe"" -Enable True -Profile private";
 
@@ -368,12 +368,12 @@ $IPAddress
             {
                 // The rules are added unconditionally, so running this twice creates duplicate
                 // rules with the same display name.
-                PowerShellInstance.AddScript(comFirewall1433Private);
+                PowerShellInstance.AddScript(comFirewall1436Private);
                 PowerShellInstance.Invoke();
                 // Clearing between scripts keeps each Invoke to a single command. Without it,
                 // earlier rules would be added again on every call.
                 PowerShellInstance.Commands.Clear();
-                PowerShellInstance.AddScript(comFirewall1433PrivateUDP);
+                PowerShellInstance.AddScript(comFirewall1436PrivateUDP);
                 PowerShellInstance.Invoke();
                 PowerShellInstance.Commands.Clear();
                 PowerShellInstance.AddScript(comFirewallSQLPrivate2017);
