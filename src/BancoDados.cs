@@ -485,14 +485,9 @@ namespace atualizadorNFeBasico
                     reconfigure.ExecuteNonQuery();
 
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    var msnErro = ex.Message;
                     return false;
-                }
-                finally
-                {
-
                 }
             }
 
@@ -541,10 +536,6 @@ namespace atualizadorNFeBasico
             catch
             {
                 return false;
-            }
-            finally
-            {
-
             }
         }
 
@@ -914,8 +905,7 @@ namespace atualizadorNFeBasico
             }
             catch (Exception ex)
             {
-                string excMsn = "";
-                excMsn = "Erro ao Restaurar o Banco de Dados. " +
+                string excMsn = "Erro ao Restaurar o Banco de Dados. " +
                                 "Detalhes do erro: " + ex.Message;
 
                 if (ex.InnerException != null)

@@ -124,16 +124,14 @@ namespace atualizadorNFeBasico
         {
             Runspace runspace = RunspaceFactory.CreateRunspace();
             runspace.Open();
-            Pipeline pipeline1 = runspace.CreatePipeline();
-            pipeline1.Commands.AddScript("get-wmiobject win32_share");
-            StringBuilder stringBuilder = new StringBuilder();
-            Collection<PSObject> PSOutput = pipeline1.Invoke();
+            Pipeline pipeline = runspace.CreatePipeline();
+            pipeline.Commands.AddScript("get-wmiobject win32_share");
+            Collection<PSObject> PSOutput = pipeline.Invoke();
             runspace.Close();
             foreach (var outputItem in PSOutput)
             {
                 string name = outputItem.Properties["Name"].Value as string;
                 string path = outputItem.Properties["Path"].Value as string;
-                string desc = outputItem.Properties["Description"].Value as string;
 
                 // The share is matched by name only. The returned path gets a trailing backslash
                 // so it compares equal to caminhoCliente, which ends in a separator.
@@ -273,9 +271,8 @@ $IPAddress
                             FuncoesGerais.adicionarEvento(outputItem.ToString());
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string remover = ex.Message;
                     return false;
                 }
                 finally

@@ -87,7 +87,7 @@ namespace atualizadorNFeBasico
 
         public static bool AtivaServico(string nomeServico)
         {
-            PowerShell PowerShellInstance = PowerShell.Create(); ;
+            PowerShell PowerShellInstance = PowerShell.Create();
 
             try
             {
