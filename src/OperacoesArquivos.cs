@@ -82,7 +82,7 @@ namespace atualizadorNFeBasico
                 Directory.CreateDirectory(caminhoDestino);
             }
             string caminhoSegueBackup = caminhoBackup + DateTime.Now.ToString("dd-MM-yyyy");
-            if (naoExecutarBackup == false && !Directory.Exists(caminhoSegueBackup))
+            if (!naoExecutarBackup && !Directory.Exists(caminhoSegueBackup))
             {
                 Directory.CreateDirectory(caminhoSegueBackup);
             }
@@ -131,7 +131,7 @@ namespace atualizadorNFeBasico
                     DateTime dataMaisAntiga = fileNameBackup.LastWriteTime;
                     if (dataMaisRecente > dataMaisAntiga)
                     {
-                        if (naoExecutarBackup == false)
+                        if (!naoExecutarBackup)
                         {
                             Directory.CreateDirectory(caminhoBackup);
                             fileNameBackup.CopyTo(caminhoBackup + "\\" + file.Name, true);
