@@ -25,9 +25,6 @@ namespace atualizadorNFeBasico
     {
         public static void AddShortcutToStartupGroup()
         {
-            string shortcutLocation = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Startup), "Sistema de " +
-                "Atualização ObsaRix") + ".lnk";
-
             var shell = new WshShellClass();
 
             var shortcut = (IWshShortcut)shell.CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Startup) + @"\Sistema de Atualização ObsaRix.lnk");
@@ -88,7 +85,6 @@ namespace atualizadorNFeBasico
             }
 
             StringBuilder descricao = new StringBuilder();
-            List<FileInfo> arquivosCopiados = new List<FileInfo>();
             foreach (FileInfo file in atualizaArquivos(caminhoOrigem, caminhoDestino, caminhoSegueBackup, naoExecutarBackup, transferirArquivosDevExpress))
             {
                 descricao.AppendLine("Atualizado " + file.Name);

@@ -76,7 +76,6 @@ namespace atualizadorNFeBasico
         internal static void CriaAtalhos(ClienteAtualizador empresa)
         {
             IWshRuntimeLibrary.WshShell shell = new IWshRuntimeLibrary.WshShell();
-            string caminho = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
           
            
             IWshRuntimeLibrary.IWshShortcut atalho = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + @"\tryideas sistemas" + ".lnk");
