@@ -111,35 +111,35 @@ namespace atualizadorNFeBasico
             }
             foreach (FileInfo file in parentFolder.GetFiles())
             {
-                string filePath_outFile = Path.Combine(caminhoDestino, file.Name);
-                FileInfo fileNameBackup = new FileInfo(filePath_outFile);
+                string caminhoArquivoDestino = Path.Combine(caminhoDestino, file.Name);
+                FileInfo arquivoDestino = new FileInfo(caminhoArquivoDestino);
                 if (arquivosDiferentes.Contains(file.Extension) || arquivosDiferentes.Contains(file.Name) || (!transferirArquivosDevExpress && file.Name.StartsWith("DevExpress")))
                 {
-                    if (!fileNameBackup.Exists)
+                    if (!arquivoDestino.Exists)
                     {
-                        file.CopyTo(filePath_outFile, true);
+                        file.CopyTo(caminhoArquivoDestino, true);
                         arquivosCopiados.Add(file);
                     }
                 }
-                else if (fileNameBackup.Exists)
+                else if (arquivoDestino.Exists)
                 {
                     DateTime dataMaisRecente = file.LastWriteTime;
-                    DateTime dataMaisAntiga = fileNameBackup.LastWriteTime;
+                    DateTime dataMaisAntiga = arquivoDestino.LastWriteTime;
                     if (dataMaisRecente > dataMaisAntiga)
                     {
                         if (!naoExecutarBackup)
                         {
                             Directory.CreateDirectory(caminhoBackup);
-                            fileNameBackup.CopyTo(caminhoBackup + "\\" + file.Name, true);
+                            arquivoDestino.CopyTo(caminhoBackup + "\\" + file.Name, true);
                         }
-                        file.CopyTo(filePath_outFile, true);
+                        file.CopyTo(caminhoArquivoDestino, true);
                         arquivosCopiados.Add(file);
                     }
                 }
                 //caso o arquivo não exista no destino realiza a cópia sem dar backup
                 else
                 {
-                    file.CopyTo(filePath_outFile, true);
+                    file.CopyTo(caminhoArquivoDestino, true);
                     arquivosCopiados.Add(file);
                 }
             }
