@@ -200,14 +200,14 @@ namespace atualizadorNFeBasico
         {
             return Environment.MachineName;
         }
-        public static void Zip(string sourceFile, string destinationFile, int BufferSize)
+        public static void Zip(string sourceFile, string destinationFile, int bufferSize)
         {
             FileStream inFile = new FileStream(sourceFile, FileMode.Open, FileAccess.Read);
             FileStream outFile = new FileStream(destinationFile, FileMode.Create, FileAccess.Write);
 
             ZipOutputStream zipoutputstream = new ZipOutputStream(outFile);
 
-            byte[] Buffer = new byte[BufferSize];
+            byte[] buffer = new byte[bufferSize];
 
             ZipEntry zipentry = new ZipEntry(Path.GetFileName(sourceFile));
 
@@ -217,9 +217,9 @@ namespace atualizadorNFeBasico
 
             do
             {
-                bytes = inFile.Read(Buffer, 0, Buffer.Length);
+                bytes = inFile.Read(buffer, 0, buffer.Length);
 
-                zipoutputstream.Write(Buffer, 0, bytes);
+                zipoutputstream.Write(buffer, 0, bytes);
             } while (bytes > 0);
             zipoutputstream.Close();
             outFile.Close();
