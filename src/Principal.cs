@@ -121,13 +121,13 @@ namespace atualizadorNFeBasico
                 int limite = 160;
                 bool validar = true;
 
-                int freioDeMao = limite;
+                int posicao = limite;
 
                 do
                 {
-                    texto = texto.Insert(freioDeMao, "\n");
-                    freioDeMao = freioDeMao + limite;
-                    if (texto.Length <= freioDeMao)
+                    texto = texto.Insert(posicao, "\n");
+                    posicao = posicao + limite;
+                    if (texto.Length <= posicao)
                         validar = false;
 
                 } while (validar);
