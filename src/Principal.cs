@@ -162,7 +162,7 @@ namespace atualizadorNFeBasico
         {
             System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
             client.BaseAddress = new Uri("http://localhost:5000/");
-            int vModel = 0;
+            int versao = 0;
 
             System.Net.Http.HttpResponseMessage response;
             try
@@ -177,9 +177,9 @@ namespace atualizadorNFeBasico
             if (response.IsSuccessStatusCode)
             {
                 string json = response.Content.ReadAsStringAsync().Result;
-                vModel = Convert.ToInt32(json);
+                versao = Convert.ToInt32(json);
             }
-            return vModel;
+            return versao;
         }
 
         public static string StringConexaoBanco(ClienteAtualizador empresa)
