@@ -355,7 +355,7 @@ namespace atualizadorNFeBasico
 
         }
 
-        public static void enviarEmail(ConfiguracoesEmail emailConfig, string titulo, string menssagem)
+        public static void enviarEmail(ConfiguracoesEmail emailConfig, string titulo, string mensagem)
         {
             try
             {
@@ -366,7 +366,7 @@ namespace atualizadorNFeBasico
                         {
 
                             System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage(emailConfig.enderecoEmail,
-                                           emailConfig.enderecoEmail, titulo, menssagem);
+                                           emailConfig.enderecoEmail, titulo, mensagem);
 
                             using (System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient(emailConfig.servidorSMTP, emailConfig.porta))
                             {
@@ -412,7 +412,7 @@ namespace atualizadorNFeBasico
                             emailMensagem.From.Add(new MimeKit.MailboxAddress("", emailConfig.enderecoEmail));
                             emailMensagem.To.Add(new MimeKit.MailboxAddress("", emailConfig.enderecoEmail));
                             emailMensagem.Subject = titulo;
-                            emailMensagem.Body = new MimeKit.TextPart("plain") { Text = menssagem };
+                            emailMensagem.Body = new MimeKit.TextPart("plain") { Text = mensagem };
 
                             using (var smtp = new MailKit.Net.Smtp.SmtpClient())
                             {
