@@ -25,9 +25,6 @@ namespace atualizadorNFeBasico
     {
         public static void AddShortcutToStartupGroup()
         {
-            string shortcutLocation = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Startup), "Sistema de " +
-                "Atualização ObsaRix") + ".lnk";
-
             var shell = new WshShellClass();
 
             var shortcut = (IWshShortcut)shell.CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Startup) + @"\Sistema de Atualização ObsaRix.lnk");
@@ -82,13 +79,12 @@ namespace atualizadorNFeBasico
                 Directory.CreateDirectory(caminhoDestino);
             }
             string caminhoSegueBackup = caminhoBackup + DateTime.Now.ToString("dd-MM-yyyy");
-            if (naoExecutarBackup == false && !Directory.Exists(caminhoSegueBackup))
+            if (!naoExecutarBackup && !Directory.Exists(caminhoSegueBackup))
             {
                 Directory.CreateDirectory(caminhoSegueBackup);
             }
 
             StringBuilder descricao = new StringBuilder();
-            List<FileInfo> arquivosCopiados = new List<FileInfo>();
             foreach (FileInfo file in atualizaArquivos(caminhoOrigem, caminhoDestino, caminhoSegueBackup, naoExecutarBackup, transferirArquivosDevExpress))
             {
                 descricao.AppendLine("Atualizado " + file.Name);
@@ -115,35 +111,35 @@ namespace atualizadorNFeBasico
             }
             foreach (FileInfo file in parentFolder.GetFiles())
             {
-                string filePath_outFile = Path.Combine(caminhoDestino, file.Name);
-                FileInfo fileNameBackup = new FileInfo(filePath_outFile);
+                string caminhoArquivoDestino = Path.Combine(caminhoDestino, file.Name);
+                FileInfo arquivoDestino = new FileInfo(caminhoArquivoDestino);
                 if (arquivosDiferentes.Contains(file.Extension) || arquivosDiferentes.Contains(file.Name) || (!transferirArquivosDevExpress && file.Name.StartsWith("DevExpress")))
                 {
-                    if (!fileNameBackup.Exists)
+                    if (!arquivoDestino.Exists)
                     {
-                        file.CopyTo(filePath_outFile, true);
+                        file.CopyTo(caminhoArquivoDestino, true);
                         arquivosCopiados.Add(file);
                     }
                 }
-                else if (fileNameBackup.Exists)
+                else if (arquivoDestino.Exists)
                 {
                     DateTime dataMaisRecente = file.LastWriteTime;
-                    DateTime dataMaisAntiga = fileNameBackup.LastWriteTime;
+                    DateTime dataMaisAntiga = arquivoDestino.LastWriteTime;
                     if (dataMaisRecente > dataMaisAntiga)
                     {
-                        if (naoExecutarBackup == false)
+                        if (!naoExecutarBackup)
                         {
                             Directory.CreateDirectory(caminhoBackup);
-                            fileNameBackup.CopyTo(caminhoBackup + "\\" + file.Name, true);
+                            arquivoDestino.CopyTo(caminhoBackup + "\\" + file.Name, true);
                         }
-                        file.CopyTo(filePath_outFile, true);
+                        file.CopyTo(caminhoArquivoDestino, true);
                         arquivosCopiados.Add(file);
                     }
                 }
                 //caso o arquivo não exista no destino realiza a cópia sem dar backup
                 else
                 {
-                    file.CopyTo(filePath_outFile, true);
+                    file.CopyTo(caminhoArquivoDestino, true);
                     arquivosCopiados.Add(file);
                 }
             }
@@ -204,14 +200,14 @@ namespace atualizadorNFeBasico
         {
             return Environment.MachineName;
         }
-        public static void Zip(string sourceFile, string destinationFile, int BufferSize)
+        public static void Zip(string sourceFile, string destinationFile, int bufferSize)
         {
             FileStream inFile = new FileStream(sourceFile, FileMode.Open, FileAccess.Read);
             FileStream outFile = new FileStream(destinationFile, FileMode.Create, FileAccess.Write);
 
             ZipOutputStream zipoutputstream = new ZipOutputStream(outFile);
 
-            byte[] Buffer = new byte[BufferSize];
+            byte[] buffer = new byte[bufferSize];
 
             ZipEntry zipentry = new ZipEntry(Path.GetFileName(sourceFile));
 
@@ -221,9 +217,9 @@ namespace atualizadorNFeBasico
 
             do
             {
-                bytes = inFile.Read(Buffer, 0, Buffer.Length);
+                bytes = inFile.Read(buffer, 0, buffer.Length);
 
-                zipoutputstream.Write(Buffer, 0, bytes);
+                zipoutputstream.Write(buffer, 0, bytes);
             } while (bytes > 0);
             zipoutputstream.Close();
             outFile.Close();

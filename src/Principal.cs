@@ -76,7 +76,6 @@ namespace atualizadorNFeBasico
         internal static void CriaAtalhos(ClienteAtualizador empresa)
         {
             IWshRuntimeLibrary.WshShell shell = new IWshRuntimeLibrary.WshShell();
-            string caminho = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
           
            
             IWshRuntimeLibrary.IWshShortcut atalho = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + @"\tryideas sistemas" + ".lnk");
@@ -122,13 +121,13 @@ namespace atualizadorNFeBasico
                 int limite = 160;
                 bool validar = true;
 
-                int freioDeMao = limite;
+                int posicao = limite;
 
                 do
                 {
-                    texto = texto.Insert(freioDeMao, "\n");
-                    freioDeMao = freioDeMao + limite;
-                    if (texto.Length <= freioDeMao)
+                    texto = texto.Insert(posicao, "\n");
+                    posicao = posicao + limite;
+                    if (texto.Length <= posicao)
                         validar = false;
 
                 } while (validar);
@@ -163,7 +162,7 @@ namespace atualizadorNFeBasico
         {
             System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
             client.BaseAddress = new Uri("http://localhost:5000/");
-            int vModel = 0;
+            int versao = 0;
 
             System.Net.Http.HttpResponseMessage response;
             try
@@ -178,9 +177,9 @@ namespace atualizadorNFeBasico
             if (response.IsSuccessStatusCode)
             {
                 string json = response.Content.ReadAsStringAsync().Result;
-                vModel = Convert.ToInt32(json);
+                versao = Convert.ToInt32(json);
             }
-            return vModel;
+            return versao;
         }
 
         public static string StringConexaoBanco(ClienteAtualizador empresa)
@@ -356,7 +355,7 @@ namespace atualizadorNFeBasico
 
         }
 
-        public static void enviarEmail(ConfiguracoesEmail emailConfig, string titulo, string menssagem)
+        public static void enviarEmail(ConfiguracoesEmail emailConfig, string titulo, string mensagem)
         {
             try
             {
@@ -367,7 +366,7 @@ namespace atualizadorNFeBasico
                         {
 
                             System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage(emailConfig.enderecoEmail,
-                                           emailConfig.enderecoEmail, titulo, menssagem);
+                                           emailConfig.enderecoEmail, titulo, mensagem);
 
                             using (System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient(emailConfig.servidorSMTP, emailConfig.porta))
                             {
@@ -413,7 +412,7 @@ namespace atualizadorNFeBasico
                             emailMensagem.From.Add(new MimeKit.MailboxAddress("", emailConfig.enderecoEmail));
                             emailMensagem.To.Add(new MimeKit.MailboxAddress("", emailConfig.enderecoEmail));
                             emailMensagem.Subject = titulo;
-                            emailMensagem.Body = new MimeKit.TextPart("plain") { Text = menssagem };
+                            emailMensagem.Body = new MimeKit.TextPart("plain") { Text = mensagem };
 
                             using (var smtp = new MailKit.Net.Smtp.SmtpClient())
                             {
