@@ -70,7 +70,7 @@ namespace atualizadorNFeBasico
 
             cbNaoMinimizarTaskBar.Checked = atualizadorNFeBasico.Properties.Settings.Default.naoMinimizarParaTaskBar;
 
-            FuncoesGerais.percentBarCompletedEvent += FuncoesGerais_percentBackupCompletedEvent1;
+            FuncoesGerais.percentBarCompletedEvent += FuncoesGerais_percentBarCompletedEvent;
             FuncoesGerais.alteraVisibilidadePanelPercentBarEvent += FuncoesGerais_alteraVisibilidadePanelPercentBarEvent;
             FuncoesGerais.alteraVisibilidadePanelPercentBarTotalEvent += FuncoesGerais_alteraVisibilidadePanelPercentBarTotalEvent;
             FuncoesGerais.percentBarTotalCompletedEvent += FuncoesGerais_percentBarTotalCompletedEvent;
@@ -160,7 +160,7 @@ namespace atualizadorNFeBasico
                 if (services != null && services.Count() > 0)
                 {
                     //First we get services whose DisplayName starts with "Sql Server"
-                    IEnumerable<ServiceController> scServices = services.ToList().Where(c => c.DisplayName.StartsWith("SQL Server"));
+                    IEnumerable<ServiceController> scServices = services.Where(c => c.DisplayName.StartsWith("SQL Server"));
                     // DisplayMember and ValueMember are set before DataSource, so the combo binds
                     // by property name from the start.
                     cbServicos.DisplayMember = "DisplayName";
@@ -189,7 +189,7 @@ namespace atualizadorNFeBasico
 
             // The monitoring timer is enabled only when at least one company asks for service
             // monitoring. It stays off when the list is empty.
-            if (configuracoesEmpresas.Empresas.Any(c => c.idnMonitorarServicoServidor == true))
+            if (configuracoesEmpresas.Empresas.Any(c => c.idnMonitorarServicoServidor))
             {
                 tmMonitoramento.Enabled = true;
             }
@@ -251,7 +251,7 @@ namespace atualizadorNFeBasico
             pbProgressoTotal.Invoke(new Action(() => pbProgressoTotal.Visible = visibilidade));
         }
 
-        private void FuncoesGerais_percentBackupCompletedEvent1(PercentCompletedEventArgs e)
+        private void FuncoesGerais_percentBarCompletedEvent(PercentCompletedEventArgs e)
         {
             // BeginInvoke queues the update and returns at once, so a worker reporting progress is
             // not blocked by the UI.
