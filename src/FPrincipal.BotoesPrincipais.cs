@@ -155,17 +155,13 @@ namespace atualizadorNFeBasico
 
         private bool BackupBanco(BancoDados bd, ClienteAtualizador empresa)
         {
-            string caminhoOrigemSQL = string.Empty;
+            string caminhoBackup = string.Empty;
             if (!String.IsNullOrWhiteSpace(empresa.caminhoBackup) && Directory.Exists(empresa.caminhoBackup))
-                caminhoOrigemSQL = empresa.caminhoBackup;
+                caminhoBackup = empresa.caminhoBackup;
 
             string caminhoDestino = string.Empty;
             // The final flag is true only when the company has an existing custom backup folder.
-            if (bd.BakBackup(out caminhoDestino, empresa, caminhoOrigemSQL, "", (String.IsNullOrWhiteSpace(caminhoOrigemSQL) ? 0 : 1) == 1))
-            {
-                return true;
-            }
-            return false;
+            return bd.BakBackup(out caminhoDestino, empresa, caminhoBackup, "", !String.IsNullOrWhiteSpace(caminhoBackup));
         }
 
         private bool PrepararParaAtualizacao()
