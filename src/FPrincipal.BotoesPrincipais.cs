@@ -169,7 +169,7 @@ namespace atualizadorNFeBasico
             this.empresasSelecionadasAtualizar = getEmpresasSelecionadas();
             // The available updater version is read once and compared against every selected
             // company.
-            versao VersaoAtualizarEncontrada = this.ObterVersaoDisponivelAtualizador(false);
+            versao versaoAtualizarEncontrada = this.ObterVersaoDisponivelAtualizador(false);
 
             foreach (var empresa in empresasSelecionadasAtualizar.Empresas)
             {
@@ -223,13 +223,13 @@ namespace atualizadorNFeBasico
                 try
                 {
                     var db = new LanriLinEntities(atualizadorNFeBasico.FuncoesGerais.StringConexaoBanco(empresa));
-                    // An empty version table leaves VersaoBanco null, and the resulting exception
+                    // An empty version table leaves versaoBanco null, and the resulting exception
                     // is reported and cancels preparation.
-                    versao VersaoBanco = db.versao.OrderByDescending(c => c.versaoAtualizacao).FirstOrDefault();
+                    versao versaoBanco = db.versao.OrderByDescending(c => c.versaoAtualizacao).FirstOrDefault();
 
                     // A database newer than the updater asks for confirmation, and answering No
                     // cancels the whole preparation.
-                    if (VersaoBanco.versaoAtualizacao > VersaoAtualizarEncontrada.versaoAtualizacao)
+                    if (versaoBanco.versaoAtualizacao > versaoAtualizarEncontrada.versaoAtualizacao)
                     {
                         if (MessageBox.Show("A empresa " + empresa.nomeEmpresaCpfCnpj + " encontra-se em uma versão a frente do atualizador, caso prossiga será realizado dowgrade da versão, Isso pode afetar algumas funcionalidades!! \nDeseja Continuar?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
                         {
@@ -267,7 +267,7 @@ namespace atualizadorNFeBasico
                 // requires company names without commas.
                 empresas.Empresas.Add(this.configuracoesEmpresas.Empresas.Where(c => c.nomeEmpresaCpfCnpj == empresaString.Trim()).First());
             }
-            versao VersaoAtualizarEncontrada = this.ObterVersaoDisponivelAtualizador(false);
+            versao versaoAtualizarEncontrada = this.ObterVersaoDisponivelAtualizador(false);
             return empresas;
         }
 
@@ -388,7 +388,7 @@ namespace atualizadorNFeBasico
             try
             {
                 long espaco = 0;
-                List<Objeto> Lista = new List<Objeto>();
+                List<Objeto> lista = new List<Objeto>();
                 // Obtém o espaço livre atualmente neste drive
                 if (string.IsNullOrWhiteSpace(pastaSalvar))
                 {
@@ -400,7 +400,7 @@ namespace atualizadorNFeBasico
                             FileInfo file = new FileInfo(empresa.caminhoBancoDados + empresa.nomeBancoDados + ".mdf");
                             obj.bytes = file.Length;
                             obj.nome = Directory.GetDirectoryRoot(empresa.caminhoBackup);
-                            Lista.Add(obj);
+                            lista.Add(obj);
                         }
                     }
                     else
@@ -411,7 +411,7 @@ namespace atualizadorNFeBasico
                             FileInfo file = new FileInfo(empresa.caminhoBancoDados + empresa.nomeBancoDados + ".mdf");
                             obj.bytes = file.Length;
                             obj.nome = Directory.GetDirectoryRoot(empresa.caminhoBackup);
-                            Lista.Add(obj);
+                            lista.Add(obj);
                         }
                     }
                 }
@@ -425,7 +425,7 @@ namespace atualizadorNFeBasico
                             FileInfo file = new FileInfo(empresa.caminhoBancoDados + empresa.nomeBancoDados + ".mdf");
                             obj.bytes = file.Length;
                             obj.nome = Directory.GetDirectoryRoot(pastaSalvar);
-                            Lista.Add(obj);
+                            lista.Add(obj);
                         }
                     }
                     else
@@ -440,21 +440,21 @@ namespace atualizadorNFeBasico
                             {
                                 obj.bytes = file.Length;
                                 obj.nome = Directory.GetDirectoryRoot(pastaSalvar);
-                                Lista.Add(obj);
+                                lista.Add(obj);
                             }
 
                         }
                     }
                 }
                 //fazer Distinct dos lugares dos bancos
-                var listaLugaresbojetos = Lista.Select(c => c.nome).Distinct();
-                foreach (string dir in listaLugaresbojetos)
+                var listaLugaresObjetos = lista.Select(c => c.nome).Distinct();
+                foreach (string dir in listaLugaresObjetos)
                 {
                     var drive = new DriveInfo(dir);
                     // Sizes are summed per drive root, so several databases backed up to the same
                     // drive must fit together. For example, 3 GB and 2 GB both going to C:\ need
                     // more than 5 GB free there.
-                    espaco = Lista.Where(c => c.nome == dir).Sum(c => c.bytes);
+                    espaco = lista.Where(c => c.nome == dir).Sum(c => c.bytes);
                     // Free space exactly equal to the required total still counts as insufficient.
                     if (drive.AvailableFreeSpace <= espaco)
                         return false;
@@ -502,7 +502,7 @@ namespace atualizadorNFeBasico
                 // Companies left out of this run are kept as they are. The ones returned by the
                 // worker are appended after them with a fresh attempt time, so the list order can
                 // change after every backup.
-                List<ClienteAtualizador> empresaRemover = configuracoesEmpresas.Empresas.Except(result.Empresas).ToList();
+                List<ClienteAtualizador> novaListaEmpresas = configuracoesEmpresas.Empresas.Except(result.Empresas).ToList();
 
                 //Atualizando última tentativa
                 foreach (var item in result.Empresas)
@@ -510,13 +510,13 @@ namespace atualizadorNFeBasico
                     if (item != null)
                     {
                         item.dataUltimaTentativaBackup = DateTime.Now;
-                        empresaRemover.Add(item);
+                        novaListaEmpresas.Add(item);
                     }
                 }
 
                 // This replaces the whole list, so the returned items take the place of their
                 // configured entries.
-                configuracoesEmpresas.Empresas = empresaRemover;
+                configuracoesEmpresas.Empresas = novaListaEmpresas;
 
                 sbBackup.Visible = true;
 
@@ -687,20 +687,20 @@ namespace atualizadorNFeBasico
                             // Either a user or a password is enough to attempt FTP.
                             if (!String.IsNullOrWhiteSpace(empresa.senhaNuvem) || !String.IsNullOrWhiteSpace(empresa.usuarioNuvem))
                             {
-                                WinSCP.Protocol ptcResult = WinSCP.Protocol.Ftp;
+                                WinSCP.Protocol protocolo = WinSCP.Protocol.Ftp;
 
-                                atualizadorNFeBasico.Classes.FTP FTPClass = null;
+                                atualizadorNFeBasico.Classes.FTP ftp = null;
 
-                                FTPClass = new atualizadorNFeBasico.Classes.FTP(
-                                            ptcResult,
+                                ftp = new atualizadorNFeBasico.Classes.FTP(
+                                            protocolo,
                                             empresa.hostNuvem,
                                             empresa.usuarioNuvem,
                                             empresa.senhaNuvem);
 
-                                FTPClass.enviarArquivoFTP(arquivoDestino, empresa.nomeBancoDados);
+                                ftp.enviarArquivoFTP(arquivoDestino, empresa.nomeBancoDados);
                                 // FTP pruning uses the local retention count qtdeBkpManter, not
                                 // qtdeBkpManterNuvem.
-                                FTPClass.deletaArquivosFTP(empresa.qtdeBkpManter, empresa.nomeBancoDados);
+                                ftp.deletaArquivosFTP(empresa.qtdeBkpManter, empresa.nomeBancoDados);
                             }
                         }
                     }
