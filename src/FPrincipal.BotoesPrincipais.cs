@@ -173,7 +173,7 @@ namespace atualizadorNFeBasico
 
             foreach (var empresa in empresasSelecionadasAtualizar.Empresas)
             {
-                if (empresa.idnMonitorarServidorUDP == true)
+                if (empresa.idnMonitorarServidorUDP)
                 {
                     try
                     {
@@ -267,7 +267,7 @@ namespace atualizadorNFeBasico
                 // requires company names without commas.
                 empresas.Empresas.Add(this.configuracoesEmpresas.Empresas.Where(c => c.nomeEmpresaCpfCnpj == empresaString.Trim()).First());
             }
-            versao versaoAtualizarEncontrada = this.ObterVersaoDisponivelAtualizador(false);
+            this.ObterVersaoDisponivelAtualizador(false);
             return empresas;
         }
 
@@ -529,9 +529,8 @@ namespace atualizadorNFeBasico
                 }
 
                 FuncoesGerais.alteraVisiblidadePanelPercentBar(false, "");
-                var results = e.Result as ClientesDisponiveisAtualizacao;
                 //avisa no backup manual quando algum backup não foi enviado para a nuvem
-                if (_backupManual && results.Empresas.Exists(c => c.enviadoNuvemSucesso == false))
+                if (_backupManual && result.Empresas.Exists(c => !c.enviadoNuvemSucesso))
                     MessageBox.Show("Finalizado Backup com sucesso!\nÉ importante que salve o arquivo em um local fora da máquina, podendo ser em um HD externo (Pen Drive) ou em algum armazenador em núvem como o Drive do Gmail!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             catch (Exception ex)
