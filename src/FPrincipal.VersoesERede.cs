@@ -455,11 +455,11 @@ double percentAtualizadoClientesSelecionados = 0;
 
 foreach (var empresa in empresasSelecionadasAtualizar.Empresas)
 {
-BancoDados BD = new BancoDados();
+BancoDados bd = new BancoDados();
 
 if (ceEfetuarBackup.Checked && cbBancoDados.Checked)
 {
-if (BackupBanco(BD, empresa))
+if (BackupBanco(bd, empresa))
 FuncoesGerais.adicionarEvento("Backup Realizado C/ Sucesso");
 else
 FuncoesGerais.adicionarEvento("Falha ao realizar backup!");
@@ -479,7 +479,7 @@ int.TryParse(name, out subs);
 if (subs > nomeVersao)
 nomeVersao = subs;
 }
-BD.AtualizaBancoDados(nomeVersao, empresa, false, false);
+bd.AtualizaBancoDados(nomeVersao, empresa, false, false);
 }
 if (cbCliente.Checked)
 {
