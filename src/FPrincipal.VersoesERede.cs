@@ -468,18 +468,18 @@ FuncoesGerais.adicionarEvento("Falha ao realizar backup!");
 if (cbBancoDados.Checked)
 {
 FuncoesGerais.adicionarEvento("Iniciado a atualização do Banco de Dados da empresa: " + empresa.nomeEmpresaCpfCnpj);
-int nomeVersao = 0;
+int maiorVersao = 0;
 DirectoryInfo diVersao = new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Atualizacao\Scripts"));
 FileInfo[] arquivos = diVersao.GetFiles();
 foreach (FileInfo file in arquivos)
 {
 string name = Regex.Match(file.Name, @"\d+").Value;
-int subs = 0;
-int.TryParse(name, out subs);
-if (subs > nomeVersao)
-nomeVersao = subs;
+int versaoArquivo = 0;
+int.TryParse(name, out versaoArquivo);
+if (versaoArquivo > maiorVersao)
+maiorVersao = versaoArquivo;
 }
-bd.AtualizaBancoDados(nomeVersao, empresa, false, false);
+bd.AtualizaBancoDados(maiorVersao, empresa, false, false);
 }
 if (cbCliente.Checked)
 {
