@@ -450,7 +450,7 @@ var clientesVersaoAtual = empresasSelecionadasAtualizar.getVersaoAtual("");
 FuncoesGerais.alteraVisiblidadePanelPercentBar(true, "Iniciado Atualização", true);
 FuncoesGerais.alteraVisiblidadePanelPercentBarTotal(true, "", false);
 
-double percentAtualizadoClientesSelecionados = 0;
+double clientesAtualizados = 0;
 
 
 foreach (var empresa in empresasSelecionadasAtualizar.Empresas)
@@ -519,9 +519,9 @@ bkworker_ServidorUDP.RunWorkerAsync();
 }
 }
 
-percentAtualizadoClientesSelecionados++;
+clientesAtualizados++;
 PercentCompletedEventArgs evento = new PercentCompletedEventArgs();
-evento.percent = (int)Math.Round(((percentAtualizadoClientesSelecionados / (double)empresasSelecionadasAtualizar.Empresas.Count) * 100));
+evento.percent = (int)Math.Round(((clientesAtualizados / (double)empresasSelecionadasAtualizar.Empresas.Count) * 100));
 FuncoesGerais.percentBarTotalCompleted(evento);
 }
 
