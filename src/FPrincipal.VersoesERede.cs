@@ -507,7 +507,7 @@ FuncoesGerais.adicionarEvento("Iniciando Servidor de envio de NF da empresa:" + 
 }
 
 FuncoesGerais.adicionarEvento("Atualização Finalizada da empresa: " + empresa.nomeEmpresaCpfCnpj + "!");
-log.Info("Atualização bem sucedida. Detalhes: " + FuncoesGerais.eventos.Last().ToString());
+log.Info("Atualização bem sucedida. Detalhes: " + FuncoesGerais.eventos.Last());
 
 if (empresa.idnMonitorarServidorUDP)
 {
@@ -533,7 +533,7 @@ FuncoesGerais.adicionarEvento("Atualização Interrompida!");
 FuncoesGerais.adicionarEvento("Erro ao atualizar, detalhes: " + ex.Message);
 if (ex.InnerException != null)
 FuncoesGerais.adicionarEvento(ex.InnerException.Message);
-log.Error("Erro ao atualizar, detalhes: " + FuncoesGerais.eventos.Last().ToString());
+log.Error("Erro ao atualizar, detalhes: " + FuncoesGerais.eventos.Last());
 tabControl1.BeginInvoke((MethodInvoker)delegate ()
 {
 bloqueiaDesbloqueiaBotoesPrincipais(true);
