@@ -351,7 +351,7 @@ using (PowerShell PowerShellInstance = PowerShell.Create())
 {
 script = "Set-ExecutionPolicy -Scope Process -ExecutionPolicy bypass";
 PowerShellInstance.AddScript(script);
-var results = PowerShellInstance.Invoke();
+PowerShellInstance.Invoke();
 }
 }
 
