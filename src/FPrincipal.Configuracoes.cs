@@ -247,7 +247,7 @@ namespace atualizadorNFeBasico
                     config.realizarBackupAutomatico = false;
                     // The setting is negated: "naoAtualizarSistemaAutomaticamente" = true gives
                     // AtualizarSistemaAutomatico = false, and false gives true.
-                    config.AtualizarSistemaAutomatico = (bool.Parse(listSetings.Where(c => c.name == "naoAtualizarSistemaAutomaticamente").First().value) ? 0 : 1) == 1;
+                    config.AtualizarSistemaAutomatico = !bool.Parse(listSetings.Where(c => c.name == "naoAtualizarSistemaAutomaticamente").First().value);
                     config.sempreSalvarNovoBackup = bool.Parse(listSetings.Where(c => c.name == "sempreSalvarNovoBackup").First().value);
                     config.caminhoBancoDados = listSetings.Where(c => c.name == "caminhoBancoDados").First().value;
                     config.caminhoBackupSecundarioCopia = listSetings.Where(c => c.name == "copiarBackupPara").First().value;
