@@ -115,8 +115,8 @@ namespace atualizadorNFeBasico
             // Moves the selection to the last event each time an item is measured, so the list
             // keeps showing the newest entry.
             lbcStatus.SelectedIndex = FuncoesGerais.eventos.Count - 1;
-            ListBoxControl item = sender as ListBoxControl;
-            string itemStr = (string)item.GetItemValue(e.Index);
+            ListBoxControl listBox = sender as ListBoxControl;
+            string itemStr = (string)listBox.GetItemValue(e.Index);
             if (itemStr == null)
                 return;
             if (itemStr.Contains("\n"))
