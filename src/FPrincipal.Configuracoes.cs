@@ -75,10 +75,7 @@ namespace atualizadorNFeBasico
                     sbMonitorarServidor.ForeColor = Color.Red;
                     sbMonitorarServidor.Text = "O Monitoramento do aplicativo de emissão de notas não está habilitado. \r\nClique para habilitar";
                 }
-                if (empresaSelecionadaConfiguracao.idnMonitorarSQLService) 
-                    lStatusMonitoramentoServico.Visible = true;
-                else 
-                    lStatusMonitoramentoServico.Visible = false;
+                lStatusMonitoramentoServico.Visible = empresaSelecionadaConfiguracao.idnMonitorarSQLService;
             }
         }
         private void FPrincipal_Load(object sender, EventArgs e)
@@ -408,24 +405,14 @@ namespace atualizadorNFeBasico
         }
         private void tbSenhaBanco_TextChanged(object sender, EventArgs e)
         {
-            if (!String.IsNullOrWhiteSpace(tbSenhaBanco.Text))
-                sbMostraSenha.Enabled = true;
-            else
-                sbMostraSenha.Enabled = false;
+            sbMostraSenha.Enabled = !String.IsNullOrWhiteSpace(tbSenhaBanco.Text);
         }
         private void cbServicos_SelectedIndexChanged(object sender, EventArgs e)
         {
             if(empresaSelecionadaConfiguracao != null)
             {
                 
-                if(empresaSelecionadaConfiguracao.nomeServicoSqlAlocado == tbNomeServicoMonitorar.Text)
-                {
-                    lStatusMonitoramentoServico.Visible = true;
-                }
-                else
-                {
-                    lStatusMonitoramentoServico.Visible = false;
-                }
+                lStatusMonitoramentoServico.Visible = empresaSelecionadaConfiguracao.nomeServicoSqlAlocado == tbNomeServicoMonitorar.Text;
             }
         }
 
