@@ -75,10 +75,7 @@ namespace atualizadorNFeBasico
                     sbMonitorarServidor.ForeColor = Color.Red;
                     sbMonitorarServidor.Text = "O Monitoramento do aplicativo de emissão de notas não está habilitado. \r\nClique para habilitar";
                 }
-                if (empresaSelecionadaConfiguracao.idnMonitorarSQLService) 
-                    lStatusMonitoramentoServico.Visible = true;
-                else 
-                    lStatusMonitoramentoServico.Visible = false;
+                lStatusMonitoramentoServico.Visible = empresaSelecionadaConfiguracao.idnMonitorarSQLService;
             }
         }
         private void FPrincipal_Load(object sender, EventArgs e)
@@ -115,8 +112,8 @@ namespace atualizadorNFeBasico
             // Moves the selection to the last event each time an item is measured, so the list
             // keeps showing the newest entry.
             lbcStatus.SelectedIndex = FuncoesGerais.eventos.Count - 1;
-            ListBoxControl item = sender as ListBoxControl;
-            string itemStr = (string)item.GetItemValue(e.Index);
+            ListBoxControl listBox = sender as ListBoxControl;
+            string itemStr = (string)listBox.GetItemValue(e.Index);
             if (itemStr == null)
                 return;
             if (itemStr.Contains("\n"))
@@ -247,7 +244,7 @@ namespace atualizadorNFeBasico
                     config.realizarBackupAutomatico = false;
                     // The setting is negated: "naoAtualizarSistemaAutomaticamente" = true gives
                     // AtualizarSistemaAutomatico = false, and false gives true.
-                    config.AtualizarSistemaAutomatico = (bool.Parse(listSetings.Where(c => c.name == "naoAtualizarSistemaAutomaticamente").First().value) ? 0 : 1) == 1;
+                    config.AtualizarSistemaAutomatico = !bool.Parse(listSetings.Where(c => c.name == "naoAtualizarSistemaAutomaticamente").First().value);
                     config.sempreSalvarNovoBackup = bool.Parse(listSetings.Where(c => c.name == "sempreSalvarNovoBackup").First().value);
                     config.caminhoBancoDados = listSetings.Where(c => c.name == "caminhoBancoDados").First().value;
                     config.caminhoBackupSecundarioCopia = listSetings.Where(c => c.name == "copiarBackupPara").First().value;
@@ -408,24 +405,14 @@ namespace atualizadorNFeBasico
         }
         private void tbSenhaBanco_TextChanged(object sender, EventArgs e)
         {
-            if (!String.IsNullOrWhiteSpace(tbSenhaBanco.Text))
-                sbMostraSenha.Enabled = true;
-            else
-                sbMostraSenha.Enabled = false;
+            sbMostraSenha.Enabled = !String.IsNullOrWhiteSpace(tbSenhaBanco.Text);
         }
         private void cbServicos_SelectedIndexChanged(object sender, EventArgs e)
         {
             if(empresaSelecionadaConfiguracao != null)
             {
                 
-                if(empresaSelecionadaConfiguracao.nomeServicoSqlAlocado == tbNomeServicoMonitorar.Text)
-                {
-                    lStatusMonitoramentoServico.Visible = true;
-                }
-                else
-                {
-                    lStatusMonitoramentoServico.Visible = false;
-                }
+                lStatusMonitoramentoServico.Visible = empresaSelecionadaConfiguracao.nomeServicoSqlAlocado == tbNomeServicoMonitorar.Text;
             }
         }
 

@@ -351,7 +351,7 @@ using (PowerShell PowerShellInstance = PowerShell.Create())
 {
 script = "Set-ExecutionPolicy -Scope Process -ExecutionPolicy bypass";
 PowerShellInstance.AddScript(script);
-var results = PowerShellInstance.Invoke();
+PowerShellInstance.Invoke();
 }
 }
 
@@ -450,16 +450,16 @@ var clientesVersaoAtual = empresasSelecionadasAtualizar.getVersaoAtual("");
 FuncoesGerais.alteraVisiblidadePanelPercentBar(true, "Iniciado Atualização", true);
 FuncoesGerais.alteraVisiblidadePanelPercentBarTotal(true, "", false);
 
-double percentAtualizadoClientesSelecionados = 0;
+double clientesAtualizados = 0;
 
 
 foreach (var empresa in empresasSelecionadasAtualizar.Empresas)
 {
-BancoDados BD = new BancoDados();
+BancoDados bd = new BancoDados();
 
 if (ceEfetuarBackup.Checked && cbBancoDados.Checked)
 {
-if (BackupBanco(BD, empresa))
+if (BackupBanco(bd, empresa))
 FuncoesGerais.adicionarEvento("Backup Realizado C/ Sucesso");
 else
 FuncoesGerais.adicionarEvento("Falha ao realizar backup!");
@@ -468,18 +468,18 @@ FuncoesGerais.adicionarEvento("Falha ao realizar backup!");
 if (cbBancoDados.Checked)
 {
 FuncoesGerais.adicionarEvento("Iniciado a atualização do Banco de Dados da empresa: " + empresa.nomeEmpresaCpfCnpj);
-int nomeVersao = 0;
+int maiorVersao = 0;
 DirectoryInfo diVersao = new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Atualizacao\Scripts"));
 FileInfo[] arquivos = diVersao.GetFiles();
 foreach (FileInfo file in arquivos)
 {
 string name = Regex.Match(file.Name, @"\d+").Value;
-int subs = 0;
-int.TryParse(name, out subs);
-if (subs > nomeVersao)
-nomeVersao = subs;
+int versaoArquivo = 0;
+int.TryParse(name, out versaoArquivo);
+if (versaoArquivo > maiorVersao)
+maiorVersao = versaoArquivo;
 }
-BD.AtualizaBancoDados(nomeVersao, empresa, false, false);
+bd.AtualizaBancoDados(maiorVersao, empresa, false, false);
 }
 if (cbCliente.Checked)
 {
@@ -507,7 +507,7 @@ FuncoesGerais.adicionarEvento("Iniciando Servidor de envio de NF da empresa:" + 
 }
 
 FuncoesGerais.adicionarEvento("Atualização Finalizada da empresa: " + empresa.nomeEmpresaCpfCnpj + "!");
-log.Info("Atualização bem sucedida. Detalhes: " + FuncoesGerais.eventos.Last().ToString());
+log.Info("Atualização bem sucedida. Detalhes: " + FuncoesGerais.eventos.Last());
 
 if (empresa.idnMonitorarServidorUDP)
 {
@@ -519,9 +519,9 @@ bkworker_ServidorUDP.RunWorkerAsync();
 }
 }
 
-percentAtualizadoClientesSelecionados++;
+clientesAtualizados++;
 PercentCompletedEventArgs evento = new PercentCompletedEventArgs();
-evento.percent = (int)Math.Round(((percentAtualizadoClientesSelecionados / (double)empresasSelecionadasAtualizar.Empresas.Count) * 100));
+evento.percent = (int)Math.Round(((clientesAtualizados / (double)empresasSelecionadasAtualizar.Empresas.Count) * 100));
 FuncoesGerais.percentBarTotalCompleted(evento);
 }
 
@@ -533,7 +533,7 @@ FuncoesGerais.adicionarEvento("Atualização Interrompida!");
 FuncoesGerais.adicionarEvento("Erro ao atualizar, detalhes: " + ex.Message);
 if (ex.InnerException != null)
 FuncoesGerais.adicionarEvento(ex.InnerException.Message);
-log.Error("Erro ao atualizar, detalhes: " + FuncoesGerais.eventos.Last().ToString());
+log.Error("Erro ao atualizar, detalhes: " + FuncoesGerais.eventos.Last());
 tabControl1.BeginInvoke((MethodInvoker)delegate ()
 {
 bloqueiaDesbloqueiaBotoesPrincipais(true);
