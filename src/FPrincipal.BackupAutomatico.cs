@@ -50,15 +50,15 @@ namespace atualizadorNFeBasico
                         // today.
                         if (empresaSelecionadaConfiguracao.dataUltimaTentativaBackup != DateTime.Now.Date || temporizador)
                         {
-                            BancoDados _Banco = new BancoDados();
-                            string _nomeBackup = "";
+                            BancoDados banco = new BancoDados();
+                            string nomeBackup = "";
                             // With sempreSalvarNovoBackup off, every run reuses the fixed company
                             // name, so each backup targets the same file. That is why the old file
                             // is moved aside first. When the option is on, an empty name is passed
                             // on.
                             if (!empresaSelecionadaConfiguracao.sempreSalvarNovoBackup)
                             {
-                                _nomeBackup = empresaSelecionadaConfiguracao.nomeEmpresaCpfCnpj;
+                                nomeBackup = empresaSelecionadaConfiguracao.nomeEmpresaCpfCnpj;
                             }
                             var caminhoSalvarBackup = string.Empty;
                             // Falls back to the global setting when the company path is blank or
@@ -78,11 +78,11 @@ namespace atualizadorNFeBasico
                             // path must call ExcluirArquivosAntigosBkp and the failure path must
                             // call RenomearArquivosTemporarios, otherwise the temporary names pile
                             // up or the old backup is lost.
-                            GerarArquivosTemporariosBkp(caminhoSalvarBackup, _nomeBackup);
+                            GerarArquivosTemporariosBkp(caminhoSalvarBackup, nomeBackup);
 
                             // The last argument is true only when a save path exists. An empty
                             // caminhoSalvarBackup passes false.
-                            if(_Banco.BakBackup(out caminhoGerado, empresaSelecionadaConfiguracao, caminhoSalvarBackup, _nomeBackup, string.IsNullOrWhiteSpace(caminhoSalvarBackup) ? false : true))
+                            if(banco.BakBackup(out caminhoGerado, empresaSelecionadaConfiguracao, caminhoSalvarBackup, nomeBackup, string.IsNullOrWhiteSpace(caminhoSalvarBackup) ? false : true))
                             {
                                 if (File.Exists(caminhoGerado))
                                 {
@@ -103,14 +103,14 @@ namespace atualizadorNFeBasico
                                 // must be added before this call.
                                 GravarEventoBackup(empresaSelecionadaConfiguracao.caminhoBackup, false, FuncoesGerais.eventos.Last(), DateTime.Now, empresaSelecionadaConfiguracao);
 
-                                ExcluirArquivosAntigosBkp(caminhoSalvarBackup, _nomeBackup);
+                                ExcluirArquivosAntigosBkp(caminhoSalvarBackup, nomeBackup);
                             }
                             else
                             {
                                 FuncoesGerais.adicionarEvento("Falha ao efetuar Backup do banco de dados. Contate o suporte.");
                                 GravarEventoBackup(empresaSelecionadaConfiguracao.caminhoBackup, true, FuncoesGerais.eventos.Last(), DateTime.Now, empresaSelecionadaConfiguracao);
 
-                                RenomearArquivosTemporarios(caminhoSalvarBackup, _nomeBackup);
+                                RenomearArquivosTemporarios(caminhoSalvarBackup, nomeBackup);
                             }
                         }
                     }
@@ -295,13 +295,13 @@ namespace atualizadorNFeBasico
         {
             foreach (ClienteAtualizador cliente in configuracoesEmpresas.Empresas)
             {
-                BancoDados _Banco = new BancoDados();
+                BancoDados banco = new BancoDados();
                 string caminhoSalvarBackup = cliente.caminhoBackup;
-                string _nomeBackup = "BackupBancoDadosDrive";
+                string nomeBackup = "BackupBancoDadosDrive";
                 string caminhoGerado = string.Empty;
                 // Uses a fixed name per company folder, so each run overwrites that company's
                 // previous drive backup. No temporary copy is kept.
-                var resultado = _Banco.BakBackup(out caminhoGerado, cliente, caminhoSalvarBackup, _nomeBackup, false);
+                var resultado = banco.BakBackup(out caminhoGerado, cliente, caminhoSalvarBackup, nomeBackup, false);
                 if(resultado)
                 {
                     cliente.dataUltimaTentativaBackup = DateTime.Now.Date;
@@ -376,9 +376,9 @@ namespace atualizadorNFeBasico
                 if (!Directory.Exists(empresaSelecionadaConfiguracao.caminhoBancoDados))
                     Directory.CreateDirectory(empresaSelecionadaConfiguracao.caminhoBancoDados);
 
-                BancoDados _Banco = new BancoDados();
+                BancoDados banco = new BancoDados();
                 string tbCaminhoArquivoBackupText = tbCaminhoArquivoBackup.Text;
-                if (_Banco.RestaurarBanco(empresaSelecionadaConfiguracao, tbCaminhoArquivoBackupText))
+                if (banco.RestaurarBanco(empresaSelecionadaConfiguracao, tbCaminhoArquivoBackupText))
                 {
                     tabControl1.SelectedTabPageIndex = 0;
                 }
