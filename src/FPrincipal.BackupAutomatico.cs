@@ -38,7 +38,7 @@ namespace atualizadorNFeBasico
                 if (empresasSelecionadasAtualizar?.Empresas.Any() == true) clientesAtualizadores = empresasSelecionadasAtualizar.Empresas;
                 else clientesAtualizadores = configuracoesEmpresas.Empresas.Where(c => c.realizarBackupAutomatico).ToList();
 
-                foreach (ClienteAtualizador empresaSelecionadaConfiguracao in clientesAtualizadores)
+                foreach (ClienteAtualizador empresa in clientesAtualizadores)
                 {
                     try
                     {
@@ -48,7 +48,7 @@ namespace atualizadorNFeBasico
                         // Each company is backed up at most once per calendar day. A true bool
                         // argument forces the run even if dataUltimaTentativaBackup is already
                         // today.
-                        if (empresaSelecionadaConfiguracao.dataUltimaTentativaBackup != DateTime.Now.Date || temporizador)
+                        if (empresa.dataUltimaTentativaBackup != DateTime.Now.Date || temporizador)
                         {
                             BancoDados banco = new BancoDados();
                             string nomeBackup = "";
@@ -56,16 +56,16 @@ namespace atualizadorNFeBasico
                             // name, so each backup targets the same file. That is why the old file
                             // is moved aside first. When the option is on, an empty name is passed
                             // on.
-                            if (!empresaSelecionadaConfiguracao.sempreSalvarNovoBackup)
+                            if (!empresa.sempreSalvarNovoBackup)
                             {
-                                nomeBackup = empresaSelecionadaConfiguracao.nomeEmpresaCpfCnpj;
+                                nomeBackup = empresa.nomeEmpresaCpfCnpj;
                             }
                             var caminhoSalvarBackup = string.Empty;
                             // Falls back to the global setting when the company path is blank or
                             // the folder no longer exists.
-                            if (!string.IsNullOrWhiteSpace(empresaSelecionadaConfiguracao.caminhoBackup) && Directory.Exists(empresaSelecionadaConfiguracao.caminhoBackup))
+                            if (!string.IsNullOrWhiteSpace(empresa.caminhoBackup) && Directory.Exists(empresa.caminhoBackup))
                             {
-                                caminhoSalvarBackup = empresaSelecionadaConfiguracao.caminhoBackup;
+                                caminhoSalvarBackup = empresa.caminhoBackup;
                             }
                             else
                             {
@@ -82,7 +82,7 @@ namespace atualizadorNFeBasico
 
                             // The last argument is true only when a save path exists. An empty
                             // caminhoSalvarBackup passes false.
-                            if(banco.BakBackup(out caminhoGerado, empresaSelecionadaConfiguracao, caminhoSalvarBackup, nomeBackup, string.IsNullOrWhiteSpace(caminhoSalvarBackup) ? false : true))
+                            if(banco.BakBackup(out caminhoGerado, empresa, caminhoSalvarBackup, nomeBackup, string.IsNullOrWhiteSpace(caminhoSalvarBackup) ? false : true))
                             {
                                 if (File.Exists(caminhoGerado))
                                 {
@@ -90,25 +90,25 @@ namespace atualizadorNFeBasico
                                     // several companies, the last successful one wins, so only
                                     // that file is handed on for upload, with its company.
                                     e.Result = caminhoGerado;
-                                    empresaBackupDiario = empresaSelecionadaConfiguracao;
+                                    empresaBackupDiario = empresa;
                                 }
 
                                 FuncoesGerais.adicionarEvento("Backup diário do Banco de Dados efetuado com sucesso");
 
                                 // The date is stamped only on success, so a failed company is
                                 // retried on the next run the same day.
-                                empresaSelecionadaConfiguracao.dataUltimaTentativaBackup = DateTime.Now.Date;
+                                empresa.dataUltimaTentativaBackup = DateTime.Now.Date;
                                 Settings.Default.Save();
                                 // Uses the message just added by adicionarEvento, so the event
                                 // must be added before this call.
-                                GravarEventoBackup(empresaSelecionadaConfiguracao.caminhoBackup, false, FuncoesGerais.eventos.Last(), DateTime.Now, empresaSelecionadaConfiguracao);
+                                GravarEventoBackup(empresa.caminhoBackup, false, FuncoesGerais.eventos.Last(), DateTime.Now, empresa);
 
                                 ExcluirArquivosAntigosBkp(caminhoSalvarBackup, nomeBackup);
                             }
                             else
                             {
                                 FuncoesGerais.adicionarEvento("Falha ao efetuar Backup do banco de dados. Contate o suporte.");
-                                GravarEventoBackup(empresaSelecionadaConfiguracao.caminhoBackup, true, FuncoesGerais.eventos.Last(), DateTime.Now, empresaSelecionadaConfiguracao);
+                                GravarEventoBackup(empresa.caminhoBackup, true, FuncoesGerais.eventos.Last(), DateTime.Now, empresa);
 
                                 RenomearArquivosTemporarios(caminhoSalvarBackup, nomeBackup);
                             }
@@ -117,7 +117,7 @@ namespace atualizadorNFeBasico
                     catch (Exception ex)
                     {
                         FuncoesGerais.adicionarEvento("Erro ao efetuar o backup automático, detalhes: " + ex.Message + " / " + ex.InnerException?.ToString());
-                        GravarEventoBackup(empresaSelecionadaConfiguracao.caminhoBackup, true, FuncoesGerais.eventos.Last(), DateTime.Now, empresaSelecionadaConfiguracao);
+                        GravarEventoBackup(empresa.caminhoBackup, true, FuncoesGerais.eventos.Last(), DateTime.Now, empresa);
                         // A failure in one company is logged and the loop moves on to the next
                         // company.
                         continue;
