@@ -82,7 +82,7 @@ namespace atualizadorNFeBasico
 
                             // The last argument is true only when a save path exists. An empty
                             // caminhoSalvarBackup passes false.
-                            if(banco.BakBackup(out caminhoGerado, empresa, caminhoSalvarBackup, nomeBackup, string.IsNullOrWhiteSpace(caminhoSalvarBackup) ? false : true))
+                            if(banco.BakBackup(out caminhoGerado, empresa, caminhoSalvarBackup, nomeBackup, !string.IsNullOrWhiteSpace(caminhoSalvarBackup)))
                             {
                                 if (File.Exists(caminhoGerado))
                                 {
@@ -377,8 +377,7 @@ namespace atualizadorNFeBasico
                     Directory.CreateDirectory(empresaSelecionadaConfiguracao.caminhoBancoDados);
 
                 BancoDados banco = new BancoDados();
-                string tbCaminhoArquivoBackupText = tbCaminhoArquivoBackup.Text;
-                if (banco.RestaurarBanco(empresaSelecionadaConfiguracao, tbCaminhoArquivoBackupText))
+                if (banco.RestaurarBanco(empresaSelecionadaConfiguracao, tbCaminhoArquivoBackup.Text))
                 {
                     tabControl1.SelectedTabPageIndex = 0;
                 }
