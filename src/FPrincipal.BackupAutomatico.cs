@@ -584,11 +584,11 @@ namespace atualizadorNFeBasico
                     }
                 }
             }
-            catch (Exception EX)
+            catch (Exception ex)
             {
                 FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - Erro na sincronização por FTP, detalhes do erro:");
-                FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - Exception: " + EX.Message);
-                if (EX.InnerException != null) FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - InnerException: " + EX.InnerException.Message);
+                FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - Exception: " + ex.Message);
+                if (ex.InnerException != null) FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - InnerException: " + ex.InnerException.Message);
 
                 e.Result = FuncoesGerais.eventos;
             }
@@ -679,19 +679,19 @@ namespace atualizadorNFeBasico
 
                 if (File.Exists(corretorServicoAPI))
                 {
-                    using (Process CorrecaoSQLAgent = new Process())
+                    using (Process correcaoSQLAgent = new Process())
                     {
-                        CorrecaoSQLAgent.StartInfo.WorkingDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-                        CorrecaoSQLAgent.StartInfo.FileName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "subinacl.exe");
+                        correcaoSQLAgent.StartInfo.WorkingDirectory = Path.GetDirectoryName(Application.ExecutablePath);
+                        correcaoSQLAgent.StartInfo.FileName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "subinacl.exe");
                         // Quotes are removed from both inputs so they cannot close the quoted
                         // arguments passed to subinacl.
-                        CorrecaoSQLAgent.StartInfo.Arguments = "/service \"" + tbNomeServicoMonitorar.Text.Replace("\"", "") + "\" /grant=\"" + tbNomeUsuarioWindows.Text.Replace("\"", "") + "\"=PTO";
+                        correcaoSQLAgent.StartInfo.Arguments = "/service \"" + tbNomeServicoMonitorar.Text.Replace("\"", "") + "\" /grant=\"" + tbNomeUsuarioWindows.Text.Replace("\"", "") + "\"=PTO";
                         // The "runas" verb asks Windows for elevation, because changing a
                         // service's permissions needs administrator rights.
-                        CorrecaoSQLAgent.StartInfo.Verb = "runas";
-                        CorrecaoSQLAgent.Start();
+                        correcaoSQLAgent.StartInfo.Verb = "runas";
+                        correcaoSQLAgent.Start();
                         // Blocks the UI thread until subinacl exits.
-                        CorrecaoSQLAgent.WaitForExit();
+                        correcaoSQLAgent.WaitForExit();
                     }
                 }
             }                       
