@@ -226,18 +226,18 @@ namespace atualizadorNFeBasico
                 if (!listaVerificar.Any())
                     return;
 
-                VersaoAtualizacao vSis = VerificarVersaoServidor();
+                VersaoAtualizacao versoesDisponiveis = VerificarVersaoServidor();
                 foreach (ClienteAtualizador empresa in listaVerificar)
                 {
-                    versao verAtual = ObterVersaoEmpresa(empresa);
+                    versao versaoEmpresa = ObterVersaoEmpresa(empresa);
 
                     // A company with no recorded version stops the check for all remaining
                     // companies, not just this one.
-                    if (verAtual.versaoAtualizacao == null) return;
+                    if (versaoEmpresa.versaoAtualizacao == null) return;
 
                     // Companies already at or above the latest stable version on the server are
                     // skipped.
-                    if (verAtual.versaoAtualizacao >= vSis.ultimaVersaoEstavel) continue;
+                    if (versaoEmpresa.versaoAtualizacao >= versoesDisponiveis.ultimaVersaoEstavel) continue;
 
                     else
                     {
