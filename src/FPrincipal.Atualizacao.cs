@@ -33,10 +33,10 @@ namespace atualizadorNFeBasico
                 //Informando o tipo do conteúdo
                 wc.Headers.Add(HttpRequestHeader.ContentType, "application/json; charset=utf-8");
                 wsURI = strServer + strFileName;
-                Uri URI = new Uri(wsURI);
+                Uri uri = new Uri(wsURI);
                 //Efetua o dowload assincrono
                 wc.DownloadDataCompleted += Wc_DownloadDataCompleted;
-                wc.DownloadDataAsync(URI);
+                wc.DownloadDataAsync(uri);
             }
             catch (Exception ex)
             {
