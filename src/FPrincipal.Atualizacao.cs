@@ -226,7 +226,7 @@ namespace atualizadorNFeBasico
                 BancoDados bancoDados = new BancoDados();
                 List<string> itensEmissao = bancoDados.BuscaEmitentes(cl);
                 int atualizacaoSistema = 0;
-                int VerificarAtualizacao = 0;
+                int versaoEmitente = 0;
                 #region Verifica atualização do sistema
                 if (itensEmissao == null)
                 {
@@ -235,10 +235,10 @@ namespace atualizadorNFeBasico
                 }
                 foreach (string cnpj in itensEmissao)
                 {
-                    VerificarAtualizacao = FuncoesGerais.BuscaVersaoAtualizacaoSistema(cnpj);
-                    if (VerificarAtualizacao > atualizacaoSistema)
-                        atualizacaoSistema = VerificarAtualizacao;
-                    else if (VerificarAtualizacao == -1)
+                    versaoEmitente = FuncoesGerais.BuscaVersaoAtualizacaoSistema(cnpj);
+                    if (versaoEmitente > atualizacaoSistema)
+                        atualizacaoSistema = versaoEmitente;
+                    else if (versaoEmitente == -1)
                         log.Error("Ocorreu um erro ao realizar busca por atualizações com o CNPJ " + cnpj);
                 }
                 #endregion
