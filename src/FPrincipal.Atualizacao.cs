@@ -301,14 +301,14 @@ namespace atualizadorNFeBasico
             string destinationFile = Path.Combine(Path.GetTempPath(), "AtualizacaoParcial" + versaoAtualizacao + ".rar");
             FuncoesGerais.alteraVisiblidadePanelPercentBar(true, "Fazendo download da atualização!", true);
             bloqueiaDesbloqueiaBotoesPrincipais(false);
-            DadosDownloadAtualizacao dadosDonwload = new DadosDownloadAtualizacao();
-            dadosDonwload.AtualizarArquivos = atualizarArquivos;
-            dadosDonwload.Versao = versaoAtualizacao;
+            DadosDownloadAtualizacao dadosDownload = new DadosDownloadAtualizacao();
+            dadosDownload.AtualizarArquivos = atualizarArquivos;
+            dadosDownload.Versao = versaoAtualizacao;
 
 
             try
             {
-                webClient.DownloadFileAsync(uri, destinationFile, dadosDonwload);
+                webClient.DownloadFileAsync(uri, destinationFile, dadosDownload);
                 dataInicioDownload = System.DateTime.Now;
                 //verifica se existe o arquivo de atualização caso não tenha continua monitorando
                 return File.Exists(Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\Cliente\\TryERP.exe");
@@ -576,17 +576,17 @@ namespace atualizadorNFeBasico
                     velocidadeDownload = e.BytesReceived / (long)tempoDecorrido.TotalSeconds;
 
 
-                long progressoDonwload = e.BytesReceived / 1024 / 1024;
+                long progressoDownload = e.BytesReceived / 1024 / 1024;
                 long progressoTotal = e.TotalBytesToReceive / 1024 / 1024;
-                long velocidadeDonwload2 = velocidadeDownload / 1024;
+                long velocidadeExibida = velocidadeDownload / 1024;
                 string informacoesTamanho = "KB p/s";
-                if (velocidadeDonwload2 > 1024)
+                if (velocidadeExibida > 1024)
                 {
-                    velocidadeDonwload2 = velocidadeDonwload2 / 1024;
+                    velocidadeExibida = velocidadeExibida / 1024;
                     informacoesTamanho = "MB p/s";
                 }
 
-                lcDetalhesDownload.Text = "Baixando " + progressoDonwload.ToString("0.00") + " MB de " + progressoTotal.ToString("0.00") + " MB's (" + velocidadeDonwload2 + " " + informacoesTamanho + " )";
+                lcDetalhesDownload.Text = "Baixando " + progressoDownload.ToString("0.00") + " MB de " + progressoTotal.ToString("0.00") + " MB's (" + velocidadeExibida + " " + informacoesTamanho + " )";
                 pbProgresso.EditValue = int.Parse(Math.Truncate(percentage).ToString());
             }
 
