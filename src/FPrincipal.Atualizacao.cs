@@ -525,13 +525,13 @@ namespace atualizadorNFeBasico
                 Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\");
                 if (OperacoesArquivos.versaoSciptNova < OperacoesArquivos.versaoScriptAntiga)
                 {
-                    List<string> nomesParaManter = new List<string>();
-                    nomesParaManter.AddRange(files
+                    List<string> nomesParaExcluir = new List<string>();
+                    nomesParaExcluir.AddRange(files
                                 .OrderByDescending(c => System.Text.RegularExpressions.Regex.Replace(c.Name, @"\d+", m => m.Value.PadLeft(4, '0')))
                                 .Take(OperacoesArquivos.versaoScriptAntiga - OperacoesArquivos.versaoSciptNova)
                                 .Select(c => c.FullName).ToList());
 
-                    foreach (string fileToDelete in nomesParaManter)
+                    foreach (string fileToDelete in nomesParaExcluir)
                     {
                         File.Delete(fileToDelete);
                     }
