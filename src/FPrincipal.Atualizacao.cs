@@ -493,7 +493,7 @@ namespace atualizadorNFeBasico
                 pcProgressoDownload.Visible = false;
                 Task.Factory.StartNew(() =>
                 {
-                    afterDownloadAsync(dadosAtualizacao);
+                    AposDownloadAtualizacao(dadosAtualizacao);
                 });
 
             }
@@ -512,7 +512,7 @@ namespace atualizadorNFeBasico
             }
         }
 
-        private void afterDownloadAsync(DadosDownloadAtualizacao dadosAtualizacao)
+        private void AposDownloadAtualizacao(DadosDownloadAtualizacao dadosAtualizacao)
         {
             try
             {
