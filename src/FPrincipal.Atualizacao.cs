@@ -402,8 +402,7 @@ namespace atualizadorNFeBasico
                 versaoOutraSelecionada = form.versaoOutraSelecionada;
                 atualizarArquivosAposBaixar = form.atualizarAposDownload;
             }
-            int versaoDefinitivaAtualizar = versao == VersoesDownload.Estavel ? versoesDisponiveis.ultimaVersaoEstavel : versao == VersoesDownload.Instavel ? versoesDisponiveis.ultimaVersaoInstavel : versao == VersoesDownload.Outra ? versaoOutraSelecionada : 0;
-            versaoAtualizar = versaoDefinitivaAtualizar;
+            versaoAtualizar = versao == VersoesDownload.Estavel ? versoesDisponiveis.ultimaVersaoEstavel : versao == VersoesDownload.Instavel ? versoesDisponiveis.ultimaVersaoInstavel : versao == VersoesDownload.Outra ? versaoOutraSelecionada : 0;
 
             if (versaoAtualizar == versaoDisponivel.versaoAtualizacao && (versaoDisponivel.versaoAtualizacao != null))
             {
