@@ -389,20 +389,20 @@ namespace atualizadorNFeBasico
             empresasSelecionadasAtualizar = getEmpresasSelecionadas();
             int versaoOutraSelecionada = 0;
             int versaoAtualizar = 0;
-            VersoesDownload versao = VersoesDownload.Estavel;
+            VersoesDownload versaoSelecionada = VersoesDownload.Estavel;
             VersaoAtualizacao versoesDisponiveis = VerificarVersaoServidor();
             var versaoDisponivel = ObterVersaoDisponivelAtualizador();
             if (!atualizacaoUsuario)
             {
-                ucSelecionarVersaoDownload form = new ucSelecionarVersaoDownload(versaoDisponivel.versaoAtualizacao ?? 0, versoesDisponiveis.ultimaVersaoEstavel, versoesDisponiveis.ultimaVersaoInstavel);
-                ExibeUserControl(form).ShowDialog();
-                if (!form.ClicadoFazerDownload)
+                ucSelecionarVersaoDownload seletorVersao = new ucSelecionarVersaoDownload(versaoDisponivel.versaoAtualizacao ?? 0, versoesDisponiveis.ultimaVersaoEstavel, versoesDisponiveis.ultimaVersaoInstavel);
+                ExibeUserControl(seletorVersao).ShowDialog();
+                if (!seletorVersao.ClicadoFazerDownload)
                     return;
-                versao = form.versaoSelecionada;
-                versaoOutraSelecionada = form.versaoOutraSelecionada;
-                atualizarArquivosAposBaixar = form.atualizarAposDownload;
+                versaoSelecionada = seletorVersao.versaoSelecionada;
+                versaoOutraSelecionada = seletorVersao.versaoOutraSelecionada;
+                atualizarArquivosAposBaixar = seletorVersao.atualizarAposDownload;
             }
-            versaoAtualizar = versao == VersoesDownload.Estavel ? versoesDisponiveis.ultimaVersaoEstavel : versao == VersoesDownload.Instavel ? versoesDisponiveis.ultimaVersaoInstavel : versao == VersoesDownload.Outra ? versaoOutraSelecionada : 0;
+            versaoAtualizar = versaoSelecionada == VersoesDownload.Estavel ? versoesDisponiveis.ultimaVersaoEstavel : versaoSelecionada == VersoesDownload.Instavel ? versoesDisponiveis.ultimaVersaoInstavel : versaoSelecionada == VersoesDownload.Outra ? versaoOutraSelecionada : 0;
 
             if (versaoAtualizar == versaoDisponivel.versaoAtualizacao && (versaoDisponivel.versaoAtualizacao != null))
             {
