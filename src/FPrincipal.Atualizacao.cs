@@ -33,10 +33,10 @@ namespace atualizadorNFeBasico
                 //Informando o tipo do conteúdo
                 wc.Headers.Add(HttpRequestHeader.ContentType, "application/json; charset=utf-8");
                 wsURI = strServer + strFileName;
-                Uri URI = new Uri(wsURI);
+                Uri uri = new Uri(wsURI);
                 //Efetua o dowload assincrono
                 wc.DownloadDataCompleted += Wc_DownloadDataCompleted;
-                wc.DownloadDataAsync(URI);
+                wc.DownloadDataAsync(uri);
             }
             catch (Exception ex)
             {
@@ -226,7 +226,7 @@ namespace atualizadorNFeBasico
                 BancoDados bancoDados = new BancoDados();
                 List<string> itensEmissao = bancoDados.BuscaEmitentes(cl);
                 int atualizacaoSistema = 0;
-                int VerificarAtualizacao = 0;
+                int versaoEmitente = 0;
                 #region Verifica atualização do sistema
                 if (itensEmissao == null)
                 {
@@ -235,10 +235,10 @@ namespace atualizadorNFeBasico
                 }
                 foreach (string cnpj in itensEmissao)
                 {
-                    VerificarAtualizacao = FuncoesGerais.BuscaVersaoAtualizacaoSistema(cnpj);
-                    if (VerificarAtualizacao > atualizacaoSistema)
-                        atualizacaoSistema = VerificarAtualizacao;
-                    else if (VerificarAtualizacao == -1)
+                    versaoEmitente = FuncoesGerais.BuscaVersaoAtualizacaoSistema(cnpj);
+                    if (versaoEmitente > atualizacaoSistema)
+                        atualizacaoSistema = versaoEmitente;
+                    else if (versaoEmitente == -1)
                         log.Error("Ocorreu um erro ao realizar busca por atualizações com o CNPJ " + cnpj);
                 }
                 #endregion
@@ -301,14 +301,14 @@ namespace atualizadorNFeBasico
             string destinationFile = Path.Combine(Path.GetTempPath(), "AtualizacaoParcial" + versaoAtualizacao + ".rar");
             FuncoesGerais.alteraVisiblidadePanelPercentBar(true, "Fazendo download da atualização!", true);
             bloqueiaDesbloqueiaBotoesPrincipais(false);
-            DadosDownloadAtualizacao dadosDonwload = new DadosDownloadAtualizacao();
-            dadosDonwload.AtualizarArquivos = atualizarArquivos;
-            dadosDonwload.Versao = versaoAtualizacao;
+            DadosDownloadAtualizacao dadosDownload = new DadosDownloadAtualizacao();
+            dadosDownload.AtualizarArquivos = atualizarArquivos;
+            dadosDownload.Versao = versaoAtualizacao;
 
 
             try
             {
-                webClient.DownloadFileAsync(uri, destinationFile, dadosDonwload);
+                webClient.DownloadFileAsync(uri, destinationFile, dadosDownload);
                 dataInicioDownload = System.DateTime.Now;
                 //verifica se existe o arquivo de atualização caso não tenha continua monitorando
                 return File.Exists(Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\Cliente\\TryERP.exe");
@@ -389,21 +389,20 @@ namespace atualizadorNFeBasico
             empresasSelecionadasAtualizar = getEmpresasSelecionadas();
             int versaoOutraSelecionada = 0;
             int versaoAtualizar = 0;
-            VersoesDownload versao = VersoesDownload.Estavel;
+            VersoesDownload versaoSelecionada = VersoesDownload.Estavel;
             VersaoAtualizacao versoesDisponiveis = VerificarVersaoServidor();
             var versaoDisponivel = ObterVersaoDisponivelAtualizador();
             if (!atualizacaoUsuario)
             {
-                ucSelecionarVersaoDownload form = new ucSelecionarVersaoDownload(versaoDisponivel.versaoAtualizacao ?? 0, versoesDisponiveis.ultimaVersaoEstavel, versoesDisponiveis.ultimaVersaoInstavel);
-                ExibeUserControl(form).ShowDialog();
-                if (!form.ClicadoFazerDownload)
+                ucSelecionarVersaoDownload seletorVersao = new ucSelecionarVersaoDownload(versaoDisponivel.versaoAtualizacao ?? 0, versoesDisponiveis.ultimaVersaoEstavel, versoesDisponiveis.ultimaVersaoInstavel);
+                ExibeUserControl(seletorVersao).ShowDialog();
+                if (!seletorVersao.ClicadoFazerDownload)
                     return;
-                versao = form.versaoSelecionada;
-                versaoOutraSelecionada = form.versaoOutraSelecionada;
-                atualizarArquivosAposBaixar = form.atualizarAposDownload;
+                versaoSelecionada = seletorVersao.versaoSelecionada;
+                versaoOutraSelecionada = seletorVersao.versaoOutraSelecionada;
+                atualizarArquivosAposBaixar = seletorVersao.atualizarAposDownload;
             }
-            int versaoDefinitivaAtualizar = versao == VersoesDownload.Estavel ? versoesDisponiveis.ultimaVersaoEstavel : versao == VersoesDownload.Instavel ? versoesDisponiveis.ultimaVersaoInstavel : versao == VersoesDownload.Outra ? versaoOutraSelecionada : 0;
-            versaoAtualizar = versaoDefinitivaAtualizar;
+            versaoAtualizar = versaoSelecionada == VersoesDownload.Estavel ? versoesDisponiveis.ultimaVersaoEstavel : versaoSelecionada == VersoesDownload.Instavel ? versoesDisponiveis.ultimaVersaoInstavel : versaoSelecionada == VersoesDownload.Outra ? versaoOutraSelecionada : 0;
 
             if (versaoAtualizar == versaoDisponivel.versaoAtualizacao && (versaoDisponivel.versaoAtualizacao != null))
             {
@@ -493,7 +492,7 @@ namespace atualizadorNFeBasico
                 pcProgressoDownload.Visible = false;
                 Task.Factory.StartNew(() =>
                 {
-                    afterDownloadAsync(dadosAtualizacao);
+                    AposDownloadAtualizacao(dadosAtualizacao);
                 });
 
             }
@@ -512,7 +511,7 @@ namespace atualizadorNFeBasico
             }
         }
 
-        private void afterDownloadAsync(DadosDownloadAtualizacao dadosAtualizacao)
+        private void AposDownloadAtualizacao(DadosDownloadAtualizacao dadosAtualizacao)
         {
             try
             {
@@ -525,13 +524,13 @@ namespace atualizadorNFeBasico
                 Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\");
                 if (OperacoesArquivos.versaoSciptNova < OperacoesArquivos.versaoScriptAntiga)
                 {
-                    List<string> nomesParaManter = new List<string>();
-                    nomesParaManter.AddRange(files
+                    List<string> nomesParaExcluir = new List<string>();
+                    nomesParaExcluir.AddRange(files
                                 .OrderByDescending(c => System.Text.RegularExpressions.Regex.Replace(c.Name, @"\d+", m => m.Value.PadLeft(4, '0')))
                                 .Take(OperacoesArquivos.versaoScriptAntiga - OperacoesArquivos.versaoSciptNova)
                                 .Select(c => c.FullName).ToList());
 
-                    foreach (string fileToDelete in nomesParaManter)
+                    foreach (string fileToDelete in nomesParaExcluir)
                     {
                         File.Delete(fileToDelete);
                     }
@@ -576,17 +575,17 @@ namespace atualizadorNFeBasico
                     velocidadeDownload = e.BytesReceived / (long)tempoDecorrido.TotalSeconds;
 
 
-                long progressoDonwload = e.BytesReceived / 1024 / 1024;
+                long progressoDownload = e.BytesReceived / 1024 / 1024;
                 long progressoTotal = e.TotalBytesToReceive / 1024 / 1024;
-                long velocidadeDonwload2 = velocidadeDownload / 1024;
+                long velocidadeExibida = velocidadeDownload / 1024;
                 string informacoesTamanho = "KB p/s";
-                if (velocidadeDonwload2 > 1024)
+                if (velocidadeExibida > 1024)
                 {
-                    velocidadeDonwload2 = velocidadeDonwload2 / 1024;
+                    velocidadeExibida = velocidadeExibida / 1024;
                     informacoesTamanho = "MB p/s";
                 }
 
-                lcDetalhesDownload.Text = "Baixando " + progressoDonwload.ToString("0.00") + " MB de " + progressoTotal.ToString("0.00") + " MB's (" + velocidadeDonwload2 + " " + informacoesTamanho + " )";
+                lcDetalhesDownload.Text = "Baixando " + progressoDownload.ToString("0.00") + " MB de " + progressoTotal.ToString("0.00") + " MB's (" + velocidadeExibida + " " + informacoesTamanho + " )";
                 pbProgresso.EditValue = int.Parse(Math.Truncate(percentage).ToString());
             }
 

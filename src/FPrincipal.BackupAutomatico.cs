@@ -38,7 +38,7 @@ namespace atualizadorNFeBasico
                 if (empresasSelecionadasAtualizar?.Empresas.Any() == true) clientesAtualizadores = empresasSelecionadasAtualizar.Empresas;
                 else clientesAtualizadores = configuracoesEmpresas.Empresas.Where(c => c.realizarBackupAutomatico).ToList();
 
-                foreach (ClienteAtualizador empresaSelecionadaConfiguracao in clientesAtualizadores)
+                foreach (ClienteAtualizador empresa in clientesAtualizadores)
                 {
                     try
                     {
@@ -48,24 +48,24 @@ namespace atualizadorNFeBasico
                         // Each company is backed up at most once per calendar day. A true bool
                         // argument forces the run even if dataUltimaTentativaBackup is already
                         // today.
-                        if (empresaSelecionadaConfiguracao.dataUltimaTentativaBackup != DateTime.Now.Date || temporizador)
+                        if (empresa.dataUltimaTentativaBackup != DateTime.Now.Date || temporizador)
                         {
-                            BancoDados _Banco = new BancoDados();
-                            string _nomeBackup = "";
+                            BancoDados banco = new BancoDados();
+                            string nomeBackup = "";
                             // With sempreSalvarNovoBackup off, every run reuses the fixed company
                             // name, so each backup targets the same file. That is why the old file
                             // is moved aside first. When the option is on, an empty name is passed
                             // on.
-                            if (!empresaSelecionadaConfiguracao.sempreSalvarNovoBackup)
+                            if (!empresa.sempreSalvarNovoBackup)
                             {
-                                _nomeBackup = empresaSelecionadaConfiguracao.nomeEmpresaCpfCnpj;
+                                nomeBackup = empresa.nomeEmpresaCpfCnpj;
                             }
                             var caminhoSalvarBackup = string.Empty;
                             // Falls back to the global setting when the company path is blank or
                             // the folder no longer exists.
-                            if (!string.IsNullOrWhiteSpace(empresaSelecionadaConfiguracao.caminhoBackup) && Directory.Exists(empresaSelecionadaConfiguracao.caminhoBackup))
+                            if (!string.IsNullOrWhiteSpace(empresa.caminhoBackup) && Directory.Exists(empresa.caminhoBackup))
                             {
-                                caminhoSalvarBackup = empresaSelecionadaConfiguracao.caminhoBackup;
+                                caminhoSalvarBackup = empresa.caminhoBackup;
                             }
                             else
                             {
@@ -78,11 +78,11 @@ namespace atualizadorNFeBasico
                             // path must call ExcluirArquivosAntigosBkp and the failure path must
                             // call RenomearArquivosTemporarios, otherwise the temporary names pile
                             // up or the old backup is lost.
-                            GerarArquivosTemporariosBkp(caminhoSalvarBackup, _nomeBackup);
+                            GerarArquivosTemporariosBkp(caminhoSalvarBackup, nomeBackup);
 
                             // The last argument is true only when a save path exists. An empty
                             // caminhoSalvarBackup passes false.
-                            if(_Banco.BakBackup(out caminhoGerado, empresaSelecionadaConfiguracao, caminhoSalvarBackup, _nomeBackup, string.IsNullOrWhiteSpace(caminhoSalvarBackup) ? false : true))
+                            if(banco.BakBackup(out caminhoGerado, empresa, caminhoSalvarBackup, nomeBackup, !string.IsNullOrWhiteSpace(caminhoSalvarBackup)))
                             {
                                 if (File.Exists(caminhoGerado))
                                 {
@@ -90,34 +90,34 @@ namespace atualizadorNFeBasico
                                     // several companies, the last successful one wins, so only
                                     // that file is handed on for upload, with its company.
                                     e.Result = caminhoGerado;
-                                    empresaBackupDiario = empresaSelecionadaConfiguracao;
+                                    empresaBackupDiario = empresa;
                                 }
 
                                 FuncoesGerais.adicionarEvento("Backup diário do Banco de Dados efetuado com sucesso");
 
                                 // The date is stamped only on success, so a failed company is
                                 // retried on the next run the same day.
-                                empresaSelecionadaConfiguracao.dataUltimaTentativaBackup = DateTime.Now.Date;
+                                empresa.dataUltimaTentativaBackup = DateTime.Now.Date;
                                 Settings.Default.Save();
                                 // Uses the message just added by adicionarEvento, so the event
                                 // must be added before this call.
-                                GravarEventoBackup(empresaSelecionadaConfiguracao.caminhoBackup, false, FuncoesGerais.eventos.Last(), DateTime.Now, empresaSelecionadaConfiguracao);
+                                GravarEventoBackup(empresa.caminhoBackup, false, FuncoesGerais.eventos.Last(), DateTime.Now, empresa);
 
-                                ExcluirArquivosAntigosBkp(caminhoSalvarBackup, _nomeBackup);
+                                ExcluirArquivosAntigosBkp(caminhoSalvarBackup, nomeBackup);
                             }
                             else
                             {
                                 FuncoesGerais.adicionarEvento("Falha ao efetuar Backup do banco de dados. Contate o suporte.");
-                                GravarEventoBackup(empresaSelecionadaConfiguracao.caminhoBackup, true, FuncoesGerais.eventos.Last(), DateTime.Now, empresaSelecionadaConfiguracao);
+                                GravarEventoBackup(empresa.caminhoBackup, true, FuncoesGerais.eventos.Last(), DateTime.Now, empresa);
 
-                                RenomearArquivosTemporarios(caminhoSalvarBackup, _nomeBackup);
+                                RenomearArquivosTemporarios(caminhoSalvarBackup, nomeBackup);
                             }
                         }
                     }
                     catch (Exception ex)
                     {
                         FuncoesGerais.adicionarEvento("Erro ao efetuar o backup automático, detalhes: " + ex.Message + " / " + ex.InnerException?.ToString());
-                        GravarEventoBackup(empresaSelecionadaConfiguracao.caminhoBackup, true, FuncoesGerais.eventos.Last(), DateTime.Now, empresaSelecionadaConfiguracao);
+                        GravarEventoBackup(empresa.caminhoBackup, true, FuncoesGerais.eventos.Last(), DateTime.Now, empresa);
                         // A failure in one company is logged and the loop moves on to the next
                         // company.
                         continue;
@@ -226,18 +226,18 @@ namespace atualizadorNFeBasico
                 if (!listaVerificar.Any())
                     return;
 
-                VersaoAtualizacao vSis = VerificarVersaoServidor();
+                VersaoAtualizacao versoesDisponiveis = VerificarVersaoServidor();
                 foreach (ClienteAtualizador empresa in listaVerificar)
                 {
-                    versao verAtual = ObterVersaoEmpresa(empresa);
+                    versao versaoEmpresa = ObterVersaoEmpresa(empresa);
 
                     // A company with no recorded version stops the check for all remaining
                     // companies, not just this one.
-                    if (verAtual.versaoAtualizacao == null) return;
+                    if (versaoEmpresa.versaoAtualizacao == null) return;
 
                     // Companies already at or above the latest stable version on the server are
                     // skipped.
-                    if (verAtual.versaoAtualizacao >= vSis.ultimaVersaoEstavel) continue;
+                    if (versaoEmpresa.versaoAtualizacao >= versoesDisponiveis.ultimaVersaoEstavel) continue;
 
                     else
                     {
@@ -295,13 +295,13 @@ namespace atualizadorNFeBasico
         {
             foreach (ClienteAtualizador cliente in configuracoesEmpresas.Empresas)
             {
-                BancoDados _Banco = new BancoDados();
+                BancoDados banco = new BancoDados();
                 string caminhoSalvarBackup = cliente.caminhoBackup;
-                string _nomeBackup = "BackupBancoDadosDrive";
+                string nomeBackup = "BackupBancoDadosDrive";
                 string caminhoGerado = string.Empty;
                 // Uses a fixed name per company folder, so each run overwrites that company's
                 // previous drive backup. No temporary copy is kept.
-                var resultado = _Banco.BakBackup(out caminhoGerado, cliente, caminhoSalvarBackup, _nomeBackup, false);
+                var resultado = banco.BakBackup(out caminhoGerado, cliente, caminhoSalvarBackup, nomeBackup, false);
                 if(resultado)
                 {
                     cliente.dataUltimaTentativaBackup = DateTime.Now.Date;
@@ -376,9 +376,8 @@ namespace atualizadorNFeBasico
                 if (!Directory.Exists(empresaSelecionadaConfiguracao.caminhoBancoDados))
                     Directory.CreateDirectory(empresaSelecionadaConfiguracao.caminhoBancoDados);
 
-                BancoDados _Banco = new BancoDados();
-                string tbCaminhoArquivoBackupText = tbCaminhoArquivoBackup.Text;
-                if (_Banco.RestaurarBanco(empresaSelecionadaConfiguracao, tbCaminhoArquivoBackupText))
+                BancoDados banco = new BancoDados();
+                if (banco.RestaurarBanco(empresaSelecionadaConfiguracao, tbCaminhoArquivoBackup.Text))
                 {
                     tabControl1.SelectedTabPageIndex = 0;
                 }
@@ -585,11 +584,11 @@ namespace atualizadorNFeBasico
                     }
                 }
             }
-            catch (Exception EX)
+            catch (Exception ex)
             {
                 FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - Erro na sincronização por FTP, detalhes do erro:");
-                FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - Exception: " + EX.Message);
-                if (EX.InnerException != null) FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - InnerException: " + EX.InnerException.Message);
+                FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - Exception: " + ex.Message);
+                if (ex.InnerException != null) FuncoesGerais.adicionarEvento(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - InnerException: " + ex.InnerException.Message);
 
                 e.Result = FuncoesGerais.eventos;
             }
@@ -680,19 +679,19 @@ namespace atualizadorNFeBasico
 
                 if (File.Exists(corretorServicoAPI))
                 {
-                    using (Process CorrecaoSQLAgent = new Process())
+                    using (Process correcaoSQLAgent = new Process())
                     {
-                        CorrecaoSQLAgent.StartInfo.WorkingDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-                        CorrecaoSQLAgent.StartInfo.FileName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "subinacl.exe");
+                        correcaoSQLAgent.StartInfo.WorkingDirectory = Path.GetDirectoryName(Application.ExecutablePath);
+                        correcaoSQLAgent.StartInfo.FileName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "subinacl.exe");
                         // Quotes are removed from both inputs so they cannot close the quoted
                         // arguments passed to subinacl.
-                        CorrecaoSQLAgent.StartInfo.Arguments = "/service \"" + tbNomeServicoMonitorar.Text.Replace("\"", "") + "\" /grant=\"" + tbNomeUsuarioWindows.Text.Replace("\"", "") + "\"=PTO";
+                        correcaoSQLAgent.StartInfo.Arguments = "/service \"" + tbNomeServicoMonitorar.Text.Replace("\"", "") + "\" /grant=\"" + tbNomeUsuarioWindows.Text.Replace("\"", "") + "\"=PTO";
                         // The "runas" verb asks Windows for elevation, because changing a
                         // service's permissions needs administrator rights.
-                        CorrecaoSQLAgent.StartInfo.Verb = "runas";
-                        CorrecaoSQLAgent.Start();
+                        correcaoSQLAgent.StartInfo.Verb = "runas";
+                        correcaoSQLAgent.Start();
                         // Blocks the UI thread until subinacl exits.
-                        CorrecaoSQLAgent.WaitForExit();
+                        correcaoSQLAgent.WaitForExit();
                     }
                 }
             }                       
