@@ -226,7 +226,7 @@ namespace atualizadorNFeBasico
 
             if (versaoAtual < versaoLimite)
             {
-                FuncoesGerais.alteraVisiblidadePanelPercentBar(true, "Atualizando Banco de Dados", true);
+                FuncoesGerais.alteraVisibilidadePanelPercentBar(true, "Atualizando Banco de Dados", true);
 
                 // Progress example: going from version 3 to 7 gives maxValor 4. At i = 4 the value
                 // is |(7-4)-4| = 1, which is 25%; at i = 7 it is 4, which is 100%.
@@ -308,7 +308,7 @@ namespace atualizadorNFeBasico
                               string nomeArquivoBackupInf = "",
                               bool idnExcluirBackupTemp = true)
         {
-            FuncoesGerais.alteraVisiblidadePanelPercentBar(true, "Iniciando Backup", true);
+            FuncoesGerais.alteraVisibilidadePanelPercentBar(true, "Iniciando Backup", true);
 
             nomeArquivoZip = string.Empty;
 
@@ -355,7 +355,7 @@ namespace atualizadorNFeBasico
 
             bkpDatabase.SqlBackup(sqlsrv);
 
-            FuncoesGerais.alteraVisiblidadePanelPercentBar(true, "Compactando Arquivos", true);
+            FuncoesGerais.alteraVisibilidadePanelPercentBar(true, "Compactando Arquivos", true);
 
             if (File.Exists(caminhoBackup + bkpFileName))
             {

@@ -299,7 +299,7 @@ namespace atualizadorNFeBasico
 
             Uri uri = new Uri(versaoUrl);
             string destinationFile = Path.Combine(Path.GetTempPath(), "AtualizacaoParcial" + versaoAtualizacao + ".rar");
-            FuncoesGerais.alteraVisiblidadePanelPercentBar(true, "Fazendo download da atualização!", true);
+            FuncoesGerais.alteraVisibilidadePanelPercentBar(true, "Fazendo download da atualização!", true);
             bloqueiaDesbloqueiaBotoesPrincipais(false);
             DadosDownloadAtualizacao dadosDownload = new DadosDownloadAtualizacao();
             dadosDownload.AtualizarArquivos = atualizarArquivos;
@@ -316,7 +316,7 @@ namespace atualizadorNFeBasico
             catch (Exception ex)
             {
                 bloqueiaDesbloqueiaBotoesPrincipais(true);
-                FuncoesGerais.alteraVisiblidadePanelPercentBar(false, "", false);
+                FuncoesGerais.alteraVisibilidadePanelPercentBar(false, "", false);
                 StringBuilder sb = new StringBuilder("");
                 sb.AppendLine("Erro ao fazer o download da atualização, detalhes: " + ex.Message);
                 if (ex.InnerException != null)
@@ -330,7 +330,6 @@ namespace atualizadorNFeBasico
 
         private void WebClient_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
         {
-            int controle = 0;
         }
 
         private bool SistemaDisponivel()
@@ -483,7 +482,7 @@ namespace atualizadorNFeBasico
                     if (e.Error.InnerException != null)
                         FuncoesGerais.adicionarEvento(e.Error.InnerException.Message);
 
-                    FuncoesGerais.alteraVisiblidadePanelPercentBar(false, "", false);
+                    FuncoesGerais.alteraVisibilidadePanelPercentBar(false, "", false);
                     tabControl1.Invoke(new Action(() => bloqueiaDesbloqueiaBotoesPrincipais(true)));
                     return;
                 }
@@ -498,7 +497,7 @@ namespace atualizadorNFeBasico
             }
             catch (Exception ex)
             {
-                FuncoesGerais.alteraVisiblidadePanelPercentBar(false, "", false);
+                FuncoesGerais.alteraVisibilidadePanelPercentBar(false, "", false);
                 StringBuilder sb = new StringBuilder("");
                 sb.AppendLine("Erro na conclusão do download da atualização, detalhes: " + ex.Message);
                 FuncoesGerais.adicionarEvento("Erro na conclusão do download da atualização, detalhes: " + ex.Message);
@@ -522,12 +521,12 @@ namespace atualizadorNFeBasico
                 int.TryParse(System.Text.RegularExpressions.Regex.Replace(ultimaVersaoScript, "[^\\d]", ""), out OperacoesArquivos.versaoScriptAntiga);
                 OperacoesArquivos.ExtrairArquivoZip(Path.Combine(Path.GetTempPath(), "AtualizacaoParcial" + dadosAtualizacao.Versao + ".rar"),
                 Path.GetDirectoryName(Application.ExecutablePath) + "\\Atualizacao\\");
-                if (OperacoesArquivos.versaoSciptNova < OperacoesArquivos.versaoScriptAntiga)
+                if (OperacoesArquivos.versaoScriptNova < OperacoesArquivos.versaoScriptAntiga)
                 {
                     List<string> nomesParaExcluir = new List<string>();
                     nomesParaExcluir.AddRange(files
                                 .OrderByDescending(c => System.Text.RegularExpressions.Regex.Replace(c.Name, @"\d+", m => m.Value.PadLeft(4, '0')))
-                                .Take(OperacoesArquivos.versaoScriptAntiga - OperacoesArquivos.versaoSciptNova)
+                                .Take(OperacoesArquivos.versaoScriptAntiga - OperacoesArquivos.versaoScriptNova)
                                 .Select(c => c.FullName).ToList());
 
                     foreach (string fileToDelete in nomesParaExcluir)

@@ -642,7 +642,7 @@ namespace atualizadorNFeBasico
             // A null Result, which means success, casts without error and goes to the else branch.
             if ((string)e.Result == "Erro")
             {
-                FuncoesGerais.alteraVisiblidadePanelPercentBar(false, "", false);
+                FuncoesGerais.alteraVisibilidadePanelPercentBar(false, "", false);
                 tabControl1.BeginInvoke(new Action(() => bloqueiaDesbloqueiaBotoesPrincipais(true)));
             }
             else

@@ -495,7 +495,7 @@ namespace atualizadorNFeBasico
                 {
                     FuncoesGerais.adicionarEvento($"Erro ao realizar backups");
                     this.sbBackup.Visible = true;
-                    FuncoesGerais.alteraVisiblidadePanelPercentBar(false, "");
+                    FuncoesGerais.alteraVisibilidadePanelPercentBar(false, "");
                     return;
                 }
 
@@ -528,7 +528,7 @@ namespace atualizadorNFeBasico
                     configuracoesEmpresas.updateValuesEmpresa(item.nomeEmpresaCpfCnpj, "dataUltimaTentativaBackup", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffffffK"), "");
                 }
 
-                FuncoesGerais.alteraVisiblidadePanelPercentBar(false, "");
+                FuncoesGerais.alteraVisibilidadePanelPercentBar(false, "");
                 //avisa no backup manual quando algum backup não foi enviado para a nuvem
                 if (_backupManual && result.Empresas.Exists(c => !c.enviadoNuvemSucesso))
                     MessageBox.Show("Finalizado Backup com sucesso!\nÉ importante que salve o arquivo em um local fora da máquina, podendo ser em um HD externo (Pen Drive) ou em algum armazenador em núvem como o Drive do Gmail!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);

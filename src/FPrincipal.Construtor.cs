@@ -31,7 +31,7 @@ namespace atualizadorNFeBasico
         private bool _backupManual = false;
         private LanriLinEntities modelo = new LanriLinEntities();
 
-        public bool naoMiminizarAoIniciar = false;
+        public bool naoMinimizarAoIniciar = false;
         public bool atualizar = false;
         public string caminhoArquivo = string.Empty;
 
@@ -458,13 +458,13 @@ namespace atualizadorNFeBasico
         }
 
         /// <summary>
-        /// At startup the window is minimized unless the saved setting or the naoMiminizarAoIniciar
+        /// At startup the window is minimized unless the saved setting or the naoMinimizarAoIniciar
         /// flag says otherwise. This is done in Shown because setting WindowState before the form
         /// is displayed can be overridden during show; under Mono even a state set in Shown is, so it is queued.
         /// </summary>
         private void FPrincipal_Shown(object sender, EventArgs e)
         {
-            if (!atualizadorNFeBasico.Properties.Settings.Default.naoMinimizarParaTaskBar && !naoMiminizarAoIniciar)
+            if (!atualizadorNFeBasico.Properties.Settings.Default.naoMinimizarParaTaskBar && !naoMinimizarAoIniciar)
             {
                 this.BeginInvoke(new Action(() => this.WindowState = FormWindowState.Minimized));
             }

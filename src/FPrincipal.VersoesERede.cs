@@ -447,8 +447,8 @@ Thread.Sleep(3000);
 empresasSelecionadasAtualizar = getEmpresasSelecionadas();
 var clientesVersaoAtual = empresasSelecionadasAtualizar.getVersaoAtual("");
 
-FuncoesGerais.alteraVisiblidadePanelPercentBar(true, "Iniciado Atualização", true);
-FuncoesGerais.alteraVisiblidadePanelPercentBarTotal(true, "", false);
+FuncoesGerais.alteraVisibilidadePanelPercentBar(true, "Iniciado Atualização", true);
+FuncoesGerais.alteraVisibilidadePanelPercentBarTotal(true, "", false);
 
 double clientesAtualizados = 0;
 
@@ -525,7 +525,7 @@ evento.percent = (int)Math.Round(((clientesAtualizados / (double)empresasSelecio
 FuncoesGerais.percentBarTotalCompleted(evento);
 }
 
-FuncoesGerais.alteraVisiblidadePanelPercentBar(false, "", false);
+FuncoesGerais.alteraVisibilidadePanelPercentBar(false, "", false);
 }
 catch (Exception ex)
 {
@@ -537,8 +537,8 @@ log.Error("Erro ao atualizar, detalhes: " + FuncoesGerais.eventos.Last());
 tabControl1.BeginInvoke((MethodInvoker)delegate ()
 {
 bloqueiaDesbloqueiaBotoesPrincipais(true);
-FuncoesGerais.alteraVisiblidadePanelPercentBar(false, "", false);
-FuncoesGerais.alteraVisiblidadePanelPercentBarTotal(false, "", false);
+FuncoesGerais.alteraVisibilidadePanelPercentBar(false, "", false);
+FuncoesGerais.alteraVisibilidadePanelPercentBarTotal(false, "", false);
 });
 }
 }
@@ -549,7 +549,7 @@ tabControl1.BeginInvoke((MethodInvoker)delegate ()
 {
 bloqueiaDesbloqueiaBotoesPrincipais(true);
 });
-FuncoesGerais.alteraVisiblidadePanelPercentBarTotal(false, "", false);
+FuncoesGerais.alteraVisibilidadePanelPercentBarTotal(false, "", false);
 tabControl1.BeginInvoke((MethodInvoker)delegate ()
 {
 if (configuracoesEmpresas.atualizadorVM)

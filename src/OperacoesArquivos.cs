@@ -349,7 +349,7 @@ namespace atualizadorNFeBasico
 
         public const string codChave = "drarazo@suporte";
 
-        public static int versaoSciptNova;
+        public static int versaoScriptNova;
         public static int versaoScriptAntiga;
 
         public static string EncryptString(string Message, string Passphrase)
@@ -403,11 +403,11 @@ namespace atualizadorNFeBasico
         }
 
         /// <summary>
-        /// Extrai o pacote de atualização (rar ou zip) e guarda em versaoSciptNova o maior número de scriptVersaoN.sql dele.
+        /// Extrai o pacote de atualização (rar ou zip) e guarda em versaoScriptNova o maior número de scriptVersaoN.sql dele.
         /// </summary>
         public static void ExtrairArquivoZip(string caminhoArquivo, string caminhoDestino)
         {
-            versaoSciptNova = 0;
+            versaoScriptNova = 0;
             using (IArchive arquivo = ArchiveFactory.Open(caminhoArquivo))
             {
                 foreach (IArchiveEntry entrada in arquivo.Entries.Where(c => !c.IsDirectory))
@@ -415,7 +415,7 @@ namespace atualizadorNFeBasico
                     entrada.WriteToDirectory(caminhoDestino, new ExtractionOptions() { ExtractFullPath = true, Overwrite = true });
                     Match script = Regex.Match(entrada.Key, @"scriptVersao(\d+)\.sql$", RegexOptions.IgnoreCase);
                     if (script.Success)
-                        versaoSciptNova = Math.Max(versaoSciptNova, int.Parse(script.Groups[1].Value));
+                        versaoScriptNova = Math.Max(versaoScriptNova, int.Parse(script.Groups[1].Value));
                 }
             }
         }

@@ -57,7 +57,7 @@ namespace atualizadorNFeBasico
             }
         }
 
-        public static void alteraVisiblidadePanelPercentBar(bool visibilidade, string texto = "", bool reiniciaPorcentagem = false)
+        public static void alteraVisibilidadePanelPercentBar(bool visibilidade, string texto = "", bool reiniciaPorcentagem = false)
         {
             if (alteraVisibilidadePanelPercentBarEvent != null)
             {
@@ -65,7 +65,7 @@ namespace atualizadorNFeBasico
             }
         }
 
-        public static void alteraVisiblidadePanelPercentBarTotal(bool visibilidade, string texto = "", bool reiniciaPorcentagem = false)
+        public static void alteraVisibilidadePanelPercentBarTotal(bool visibilidade, string texto = "", bool reiniciaPorcentagem = false)
         {
             if (alteraVisibilidadePanelPercentBarTotalEvent != null)
             {
@@ -548,7 +548,7 @@ namespace atualizadorNFeBasico
                         Application.Exit();
                 };
             var form = new FPrincipal();
-            form.naoMiminizarAoIniciar = args.Contains("/naominimizar");
+            form.naoMinimizarAoIniciar = args.Contains("/naominimizar");
             form.atualizar = args.Contains("/atualizar");
             var aplicacao = new ApplicationController(form);
 

@@ -116,7 +116,7 @@ namespace atualizadorNFeBasico.Tests
                 zip.Save(pacote);
             }
             OperacoesArquivos.ExtrairArquivoZip(pacote, pasta);
-            Assert.Equal(10, OperacoesArquivos.versaoSciptNova);
+            Assert.Equal(10, OperacoesArquivos.versaoScriptNova);
             Assert.Equal("nota", File.ReadAllText(Path.Combine(pasta, "Cliente", "Relatorios", "nota.txt")));
         }
     }

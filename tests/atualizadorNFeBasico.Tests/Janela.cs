@@ -29,7 +29,7 @@ namespace atualizadorNFeBasico.Tests
             var aberta = new ManualResetEvent(false);
             ui = new Thread(() =>
             {
-                Form = new FPrincipal { naoMiminizarAoIniciar = true };
+                Form = new FPrincipal { naoMinimizarAoIniciar = true };
                 // Mono's WindowsFormsSynchronizationContext posts (BackgroundWorker's progress and completion) to a
                 // control made on the first UI thread of the process; each window here has a thread of its own.
                 var postagens = new Control();
