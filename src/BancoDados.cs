@@ -1,5 +1,3 @@
-using Google.Apis.Upload;
-using log4net;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
 using System;
@@ -8,10 +6,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
-using System.Management.Automation;
 using System.Text;
 using System.Windows.Forms;
-using atualizadorNFeBasico.Properties;
 
 namespace atualizadorNFeBasico
 {

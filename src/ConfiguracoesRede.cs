@@ -1,10 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Linq;
-using System.Text;
 using System.Management.Automation;
 using System.Management.Automation.Runspaces;
-using System.Web.Services.Description;
 using System.Net;
 using System.Net.Sockets;
 

@@ -1,6 +1,3 @@
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
-using log4net;
 using nUpdate.Updating;
 using System;
 using System.Collections.Generic;
@@ -14,7 +11,6 @@ using System.Runtime.Serialization.Json;
 using System.ServiceProcess;
 using System.Text;
 using System.Threading.Tasks;
-using System.Timers;
 using System.Windows.Forms;
 
 namespace atualizadorNFeBasico

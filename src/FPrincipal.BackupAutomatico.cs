@@ -1,21 +1,15 @@
 using atualizadorNFeBasico.Properties;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using Microsoft.SqlServer.Management.Smo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Management;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Xml.Serialization;
-using Task = System.Threading.Tasks.Task;
 
 using WinSCP;
 

@@ -1,19 +1,9 @@
 using System;
-using System.Data.SqlClient;
-using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Microsoft.SqlServer.Management.Common;
-using System.Net.NetworkInformation;
 using atualizadorNFeBasico.Properties;
 using System.IO;
 using System.Linq;
-using log4net;
-using atualizadorNFeBasico.Classes;
-using System.Diagnostics;
-using System.Management.Automation;
-using Google.Apis.Drive.v3.Data;
 
 namespace atualizadorNFeBasico
 {

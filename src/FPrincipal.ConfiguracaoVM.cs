@@ -1,20 +1,6 @@
-using atualizadorNFeBasico.Classes;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
-using log4net;
-using MailKit.Net.Smtp;
-using Microsoft.SqlServer.Management.Smo;
-using MimeKit;
-using SharpCompress;
-using SharpCompress.Readers;
 using System;
 using System.ComponentModel;
-using System.ServiceProcess;
 using System.Windows.Forms;
-using WinSCP;
-using static atualizadorNFeBasico.OperacoesArquivos;
-using DevExpress.XtraTab;
-using Microsoft.Win32;
 
 namespace atualizadorNFeBasico
 {

@@ -1,14 +1,8 @@
-using atualizadorNFeBasico.Properties;
 using DevExpress.XtraEditors;
-using Ionic.Zip;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Common;
-using System.Data.SqlClient;
 using System.Drawing;
-using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;

@@ -1,23 +1,12 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
-using Google.Apis.Drive.v3;
-using log4net;
-using Microsoft.Win32;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Management;
-using System.Management.Automation;
-using System.Net.Mail;
-using System.Security.Cryptography;
 using System.Security.Principal;
 using System.ServiceProcess;
-using System.Web;
 using System.Windows.Forms;
-using System.Xml.Linq;
 
 namespace atualizadorNFeBasico
 {

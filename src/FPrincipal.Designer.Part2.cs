@@ -1,30 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
-using System.Drawing;
-using System.Management;
-using System.Net.Mail;
-using System.ServiceProcess;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using Microsoft.Win32;
-using WinSCP;
-using atualizadorNFeBasico.Properties;
-using System.Security.Principal;
-using UpdateForm = nUpdate.Updating.UpdateForm;
-using nUpdate.Updating;
-using System.Text;
-using Google.Apis.Drive.v3;
-using Google.Apis.Drive.v3.Data;
-using System.Xml.Serialization;
-using SharpCompress.Archives.Rar;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using ConnectionState = System.Data.ConnectionState;
-using DevExpress.XtraLayout;
-using Form = System.Windows.Forms.Form;
-
 namespace atualizadorNFeBasico
 {
     public partial class FPrincipal : DevExpress.XtraEditors.XtraForm

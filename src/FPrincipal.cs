@@ -1,34 +1,6 @@
-using atualizadorNFeBasico;
-using DevExpress.XtraEditors;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Drive.v3;
-using Google.Apis.Drive.v3.Data;
-using Google.Apis.Services;
-using log4net;
-using MailKit;
-using MailKit.Net.Smtp;
-using MailKit.Search;
-using Microsoft.VisualBasic;
-using MimeKit;
 using System;
-using System.Data.Entity;
-using System.Data.SqlClient;
-using System.IO;
-using System.Management;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
-using System.Net.Http;
-using System.Net.Sockets;
-using System.Security.Cryptography;
-using System.ServiceProcess;
-using System.Threading;
 using System.Windows.Forms;
-using WinSCP;
-using File = System.IO.File;
-using Path = System.IO.Path;
 using Label = System.Windows.Forms.Label;
-using SmtpClient = System.Net.Mail.SmtpClient;
-using System.Diagnostics.Eventing.Reader;
 
 namespace atualizadorNFeBasico
 {

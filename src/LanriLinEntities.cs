@@ -1,6 +1,5 @@
 using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Objects;
-using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace atualizadorNFeBasico {
     /// <summary>

@@ -1,13 +1,10 @@
 using IWshRuntimeLibrary;
-using log4net;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Management;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;

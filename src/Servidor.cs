@@ -1,8 +1,5 @@
-using System;
 using System.Linq;
-using System.Net.NetworkInformation;
 using System.Text;
-using System.Net.Sockets;
 using System.Net;
 using System.IO;
 using System.Threading.Tasks;
