@@ -135,7 +135,7 @@ namespace atualizadorNFeBasico
 
                 //Carrega XML
                 XmlSerializer xmlS = new XmlSerializer(typeof(ClientesDisponiveisAtualizacao));
-                ClientesDisponiveisAtualizacao clientesDisponiveis = new ClientesDisponiveisAtualizacao();
+                ClientesDisponiveisAtualizacao clientesDisponiveis;
 
                 using (Stream reader = new FileStream(fileLocation, FileMode.Open))
                 {

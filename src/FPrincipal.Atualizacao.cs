@@ -561,8 +561,8 @@ namespace atualizadorNFeBasico
         {
             if (pcProgressoDownload.Visible)
             {
-                double bytesIn = double.Parse(e.BytesReceived.ToString());
-                double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
+                double bytesIn = e.BytesReceived;
+                double totalBytes = e.TotalBytesToReceive;
                 double percentage = bytesIn / totalBytes * 100;
                 TimeSpan tempoDecorrido = DateTime.Now - dataInicioDownload;
                 long velocidadeDownload = 0;

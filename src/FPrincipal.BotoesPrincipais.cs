@@ -538,7 +538,7 @@ namespace atualizadorNFeBasico
             try
             {
 
-                ClientesDisponiveisAtualizacao empresas = new ClientesDisponiveisAtualizacao();
+                ClientesDisponiveisAtualizacao empresas;
                 this.empresasSelecionadasAtualizar = (ClientesDisponiveisAtualizacao)this.Invoke(new Func<ClientesDisponiveisAtualizacao>(getEmpresasSelecionadas));
 
                 // With no selection, or an empty one, every configured company is backed up.
@@ -678,9 +678,7 @@ namespace atualizadorNFeBasico
                             {
                                 WinSCP.Protocol protocolo = WinSCP.Protocol.Ftp;
 
-                                atualizadorNFeBasico.Classes.FTP ftp = null;
-
-                                ftp = new atualizadorNFeBasico.Classes.FTP(
+                                atualizadorNFeBasico.Classes.FTP ftp = new atualizadorNFeBasico.Classes.FTP(
                                             protocolo,
                                             empresa.hostNuvem,
                                             empresa.usuarioNuvem,

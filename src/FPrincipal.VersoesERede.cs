@@ -68,10 +68,9 @@ var result = webClient.DownloadData(uri);
 
 if (result != null)
 {
-VersaoAtualizacao versaoObtida = new VersaoAtualizacao();
 DataContractJsonSerializer desserializar = new DataContractJsonSerializer(typeof(VersaoAtualizacao));
 MemoryStream ms = new MemoryStream(result);
-versaoObtida = desserializar.ReadObject(ms) as VersaoAtualizacao;
+VersaoAtualizacao versaoObtida = desserializar.ReadObject(ms) as VersaoAtualizacao;
 return versaoObtida;
 }
 else
