@@ -54,7 +54,7 @@ cd src/bin/Debug/net48
 # Servidor's UDP packets (setting enderecoEnvioUDP) go to this machine.
 sed -i 's/"255.255.255.255"/"127.0.0.1"/' atualizadorNFeBasico.exe.config
 if [ -z "$DISPLAY" ]; then
-    xvfb-run -a -s "-screen 0 1280x1024x24" mono atualizadorNFeBasico.exe /naominimizar "$@"
+    xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" mono atualizadorNFeBasico.exe /naominimizar "$@"
 else
     mono atualizadorNFeBasico.exe /naominimizar "$@"
 fi
