@@ -14,14 +14,14 @@ namespace atualizadorNFeBasico
     public class ClientesDisponiveisAtualizacao
     {
         /// <summary>
-        /// XmlSerializer calls this constructor when loading, so Empresas and configuracaoEmail
-        /// exist even when the file lacks them. configuracaoBdVms is not created here and stays
-        /// null if the file has no such element.
+        /// XmlSerializer calls this constructor when loading, so Empresas, configuracaoEmail and
+        /// configuracaoBdVms exist even when the file lacks them.
         /// </summary>
         public ClientesDisponiveisAtualizacao()
         {
             Empresas = new List<ClienteAtualizador>();
             configuracaoEmail = new ConfiguracoesEmail();
+            configuracaoBdVms = new List<ConfiguracaoBdVm>();
         }
         public List<ClienteAtualizador> Empresas { get; set; }
         public ConfiguracoesEmail configuracaoEmail { get; set; }

@@ -97,6 +97,28 @@ namespace atualizadorNFeBasico.Tests
         }
 
         [Fact]
+        public void BotaoAdicionarFuncionaNaPrimeiraExecucao()
+        {
+            // The first start seeds its company from the per-user settings. Mono saves the ones never set as blanks (as a window
+            // before may have done), so each is set to its default and saved.
+            var ajustes = Properties.Settings.Default;
+            foreach (System.Configuration.SettingsProperty ajuste in ajustes.Properties)
+                ajustes[ajuste.Name] = System.ComponentModel.TypeDescriptor.GetConverter(ajuste.PropertyType).ConvertFromInvariantString((string)ajuste.DefaultValue);
+            ajustes.Save();
+            File.Delete(Ambiente.ArquivoVersaoAtual);
+            using (var janela = new Janela(null))
+            {
+                janela.Executar(f =>
+                {
+                    janela.Campo<System.Windows.Forms.CheckBox>("cbAtualizadorVM").Checked = true;
+                    janela.Campo<DevExpress.XtraTab.XtraTabControl>("tabControl1").SelectedTabPage = janela.Campo<DevExpress.XtraTab.XtraTabPage>("xtpConfiguracaoVM");
+                    janela.Campo<DevExpress.XtraEditors.SimpleButton>("sbAddConfigBDVM").PerformClick();
+                });
+                Assert.Single(janela.Campo<ClientesDisponiveisAtualizacao>("configuracoesEmpresas").configuracaoBdVms);
+            }
+        }
+
+        [Fact]
         public void ModeloSemConfiguracaoNaoRestaura()
         {
             FuncoesGerais.eventos.Clear();

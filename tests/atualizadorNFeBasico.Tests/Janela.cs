@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace atualizadorNFeBasico.Tests
 {
     /// <summary>
-    /// Opens FPrincipal on its own UI thread with the given settings written to versaoAtual.xml, calls its private
+    /// Opens FPrincipal on its own UI thread with the given settings written to versaoAtual.xml (none: the file as it is), calls its private
     /// members there, and answers the message boxes they show (Mono's MessageBoxForm), keeping their texts.
     /// </summary>
     public sealed class Janela : IDisposable
@@ -24,7 +24,7 @@ namespace atualizadorNFeBasico.Tests
 
         public Janela(ClientesDisponiveisAtualizacao configuracoes)
         {
-            configuracoes.updateXmlVersao();
+            configuracoes?.updateXmlVersao();
             FuncoesGerais.eventos.Clear();
             var aberta = new ManualResetEvent(false);
             ui = new Thread(() =>
